@@ -1,0 +1,453 @@
+using UnityEngine;
+
+namespace Ralvelia
+{
+	public enum GameState
+	{
+		/// <summary>
+		/// GS_INIT0 is 0, so it is also the default value of an unset GameState.
+		/// </summary>
+		GS_INIT0,
+		GS_INIT,
+		GS_MAIN_MENU,
+		GS_QUEST_SELECT,
+		GS_DIFF_SELECT,
+		GS_SLOT_CONFLICT,
+		GS_QUIT_CONFIRM,
+		GS_SAVE_SLOTS,
+		GS_LOAD_SLOTS,
+		GS_GAMEPLAY,
+		GS_MOVIE,
+		GS_OPTIONS,
+		GS_CONTROLS,
+		GS_ADJUSTMENT,
+		GS_SETTINGS,
+		GS_GRAPHICS,
+		GS_ADVANCED,
+		GS_ACHIEVEMENTS,
+		GS_HELP,
+		GS_CREDITS,
+	}
+	
+	
+	public enum GameSubState
+	{
+		/// <summary>
+		/// SPAWN is 0, so an unset GameSubState reads as SPAWN.
+		/// </summary>
+		SPAWN,
+		GAMEPLAY,
+		DOOR_IN,
+		DOOR_OUT,
+		BOSS_DEATH,
+		FINISH,
+		DIED_MENU,
+		SPAWN_FADE_IN,
+		MESSAGE_WAIT,
+	};
+	
+	public enum ObjectType
+	{
+		ITEM,
+		PROP,
+		PROJECTILE,
+		ENEMY,
+		PLAYER,
+		NUM_OBJECT_TYPES,
+	};
+	
+	public enum PartTypes
+	{
+		THRUSTER,
+		BACK,
+		WHEEL,
+		BLADE,
+		BODY,
+		FACE,
+		TURRET,
+		NUM,		
+	}
+	
+	public enum StringOffset
+	{
+		LEFT,
+		CENTER,
+		RIGHT,	
+		LEFT_FLIP,
+		RIGHT_FLIP,
+		NUM_STRING_OFFSTYPES,
+	}
+	
+	public enum TBType
+	{
+		MOVE,
+		WEAPON,
+		FIRE,
+		DASH,
+		PAUSE,
+		GIRL,
+		GIRL2,
+		NUM,		
+	}
+	
+	public enum PlayerAnim
+	{
+		FLY_IDLE,
+		FLY_FORWARD,
+		FLY_BACK,
+		FLY_UP,
+		FLY_DOWN,
+		FLY_PUNCH,
+		FLY_PUNCH2,
+		FLY_PUNCH3,
+		FLY_PUNCH_REV,
+		FLY_WALL_BASH,
+		FLY_SPECIAL_CHARGE,
+		FLY_SPECIAL_BOTH,
+		FLY_SPECIAL_ONE,
+		FLY_FLINCH,
+		FLY_DASH,
+		FLY_POWER,
+		WALK_IDLE,
+		WALK_TURN,
+		WALK_FALL,
+		WALK_SLOW,
+		WALK_FAST,
+		WALK_PUNCH,
+		WALK_PUNCH2,
+		WALK_PUNCH3,
+		WALK_FLINCH,
+		/// <summary>
+		/// The laser animations follow the WALK_ block, so FLY_ values are not one range.
+		/// WALK_FLINCH is 24, FLY_LASER_ATTACK is 25, and NUM_PLAYERANIMS is 29.
+		/// </summary>
+		FLY_LASER_ATTACK,
+		FLY_LASER_CHARGE,
+		FLY_LASER_ONE,
+		FLY_LASER_BOTH,
+		NUM_PLAYERANIMS
+	}
+	
+	
+	public enum EditorObjectType
+	{
+		DOOR,
+		ITEM,
+		ENEMY,
+		PROP,
+		/// <summary>
+		/// NUM_OBJECT_TYPES is 4 here and 5 in ObjectType, so qualify the enum whenever the name is
+		/// used.
+		/// </summary>
+		NUM_OBJECT_TYPES
+	}	
+	
+	public enum ItemType
+	{
+		UPGRADE,
+		BOOSTER,	
+		COLLECTIBLE_HEALTH,
+		COLLECTIBLE_POWER,
+		CB_POSSIBLE,
+		PLAYER_START,
+		CONSOLE,
+		HEALTH_UP,
+		POWER_UP,	
+		TRAP,	
+		COLLECTIBLE_BOOSTER,	
+		QUEST2_KEY,
+		DOOR,
+		NUM_ITEM_TYPES 
+	};
+	
+	
+	public enum UpgradeSubType
+	{
+		ABILITY_PUNCH,
+		ABILITY_FLY,
+		ABILITY_CHARGE,
+		ABILITY_BASH,
+		ABILITY_MAP,
+		ABILITY_DASH,
+		ABILITY_POWER,				
+		ABILITY_HEALTH,				
+		WEAPON_ENERGY,
+		WEAPON_LASER,
+		WEAPON_GIRL,
+		POWER_BUTTERCUP,
+		POWER_BLOSSOM,
+		POWER_BUBBLES,
+		GIRL_BUBBLES,
+		GIRL_BLOSSOM,		
+		ABILITY_PUNCH2,
+		ABILITY_MAP2,
+		ABILITY_EXPLODE_ROBOTS,
+		ABILITY_DASH_DEFLECT,
+		ABILITY_PUNCH_DEFLECT,	
+		NUM_SUBUPGRADE_TYPES
+	}
+	
+ 
+	public enum ProjectileType
+	{
+		PLAYER_BLAST,
+		PLAYER_BLAST_SPLIT,
+		PLAYER_LASER,
+		PLAYER_FIREBALL,
+		PLAYER_WAVE,
+		PLAYER_FREEZE,
+		PLAYER_SHIELD,
+		PLAYER_GRENADE,
+		PLAYER_MISSILE,
+		ENEMY_GRENADE,
+		ENEMY_BALL,
+		ENEMY_RINGWAVE,
+		ENEMY_WAVE,
+		ENEMY_BEAM,	
+		ENEMY_MISSILE,
+		ENEMY_HOMING,
+		NUM_PROJECTILE_TYPES
+	} 
+	
+	public enum PropType
+	{
+		BLAST_SWITCH,
+		CRATE,
+		BARREL,
+		STEEL_DOOR,
+		ENERGY_DOOR,	
+		AUTOLASER_DOOR,	
+		AUTOLASER_FLASHING,	
+		LIGHT_BLOCK,
+		HEAVY_BLOCK,	
+		ICE_BLOCK,
+		NUM_PROP_TYPES
+	};
+	
+	
+	public enum EnemyType
+	{
+		AIR_MINE,
+		AIR_BLASTER,
+		AIR_BLASTER2,
+		AIR_BLADE,
+		AIR_BLADE2,					
+		AIR_BLADE3,					
+		AIR_TOSSER,					
+		AIR_BOMBER,					
+		AIR_RINGER,					
+		AIR_RINGER2,					
+		AIR_COWARD,					
+		AIR_COWARD2,					
+		BOUNCER,					
+		BOUNCER2,								
+		JUMPER,					
+		ROLLING_HOPPER, 
+		ROLLING_HOPPER2, 
+		ROLLING_TANK,
+		GROUND_TURRET, 
+		GROUND_TURRET2, 		
+		GROUND_V_MISSILES, 
+		GROUND_TOSSER, 
+		CEILING_DROPPER,
+		AIR_BLASTER3,
+		AIR_TOSSER2,
+		BOSS1,
+		BOSS2,
+		BOSS3A,
+		BOSS3B,
+		BOSS4,
+		NUM_ENEMY_TYPES
+	}; 
+	 
+	/// <summary>
+	/// Blank lines do not affect values: SAVE_SLOT_CONFIRM is 27, COMMAND_PROMPT is 51 and
+	/// NUM_UIELEMENT_TYPES is 52.
+	/// </summary>
+	public enum UIElementType
+	{
+		MAIN_MENU,
+		MAIN_BG,
+		DIFFICULTY_SELECT,
+		SAVE_SLOT_SELECT,
+		LOAD_SLOT_SELECT,
+		CONFLICT_SLOT_SELECT,
+		QUEST_SELECT,
+		MAP,		
+		MAP_BUTTONS,		
+		OPTIONS_MENU,
+		CREDITS_MENU,
+		SETTINGS_MENU,
+		GRAPHICS_MENU,
+		CONTROLS_MENU,
+		PC_OPTIONS_MENU,
+		PC_SETTINGS_MENU,
+		PC_GRAPHICS_MENU,
+		PC_ADVANCED_MENU,
+		PC_CONTROLS_MENU,
+		ADJUSTMENT_MENU,
+		ACHIEVEMENTS_MENU,
+		HELP_MENU,		
+		QUIT_CONFIRM,		
+		PAUSE_MENU_BG,
+		PAUSE_BOOSTS,
+		PAUSE_STATUS,
+		PAUSE_CONFIRM,
+		
+		SAVE_SLOT_CONFIRM,
+		DEATH_MENU,
+		POPUP_MESSAGE_MINOR,
+		ACHIEVEMENT_ADD,
+		PLAYER_STATUS,
+		GOT_UPGRADE,
+		GOT_BOOSTER,
+		HELP_POPUP,
+		GOT_COLLECTIBLE,
+		GOT_COLLECTIBLE_MAJOR,
+		GOT_KEY,
+		QUEST2_MESSAGE,
+		QUEST2_INTRO,
+		QUEST2_ENDING,
+		SAVED_GAME,
+		
+		TRAP_START,
+		TRAP_END,
+		BONUS_BOOSTER,
+		BONUS_BOOSTER_MINOR,		
+		TOUCH_CONTROLS,
+		DIALOG_POPUP,
+		NEW_AREA,
+		
+		BOSS_METER,
+		SKIP,
+		
+		COMMAND_PROMPT,
+		NUM_UIELEMENT_TYPES
+	};
+	
+	public enum Lang
+	{
+		ENGLISH,
+		SPANISH,
+		FRENCH,
+		ITALIAN,
+		PORTUGUESE,
+		TURKISH,
+		RUSSIAN,
+		KOREAN,
+		CHINESE,
+		JAPANESE,
+		/// <summary>
+		/// ARABIC follows NUM, so ARABIC is 11 while NUM is 10, and anything bounded by NUM leaves
+		/// ARABIC out.
+		/// </summary>
+		NUM,
+		ARABIC,
+	};
+	
+	/// <summary>
+	/// ENEMY and PLAYER here are not the ObjectType members of the same name. Their values are 7
+	/// and 8 here, against 3 and 4 there.
+	/// </summary>
+	public enum RenderLayers
+	{
+		BG_GRADIENT,
+		BG2_LAYER, 
+		BG_LAYER,
+		LB_LAYER,
+		OBJECTS0,
+		LF_LAYER,
+		OBJECTS1,
+		ENEMY,
+		PLAYER,
+		PLAYER2,
+		PLAYER3,
+		OBJECTS2,
+		
+		ANIMATIC,
+		FG_LAYER,
+		UI,
+		
+		TITLE,
+		MAP,
+		NUM_RENDER_LAYERS
+	}
+	
+	public enum PPGUpgrade
+	{
+		PUNCH_ATTACK,
+		CHARGE_ATTACK,
+		POWER_METER,
+		HEALTH_METER,
+		MAP,
+		FLIGHT,
+		DASH,
+		WALL_BASH,
+		DASH_DEFLECT,
+		EXPLODING_ROBOTS,
+		PUNCH_DEFLECT,
+		NUM_UPGRADES
+	};
+	
+	public enum PPGBooster
+	{
+		DAMAGE_PROTECTION,
+		FASTER_FLIGHT,
+		ATTACK_BOOST,
+		CHARGE_BOOST,
+		POWER_RECHARGE,
+		NUM_BOOSTERS
+	};
+	
+	public enum PPGWeapon
+	{
+		ENERGY_BLAST,
+		EYE_LASER,
+		GIRL_FIREBALL,
+		GIRL_WAVE,
+		GIRL_FREEZE,
+		/// <summary>
+		/// NONE follows the count, so NUM_WEAPONS is 5 and NONE is 6, and a loop bounded by
+		/// NUM_WEAPONS never reaches NONE.
+		/// </summary>
+		NUM_WEAPONS,
+		NONE
+	};
+	
+	public enum PPGPower
+	{
+		INVISIBLE,
+		SHIELD,
+		SHRINK,
+		/// <summary>
+		/// As in PPGWeapon, NONE is 4, past NUM_POWERS at 3.
+		/// </summary>
+		NUM_POWERS,
+		NONE
+	};
+	
+	public enum PPGirl
+	{
+		BUTTERCUP,
+		BLOSSOM,
+		BUBBLES,
+		NUM_PPGIRLS
+	};
+	
+	public enum HelpPopup
+	{
+		HELP_BOOSTER,
+		HELP_MAP,
+		HELP_DASH,
+		HELP_BASH,
+		HELP_ENERGY,
+		HELP_LASER,
+		HELP_GIRL,
+		HELP_CHARGE,
+		HELP_GRENADE,
+		HELP_FLIGHT,
+		HELP_BOOSTER_INC,
+		HELP_BOOSTER2,
+		NUM_HELP_POPUPS
+	}
+}
