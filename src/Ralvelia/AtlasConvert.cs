@@ -486,7 +486,12 @@ namespace Ralvelia
 		RING_THICK,
 		RING_THIN,
 		MAYORSTUNNED,
-		MOJOFRONT01X
+		MOJOFRONT01X,
+		// arm and leg ranges of the girls' atlases (AtlasIndex2/3/4/6), used by AnimSet
+		BlHandLfIndex = AtlasIndex2.ARM_01,
+		BuArmRtIndex = AtlasIndex2.ARM_14,
+		BlPantsIndex = AtlasIndex2.LEG_01,
+		BuhLfLegIndex = AtlasIndex2.LEG_17
 	};
 	
 }

@@ -54,6 +54,7 @@ namespace Ralvelia
 		ENEMY,
 		PLAYER,
 		NUM_OBJECT_TYPES,
+		PROPTER = PROP,
 	};
 	
 	public enum PartTypes
@@ -125,7 +126,13 @@ namespace Ralvelia
 		FLY_LASER_CHARGE,
 		FLY_LASER_ONE,
 		FLY_LASER_BOTH,
-		NUM_PLAYERANIMS
+		NUM_PLAYERANIMS,
+		// names player.cs and AnimSet use for the same animations
+		FLY_FALLING = FLY_FLINCH,
+		FLY_PUNCH_ONE = FLY_PUNCH,
+		WALK_PUNCH_ONE = WALK_PUNCH,
+		Count = NUM_PLAYERANIMS,
+		MAX_ANIM = NUM_PLAYERANIMS
 	}
 	
 	
@@ -157,7 +164,8 @@ namespace Ralvelia
 		COLLECTIBLE_BOOSTER,	
 		QUEST2_KEY,
 		DOOR,
-		NUM_ITEM_TYPES 
+		NUM_ITEM_TYPES,
+		SAVE_STATION = CONSOLE
 	};
 	
 	
@@ -221,7 +229,8 @@ namespace Ralvelia
 		LIGHT_BLOCK,
 		HEAVY_BLOCK,	
 		ICE_BLOCK,
-		NUM_PROP_TYPES
+		NUM_PROP_TYPES,
+		DARK_BLOCK = HEAVY_BLOCK
 	};
 	
 	
@@ -257,7 +266,8 @@ namespace Ralvelia
 		BOSS3A,
 		BOSS3B,
 		BOSS4,
-		NUM_ENEMY_TYPES
+		NUM_ENEMY_TYPES,
+		AIR_ENFORCER = AIR_BLASTER2
 	}; 
 	 
 	/// <summary>
@@ -396,7 +406,13 @@ namespace Ralvelia
 		ATTACK_BOOST,
 		CHARGE_BOOST,
 		POWER_RECHARGE,
-		NUM_BOOSTERS
+		NUM_BOOSTERS,
+		// names player.cs uses for the same boosters, by their effect
+		INVINCIBILITY = FASTER_FLIGHT,
+		TOUGHNESS = DAMAGE_PROTECTION,
+		CHARGE = POWER_RECHARGE,
+		PUNCH = ATTACK_BOOST,
+		LASER = CHARGE_BOOST
 	};
 	
 	public enum PPGWeapon
@@ -411,7 +427,12 @@ namespace Ralvelia
 		/// NUM_WEAPONS never reaches NONE.
 		/// </summary>
 		NUM_WEAPONS,
-		NONE
+		NONE,
+		// names Item.cs uses; the girl upgrade raises the three girl weapons together
+		LASER_BEAM = EYE_LASER,
+		FLAMETHROWER = GIRL_FIREBALL,
+		LIGHTNING_NODE = GIRL_WAVE,
+		MISSILE = GIRL_FREEZE
 	};
 	
 	public enum PPGPower

@@ -1,6 +1,4 @@
 using UnityEngine;
-using MoonSharp.Interpreter;
-using MoonSharp.Interpreter.Loaders;
 
 namespace Ralvelia
 {

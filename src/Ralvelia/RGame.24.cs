@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using Box2D.XNA;
-using Microsoft.Xna.Framework.Graphics; 
 
 
 using FarseerPhysics.Dynamics; 
@@ -383,10 +381,10 @@ namespace Ralvelia
                     OptionsUpdate();
                     break;
                 case GameState.GS_SETTINGS:
-                    SettingsUpdate();
+                    if (use_touch) SettingsUpdate(); else SettingsPCUpdate();
                     break;
                 case GameState.GS_GRAPHICS:
-                    GraphicsUpdate();
+                    if (use_touch) GraphicsUpdate(); else GraphicsPCUpdate();
                     break;
                 case GameState.GS_ADVANCED:
                     GraphicsAdvancedUpdate();
@@ -395,7 +393,7 @@ namespace Ralvelia
                     AchievementsUpdate();
                     break;
                 case GameState.GS_CONTROLS:
-                    ControlsUpdate();
+                    if (use_touch) ControlsUpdate(); else ControlsPCUpdate();
                     break;
                 case GameState.GS_ADJUSTMENT:
                     AdjustmentUpdate();

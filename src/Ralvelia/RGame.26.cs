@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Xml.Serialization;
-using JDP;
 using Microsoft.Xna.Framework;
 
 namespace Ralvelia {

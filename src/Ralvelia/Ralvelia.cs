@@ -27,6 +27,28 @@ namespace Ralvelia {
 		MST_QUEST2_COMPLETE,
 		
 		NUM_ACHIEVEMENTS,
+		
+		// names AchievementManager (RGame.28.cs) uses, each the achievement its goal fits
+		KillBaby = PROG_FLYING,
+		KillBrat = PROG_SEWERS,
+		KillSnakeMan = PROG_BLOSSOM,
+		KillVampire = PROG_BUBBLES,
+		DestroyShip = PROG_MAYOR,
+		KillBoss = PROG_MOJO,
+		DestroyProducts = VAR_DESTROY_X_BOXES,
+		DestroyPodzos = VAR_DESTROY_X_ROBOTS,
+		DestroyAntis = VAR_DESTROY_X_ROBOTS_BASH,
+		VarietyWeaponKills = VAR_X_ROBOTS_ALL_WEAPONS,
+		DestroyDrops = VAR_CHARGED,
+		UsedTeamUpNoDam = VAR_VISIT_ALL_ROOMS,
+		TakeDamage = MST_ALL_5_BOOSTERS,
+		SawEveryScenePig = MST_MAX_POWER,
+		SawEverySceneFun = MST_MAX_HEALTH,
+		KilledXWatermelons = MST_ALL_BOOSTER_COLLECTIBLES,
+		UsedSkillsWithNoDam = MST_CLEAR_ALL_ROOMS,
+		SawEveryScene = MST_HARD_1ST_SAVE,
+		UsedPinkDot = MST_QUEST2_COMPLETE,
+		AchieveTypes = NUM_ACHIEVEMENTS,
 	}
 
 	/// <summary>

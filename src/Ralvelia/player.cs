@@ -2730,7 +2730,7 @@ namespace Ralvelia
 				gv[i].InitBaseSounds();
 			}
 		}
-		public void PlaySoundTaunt(bool bonus)
+		public void PlaySoundTaunt(bool bonus = false)
 		{
 			if (voice_blocking <= 0)
 				gv[(int)girl].MaybePlayTaunt(bonus);

@@ -60,9 +60,9 @@ namespace Ralvelia
 
 				public Vector2 line_posbg = new Vector2( 0.0f, 0.0f );
 				public Vector2 line_pos1 = new Vector2( 0.0f, 0.0f );
-				public Vector2 line_scl1 = FG_SCL;
+				public float line_scl1 = FG_SCL;
 				public Vector2 line_pos2 = new Vector2( 0.0f, 0.0f );
-				public Vector2 line_scl2 = FG_SCL;
+				public float line_scl2 = FG_SCL;
 
 				// intro
 				public float bgg_size = 250.0f, bgg_alpha = 0.5f;
@@ -298,10 +298,10 @@ namespace Ralvelia
 				public ItemManager item_manager;
 
 				public PropManager prop_manager;
-				EnemyManager enemy_manager;
+				public EnemyManager enemy_manager;
 				public ProjectileManager proj_manager;
 
-				Localizer localizer;
+				public Localizer localizer;
 
 				// particle managers
 				public ParticleManager pm_back, pm_front;
@@ -309,15 +309,15 @@ namespace Ralvelia
 
 				// game entities
 				public Player player;
-				GameCamera game_camera;
-				AchievementManager achieve_manager;
+				public GameCamera game_camera;
+				public AchievementManager achieve_manager;
 				public LineManager line_manager;
 
 				// tile managers
 				public TileManager tile_bg2_manager, tile_bg_manager, tile_lb_manager, tile_lf_manager, tile_fg_manager;
 
 				// for checking button input
-				Controller controller;
+				public Controller controller;
 
 				public int room_num = -1, room_prev = -1;
 
@@ -493,11 +493,11 @@ namespace Ralvelia
 				Vector2 bottom_right = new Vector2( 200.0f, 650.0f );
 
 				/// <summary>
-				/// An sbyte holds -128 to 127, so drift indexes have to stay in that range. A value
-				/// of -1 means no index has been set yet.
+				/// Ints, as the level files are read with int.Parse. A value of -1 means no index has
+				/// been set yet.
 				/// </summary>
-				sbyte level_bg2_idx = -1, level_bg_idx = -1, level_fg_idx = -1; // start background "drift" index (to allow wraparound free parallax)
-				sbyte level_bg2_old = -1, level_bg_old = -1, level_fg_old = -1; // start background "drift" index (to allow wraparound free parallax)
+				public int level_bg2_idx = -1, level_bg_idx = -1, level_fg_idx = -1; // start background "drift" index (to allow wraparound free parallax)
+				public int level_bg2_old = -1, level_bg_old = -1, level_fg_old = -1; // start background "drift" index (to allow wraparound free parallax)
 
 				/// <summary>
 				/// Holds 19 ids, and the position of each id is its achievement id.
