@@ -59,10 +59,14 @@ public class UnityManager : MonoBehaviour
 		ITEXTUREUI = game.opt_gfx_texui;
 		IEXTRA = game.opt_gfx_extra;
 		QualitySettings.vSyncCount = game.opt_gfx_vsync ? 1 : 0;
-		if (game.opt_gfx_res_custom)
-			SetCustomResolution(game.opt_gfx_res_idx);
-		else
-			SetFSResolution(game.opt_gfx_res_idx, game.opt_gfx_fullscreen);
+		// A first run has no saved resolution: the screen keeps the size it started at.
+		if (PreviewLabs.PlayerPrefs.HasKey("OXRI"))
+		{
+			if (game.opt_gfx_res_custom)
+				SetCustomResolution(game.opt_gfx_res_idx);
+			else
+				SetFSResolution(game.opt_gfx_res_idx, game.opt_gfx_fullscreen);
+		}
 		camera_script.SetPixelate(game.opt_gfx_pixel, game.opt_classic);
 		if (game.opt_gfx_bloom) camera_script.EnableBloom();
 		if (game.opt_gfx_blur) camera_script.EnableBlur();

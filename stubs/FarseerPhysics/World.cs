@@ -66,6 +66,13 @@ namespace FarseerPhysics.Dynamics {
             }
             int steps = Math.Min(MAX_SUB_STEPS, Math.Max(1, (int)Math.Ceiling(travel)));
             List<Contact> solved = new List<Contact>();
+            // A refused contact is not touching: its handlers are asked again each step while the shapes overlap.
+            foreach (Contact c in contacts) {
+                if (!c.Enabled) {
+                    c.Enabled = true;
+                    c.is_new = true;
+                }
+            }
             for (int s = 0; s < steps; s++)
                 SubStep(dt / steps, solved);
             foreach (Body b in BodyList)
@@ -101,7 +108,7 @@ namespace FarseerPhysics.Dynamics {
             }
             FindContacts(fixtures);
 
-            // Newly touching pairs: either handler may refuse the contact for as long as it lasts.
+            // Newly touching pairs: either handler may refuse the contact for this step.
             foreach (Contact c in contacts.ToArray()) {
                 if (!c.is_new)
                     continue;
