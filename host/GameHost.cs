@@ -25,6 +25,9 @@ namespace Host
 		Vector3 pointer;
 		int pointer_frames, touch_frames_held;
 		bool pointer_touch;
+		// The web view, and the keys it took while it was shown (kept from the game until let go).
+		UniWebView web;
+		readonly HashSet<KeyCode> web_keys = new HashSet<KeyCode>();
 
 		public RGame game { get { return manager.game; } }
 
@@ -38,6 +41,7 @@ namespace Host
 			foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(typeof(GameObject)))
 				UnityEngine.Object.Destroy(o);
 			Application.quitRequested = false;
+			Screen.SetResolution(1136, 640, false);
 			CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 			Application.persistentDataPath = Path.GetFullPath(data_dir);
 			Directory.CreateDirectory(Application.persistentDataPath);
@@ -71,7 +75,7 @@ namespace Host
 			collider.size = new Vector3(100000, 100000, 0);
 
 			new GameObject("PlayHaven").AddComponent<PlayHavenManager>();
-			UniWebView web = new GameObject("WebView").AddComponent<UniWebView>();
+			web = new GameObject("WebView").AddComponent<UniWebView>();
 
 			GameObject game_object = new GameObject("Game");
 			manager = game_object.AddComponent<UnityManager>();
@@ -135,6 +139,20 @@ namespace Host
 				touch_frames_held = pointer_frames > 0 ? touch_frames_held + 1 : 0;
 			}
 			pointer_frames--;
+			// A shown web view covers the screen and takes the input: a key pressed then is the
+			// view's (Escape is its back key), and the game gets neither keys nor pointer.
+			web_keys.IntersectWith(held);
+			if (web.shown)
+			{
+				foreach (KeyCode k in held)
+				{
+					if (!Input.GetKey(k) && web_keys.Add(k))
+						web.ReceivedKeyCode((int)k);
+				}
+				mouse = false;
+				touches = new Touch[0];
+			}
+			held.RemoveAll(web_keys.Contains);
 			Input.SetFrame(held, pointer, new bool[] { mouse, false, false }, touches);
 			MonoBehaviour.UpdateAll();
 			Time.Advance();

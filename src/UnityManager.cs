@@ -59,8 +59,11 @@ public class UnityManager : MonoBehaviour
 		ITEXTUREUI = game.opt_gfx_texui;
 		IEXTRA = game.opt_gfx_extra;
 		QualitySettings.vSyncCount = game.opt_gfx_vsync ? 1 : 0;
-		// A first run has no saved resolution: the screen keeps the size it started at.
-		if (PreviewLabs.PlayerPrefs.HasKey("OXRI"))
+		// A first run has no saved resolution: the screen keeps the size it started at, and the
+		// option names the nearest size, which the next save keeps. Tablets have no resolution.
+		if (!PreviewLabs.PlayerPrefs.HasKey("OXRI"))
+			game.opt_gfx_res_idx = ClosestResIndex(game.opt_gfx_res_custom);
+		else if (!tablet)
 		{
 			if (game.opt_gfx_res_custom)
 				SetCustomResolution(game.opt_gfx_res_idx);

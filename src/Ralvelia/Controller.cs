@@ -564,9 +564,10 @@ namespace Ralvelia {
 				return true;
 			}
 			// menu_back is -1 only on the frame the back key or button was released (see
-			// ControllerKeyboardOrJoystick). Escape is checked directly as well. Both paths do
-			// nothing unless the caller passes a back_selection of 0 or more.
-			if (Input.GetKeyDown(KeyCode.Escape) || menu_back == -1) {
+			// ControllerKeyboardOrJoystick). Escape is checked directly, on its press, so its
+			// release does not go back a second time. Both paths do nothing unless the caller
+			// passes a back_selection of 0 or more.
+			if (Input.GetKeyDown(KeyCode.Escape) || (menu_back == -1 && !Input.GetKeyUp(KeyCode.Escape))) {
 
 				if (back_selection > -1) {
 					// Clearing menu_back stops a second caller in the same frame from consuming

@@ -836,7 +836,7 @@ namespace Ralvelia
                     player.blossom_unlocked = true;
                     break;
                 case 2:
-                    player.upgrade_level[(int)UpgradeSubType.ABILITY_MAP2]++;
+                    player.upgrade_level[(int)PPGUpgrade.MAP]++;
                     break;
                 case 5:
                     player.bubbles_unlocked = true;
@@ -860,7 +860,7 @@ namespace Ralvelia
                 case 2:
                     // The eyes achievement needs a level above 1, so GiveBossUpgrade must raise
                     // the level before this message runs.
-                    if(player.upgrade_level[(int)UpgradeSubType.ABILITY_MAP2]>1){
+                    if(player.upgrade_level[(int)PPGUpgrade.MAP]>1){
                         achieve_manager.AchieveAdd((int)Achievement.EYES_UPGRADE);
                     }
                     lbl = LS("GOT_UPGRADE2");
@@ -1077,7 +1077,7 @@ namespace Ralvelia
             }
             
             if(!has_seen_map){
-                if(player.upgrade_level[(int)UpgradeSubType.ABILITY_MAP2]==1 && player.upgrade_level[(int)UpgradeSubType.ABILITY_MAP]==1){
+                if(player.upgrade_level[(int)PPGUpgrade.MAP]==1 && player.upgrade_level[(int)UpgradeSubType.ABILITY_MAP]==1){
                     int idx = ui_manager.CreateUIElement(Vector2.up*POPUP_Y2, (int)DepthIndex.DIALOG_GIRL, UIElementType.HELP_POPUP, LS("AX_LOST"), LS("AX_LOST2"));
                     // The shift of 6 on the delay and 7 on the death timer moves this popup's
                     // timing relative to the values CreateUIElement gave it. The index is used

@@ -38,8 +38,7 @@ namespace Ralvelia
 					// process input
 					ControllerMenu();
 				
-					// PushedSelect gets 5 here while the only option is 0.
-					if (this.controller.PushedSelect(5))
+					if (this.controller.PushedSelect(0))
 					{
 						switch (this.menu_selection)
 						{	

@@ -953,7 +953,7 @@ public class UIElement
 		DrawSimpleOption(pos + Vector2.right * 500, game.GFXResolutionName(), game.menu_selection == 1);
 
 		pos.y += 88;
-		SelectAndDrawCNItem(game.LS(""), -1, pos, 2, game.opt_gfx_res_custom);
+		SelectAndDrawCNItem(game.LS("GFX_FULLSCREEN"), -1, pos, 2, game.opt_gfx_res_custom);
 		DrawSimpleOption(pos + Vector2.right * 500, (game.opt_gfx_fullscreen) ? game.LS("MENU_ON") : game.LS("MENU_OFF"), game.menu_selection == 2);
 
 		pos.y += 88;
@@ -962,6 +962,7 @@ public class UIElement
 
 		pos.x = position.x;
 		pos.y += 88;
+		SelectAndDrawCNItem(game.LS("GFX_APPLY"), -1, pos, 4, false);
 
 		pos.x = position.x + 250;
 		pos.y = position.y + 266;

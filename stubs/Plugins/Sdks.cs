@@ -52,6 +52,22 @@ public class UniWebView : MonoBehaviour
 	public void ShowToolBar(bool animate) { toolbar_shown = true; }
 
 	public void HideToolBar(bool animate) { toolbar_shown = false; }
+
+	/// <summary>The native view reports a key pressed while it is shown (the back key is Escape).</summary>
+	public void ReceivedKeyCode(int keyCode)
+	{
+		Debug.Log("UniWebView: key " + keyCode);
+		if (OnReceivedKeyCode != null)
+			OnReceivedKeyCode(this, keyCode);
+	}
+
+	/// <summary>The toolbar's Done button: the view closes unless OnWebViewShouldClose keeps it.</summary>
+	public void WebViewDone()
+	{
+		Debug.Log("UniWebView: done");
+		if (OnWebViewShouldClose == null || OnWebViewShouldClose(this))
+			Hide();
+	}
 }
 
 public class PlayHavenManager : MonoBehaviour

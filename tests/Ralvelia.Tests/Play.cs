@@ -27,7 +27,7 @@ namespace Ralvelia.Tests
 		{
 			for (int i = 0; i < max; i++)
 			{
-				if (done(host.game))
+				if (host.game != null && done(host.game))
 					return;
 				host.Frame();
 			}
@@ -41,13 +41,12 @@ namespace Ralvelia.Tests
 		}
 
 		/// <summary>
-		/// Presses a key on one frame and lets one more frame pass.
+		/// Presses a key on one frame and lets two more frames pass (release, then idle).
 		/// </summary>
 		public static void Tap(GameHost host, KeyCode key)
 		{
 			host.Press(key);
-			host.Frame();
-			host.Frame();
+			Frames(host, 3);
 		}
 
 		public static GameHost AtMainMenu(bool touch = false, string data = null)

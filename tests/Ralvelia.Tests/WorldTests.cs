@@ -1,0 +1,512 @@
+using System;
+using System.IO;
+using Host;
+using Microsoft.Xna.Framework;
+using UnityEngine;
+using Xunit;
+
+namespace Ralvelia.Tests
+{
+	/// <summary>
+	/// The world of quest 1 (rooms 0-3 of src/Resources/Levels): doors, enemies, the trap room, props,
+	/// the boss and its movie, the pause menu with its map and the death menu.
+	/// </summary>
+	public class WorldTests
+	{
+		/// <summary>
+		/// Main menu → new game → quest 1 → difficulty diff → slot 0 → skipped intro → room 0.
+		/// </summary>
+		static GameHost NewGame(int diff = 1, string data = null)
+		{
+			GameHost host = Play.Start(false, data);
+			host.Frame();
+			Play.Until(host, g => g.game_state == GameState.GS_MAIN_MENU && g.ui_manager.TypeExists(UIElementType.MAIN_MENU));
+			while (host.game.menu_selection != 1)
+				Play.Tap(host, KeyCode.DownArrow);
+			host.Press(KeyCode.Return);
+			Play.Until(host, g => g.ui_manager.TypeExists(UIElementType.QUEST_SELECT));
+			host.Press(KeyCode.Return);
+			Play.Until(host, g => g.ui_manager.TypeExists(UIElementType.DIFFICULTY_SELECT) && g.sub_state == 1);
+			while (host.game.menu_selection != diff)
+				Play.Tap(host, diff < host.game.menu_selection ? KeyCode.UpArrow : KeyCode.DownArrow);
+			host.Press(KeyCode.Return);
+			Play.Until(host, g => g.ui_manager.TypeExists(UIElementType.SAVE_SLOT_SELECT));
+			host.Press(KeyCode.Return);
+			Play.Until(host, g => g.game_state == GameState.GS_MOVIE && g.sub_state == 1);
+			Play.Tap(host, KeyCode.Return);
+			Play.Tap(host, KeyCode.Return);
+			Play.Until(host, g => g.game_state == GameState.GS_GAMEPLAY && g.sub_state == 1);
+			return host;
+		}
+
+		/// <summary>
+		/// Walks right onto the punch upgrade of room 0.
+		/// </summary>
+		static void GetPunch(GameHost host)
+		{
+			Hold(host, KeyCode.RightArrow, g => g.player.upgrade_level[(int)PUpg.PUNCH] > 0, 120);
+		}
+
+		/// <summary>
+		/// Goes to the room by the path a door takes: PrepareForNextRoom, then the door fades of the
+		/// in-room loop and ToNextRoom.
+		/// </summary>
+		static void Enter(GameHost host, int room)
+		{
+			host.game.PrepareForNextRoom(room);
+			Play.Until(host, g => g.room_num == room && g.sub_state == (int)GameSubState.GAMEPLAY && !g.room_goto_next, 300);
+		}
+
+		/// <summary>
+		/// Holds the key until the condition holds; fails after max frames.
+		/// </summary>
+		static void Hold(GameHost host, KeyCode key, Func<RGame, bool> done, int max)
+		{
+			for (int i = 0; i < max; i++)
+			{
+				if (done(host.game))
+					return;
+				host.Press(key);
+				host.Frame();
+			}
+			Assert.Fail("condition not reached holding " + key + ": " + host.StateLine());
+		}
+
+		/// <summary>
+		/// Taps the key every few frames until the condition holds; fails after max frames.
+		/// </summary>
+		static void Repeat(GameHost host, KeyCode key, Func<RGame, bool> done, int max, KeyCode hold = KeyCode.None)
+		{
+			for (int i = 0; i < max; i++)
+			{
+				if (done(host.game))
+					return;
+				if (i % 8 == 0) host.Press(key);
+				if (hold != KeyCode.None) host.Press(hold);
+				host.Frame();
+			}
+			Assert.Fail("condition not reached tapping " + key + ": " + host.StateLine());
+		}
+
+		static Prop FindProp(RGame g, PropType t)
+		{
+			foreach (Prop p in g.prop_manager.prop)
+				if (p.alive && p.type == t)
+					return p;
+			return null;
+		}
+
+		static Enemy FindEnemy(RGame g, EnemyType t)
+		{
+			foreach (Enemy e in g.enemy_manager.enemy)
+				if (e.alive && e.type == t)
+					return e;
+			return null;
+		}
+
+		static bool Ui(RGame g, UIElementType t)
+		{
+			return g.ui_manager.TypeExists(t);
+		}
+
+		// ---- Jobs ----
+
+		[Fact]
+		public void DoorsTakeThePlayerToTheNextRoomAndBack()
+		{
+			GameHost host = NewGame();
+			RGame g = host.game;
+			Enter(host, 1);
+			Assert.Equal(-239.5f, g.player.position.x, 1);
+
+			// Room 1's left door leads back to room 0, whose door to room 1 is at x 197.
+			Hold(host, KeyCode.LeftArrow, x => x.room_num == 0 && x.sub_state == (int)GameSubState.DOOR_OUT, 200);
+			Assert.Equal(1, g.room_prev);
+			Assert.Equal(197f - 7.5f, g.player.position.x, 1);
+			Play.Until(host, x => x.sub_state == (int)GameSubState.GAMEPLAY, 100);
+			Assert.True(g.player.facing_right == false && g.door_face_right == false);
+			Assert.True(g.map_room[0].visited && g.map_room[1].visited);
+			Assert.Equal(2, g.map_visit_count);
+
+			Hold(host, KeyCode.RightArrow, x => x.room_num == 1 && x.sub_state == (int)GameSubState.DOOR_OUT, 200);
+			Assert.Equal(0, g.room_prev);
+			Assert.Equal(-239.5f, g.player.position.x, 1);
+			Assert.Equal(2, g.map_revisit_count);
+		}
+
+		[Fact]
+		public void EnemiesAttackAndDieToPunchesInTheLockedTrapRoom()
+		{
+			GameHost host = NewGame();
+			RGame g = host.game;
+			GetPunch(host);
+			Enter(host, 1);
+			Enter(host, 2);
+			Assert.True(g.room_locked);
+			Assert.True(Ui(g, UIElementType.TRAP_START));
+			Assert.Equal(4, g.enemy_manager.num_enemies);
+
+			// The hopper and the bouncer come at the player, who walks at them punching, until one
+			// of them is destroyed and the player has been hit.
+			for (int i = 0; i < 900 && (g.enemy_manager.num_enemies > 3 || g.player.hit_points >= g.player.hp_max); i++)
+			{
+				if (i % 8 == 0) host.Press(KeyCode.D);
+				if (i > 60 && g.player.position.x < -100) host.Press(KeyCode.RightArrow);
+				host.Frame();
+			}
+			Assert.Equal(3, g.enemy_manager.num_enemies);
+			Assert.Equal(1, g.robots_destroyed);
+			Assert.True(FindEnemy(g, EnemyType.ROLLING_HOPPER) == null || FindEnemy(g, EnemyType.BOUNCER) == null);
+			Assert.Equal(2, Array.FindAll(g.enemy_manager.enemy, e => e.alive && e.type == EnemyType.AIR_BLASTER).Length);
+			Assert.True(g.player.hit_points < g.player.hp_max);
+			Assert.True(g.room_locked);
+			Assert.False(g.map_room[2].cleared);
+		}
+
+		[Fact]
+		public void BarrelExplosionHurtsThePlayerAndPunchesBreakTheCrate()
+		{
+			GameHost host = NewGame();
+			RGame g = host.game;
+			GetPunch(host);
+			Prop crate = FindProp(g, PropType.CRATE);
+			Prop barrel = FindProp(g, PropType.BARREL);
+			float hp = g.player.hit_points;
+
+			Repeat(host, KeyCode.A, x => !barrel.alive, 400, KeyCode.LeftArrow);
+			Play.Frames(host, 10);
+			Assert.True(g.player.hit_points < hp);
+
+			Repeat(host, KeyCode.A, x => !crate.alive, 400, KeyCode.LeftArrow);
+			Assert.Equal(0, g.prop_manager.num_props);
+			Assert.Equal(1, g.achieve_manager.achieve_value[6]);
+		}
+
+		[Fact]
+		public void BlastSwitchOpensTheSteelDoor()
+		{
+			GameHost host = NewGame();
+			RGame g = host.game;
+			GetPunch(host);
+			Enter(host, 1);
+			Prop door = FindProp(g, PropType.STEEL_DOOR);
+			Prop blast = FindProp(g, PropType.BLAST_SWITCH);
+			Assert.False(door.was_triggered);
+
+			Repeat(host, KeyCode.D, x => !blast.alive, 300, KeyCode.RightArrow);
+			Assert.True(door.was_triggered);
+			Play.Frames(host, 120);
+			Assert.Equal(90f - 17f, door.position.y, 1);
+			Assert.True(g.IsRoomObjectUsed(blast.room_id) && g.IsRoomObjectUsed(door.room_id));
+
+			// Back in the room later, the switch is gone and the door stays up.
+			Enter(host, 0);
+			Enter(host, 1);
+			Assert.Null(FindProp(g, PropType.BLAST_SWITCH));
+			Assert.Equal(90f - 17f, FindProp(g, PropType.STEEL_DOOR).position.y, 1);
+		}
+
+		[Fact]
+		public void PauseMenuSwitchesTabsPansTheMapAndCloses()
+		{
+			GameHost host = NewGame();
+			RGame g = host.game;
+			host.Press(KeyCode.Escape);
+			Play.Frames(host, 30);
+			Assert.True(g.paused);
+			Assert.True(Ui(g, UIElementType.PAUSE_MENU_BG));
+			Assert.Equal(0, g.pause_submenu);
+
+			Vector2 map = g.map_center;
+			host.Press(KeyCode.RightArrow, 20);
+			Play.Frames(host, 21);
+			Assert.True(g.map_center.x < map.x);
+			Assert.Equal(map.y, g.map_center.y);
+			Assert.Equal(-150f, g.player.position.x, 1);
+
+			host.Press(KeyCode.E);
+			Play.Frames(host, 30);
+			Assert.Equal(1, g.pause_submenu);
+			Assert.True(Ui(g, UIElementType.PAUSE_STATUS));
+			host.Press(KeyCode.E);
+			Play.Frames(host, 30);
+			Assert.Equal(2, g.pause_submenu);
+			Assert.True(Ui(g, UIElementType.PAUSE_BOOSTS) && !Ui(g, UIElementType.PAUSE_STATUS));
+			host.Press(KeyCode.Q);
+			Play.Frames(host, 30);
+			Assert.Equal(1, g.pause_submenu);
+
+			host.Press(KeyCode.Escape);
+			Play.Frames(host, 3);
+			Assert.False(g.paused);
+			Assert.False(Ui(g, UIElementType.PAUSE_MENU_BG) || Ui(g, UIElementType.PAUSE_STATUS));
+			Assert.Equal((int)GameSubState.GAMEPLAY, g.sub_state);
+		}
+
+		/// <summary>
+		/// Clicks the UI point (origin at the screen centre, y down) on the 1136x640 screen.
+		/// </summary>
+		static void Click(GameHost host, float x, float y)
+		{
+			host.Point(568 + x, 320 - y, 3);
+			Play.Frames(host, 10);
+		}
+
+		[Theory]
+		[InlineData(false, false)]   // Home (exit key), then no
+		[InlineData(true, true)]     // the X icon, then yes
+		public void PauseQuitAsksFirst(bool mouse, bool yes)
+		{
+			GameHost host = NewGame();
+			RGame g = host.game;
+			host.Press(KeyCode.Escape);
+			Play.Frames(host, 30);
+			if (mouse)
+			{
+				// The X sits at the right end of the tab bar.
+				Click(host, RGame.UI_RIGHT - UIElement.CN_ITEM_H, -280);
+				Assert.True(Ui(g, UIElementType.PAUSE_CONFIRM));
+				// Yes is in the middle of the screen, no below it.
+				Click(host, 0, yes ? 0 : 100);
+			}
+			else
+			{
+				host.Press(KeyCode.Home);
+				Play.Frames(host, 3);
+				Assert.True(Ui(g, UIElementType.PAUSE_CONFIRM));
+				Assert.Equal(98, g.menu_selection);
+				if (yes)
+					Play.Tap(host, KeyCode.DownArrow);
+				host.Press(KeyCode.Return);
+			}
+			Play.Frames(host, 60);
+			if (yes)
+			{
+				Assert.Equal(GameState.GS_MAIN_MENU, g.game_state);
+				Assert.Equal(-1, g.room_num);
+				Assert.True(Ui(g, UIElementType.MAIN_MENU));
+			}
+			else
+			{
+				Assert.Equal(GameState.GS_GAMEPLAY, g.game_state);
+				Assert.True(g.paused && Ui(g, UIElementType.PAUSE_MENU_BG));
+				Assert.False(Ui(g, UIElementType.PAUSE_CONFIRM));
+			}
+		}
+
+		[Fact]
+		public void DyingThenLastSaveReloadsTheConsoleSave()
+		{
+			string data = Path.Combine(Path.GetTempPath(), "ralvelia-" + Guid.NewGuid().ToString("N"));
+			GameHost host = NewGame(1, data);
+			RGame g = host.game;
+			GetPunch(host);
+			Enter(host, 1);
+			// Through the blast switch to the console at x -150, which saves the game into slot 0.
+			Repeat(host, KeyCode.D, x => x.num_saves == 1, 500, KeyCode.RightArrow);
+			Play.Frames(host, 60);
+			Enter(host, 0);
+
+			g.player.ApplyDamage(g.player.hit_points + 1);
+			Assert.True(g.player.dead);
+			Play.Until(host, x => x.sub_state == (int)GameSubState.DIED_MENU && x.pause_state == 1, 200);
+			Assert.True(Ui(g, UIElementType.DEATH_MENU));
+			Assert.Equal(0, g.menu_selection);
+			host.Press(KeyCode.Return);
+			Play.Until(host, x => x.sub_state == (int)GameSubState.GAMEPLAY, 200);
+			Assert.Equal(1, g.room_num);
+			Assert.Equal(-150f, g.player.position.x, 1);
+			Assert.False(g.player.dead);
+			Assert.Equal(g.player.hp_max, g.player.hit_points);
+			Assert.False(Ui(g, UIElementType.DEATH_MENU));
+		}
+
+		[Fact]
+		public void DyingThenMainMenuLeavesTheGame()
+		{
+			GameHost host = NewGame();
+			RGame g = host.game;
+			g.player.ApplyDamage(g.player.hit_points + 1);
+			Play.Until(host, x => x.sub_state == (int)GameSubState.DIED_MENU && x.pause_state == 1, 200);
+			Play.Tap(host, KeyCode.DownArrow);
+			Assert.Equal(1, g.menu_selection);
+			host.Press(KeyCode.Return);
+			Play.Until(host, x => x.game_state == GameState.GS_MAIN_MENU && Ui(x, UIElementType.MAIN_MENU), 200);
+			Assert.Equal(-1, g.room_num);
+			Assert.Equal(0, g.item_manager.num_items);
+		}
+
+		[Fact]
+		public void BossDeathSavesPlaysItsMovieAndReturnsWithTheUpgrade()
+		{
+			string data = Path.Combine(Path.GetTempPath(), "ralvelia-" + Guid.NewGuid().ToString("N"));
+			GameHost host = NewGame(1, data);
+			RGame g = host.game;
+			Enter(host, 3);
+			Enemy boss = FindEnemy(g, EnemyType.BOSS1);
+			Assert.True(Ui(g, UIElementType.BOSS_METER));
+			Assert.Equal(1f, g.boss_pct);
+			Assert.True(g.room_locked && g.map_room[3].boss);
+
+			boss.ApplyDamage(boss.hit_points + 1, FVector2.Zero);
+			Play.Until(host, x => x.sub_state == (int)GameSubState.BOSS_DEATH, 600);
+			Assert.Equal(1, g.movie_num);
+			Assert.True(g.map_room[3].cleared);
+			Assert.False(g.room_locked);
+			Assert.True(g.player.blossom_unlocked);
+			Assert.Equal(1, g.num_saves);
+			Assert.Contains("S0NS", File.ReadAllText(Directory.GetFiles(data)[0]));
+
+			Play.Until(host, x => x.game_state == GameState.GS_MOVIE && x.sub_state == 1, 400);
+			Assert.True(g.draw_animatic);
+			Play.Tap(host, KeyCode.Return);
+			Play.Tap(host, KeyCode.Return);
+			Play.Until(host, x => x.game_state == GameState.GS_GAMEPLAY && x.sub_state == (int)GameSubState.GAMEPLAY, 200);
+			Assert.False(g.draw_animatic);
+			Assert.Equal(3, g.room_num);
+			Assert.Equal(-1, g.room_prev);
+			Assert.Null(FindEnemy(g, EnemyType.BOSS1));
+			Assert.True(Ui(g, UIElementType.GOT_UPGRADE));
+			Assert.True(g.player.blossom_unlocked);
+		}
+
+		// ---- Rules ----
+
+		[Theory]
+		[InlineData(0, 2f, false, 100f)]     // 2 or less is ignored
+		[InlineData(0, 10f, false, 90f)]
+		[InlineData(2, 10f, false, 90f)]
+		[InlineData(1, 10f, true, 92f)]      // the toughness booster takes a fifth off
+		public void DamageRules(int diff, float damage, bool tough, float hp)
+		{
+			GameHost host = NewGame(diff);
+			RGame g = host.game;
+			Player p = g.player;
+			p.booster_active[(int)PPGBooster.TOUGHNESS] = tough;
+			p.ApplyDamage(damage);
+			Assert.Equal(hp, p.hit_points, 3);
+			if (damage > 2)
+			{
+				Assert.True(p.invulnerable);
+				Assert.Equal((0.75f + damage * Player.PPPROJ) * g.d_player_flash[diff], p.invuln_timer, 4);
+				// While invulnerable a second hit does nothing.
+				p.ApplyDamage(50);
+				Assert.Equal(hp, p.hit_points, 3);
+			}
+		}
+
+		[Theory]
+		[InlineData(0f, false)]      // exactly 0 survives
+		[InlineData(-0.5f, true)]
+		public void DeathNeedsHitPointsBelowZero(float left, bool dies)
+		{
+			GameHost host = NewGame();
+			RGame g = host.game;
+			g.player.ApplyDamage(g.player.hit_points - left);
+			Assert.Equal(dies, g.player.dead);
+			Play.Frames(host, 150);
+			Assert.Equal(dies, Ui(g, UIElementType.DEATH_MENU));
+			Assert.Equal(dies ? (int)GameSubState.DIED_MENU : (int)GameSubState.GAMEPLAY, g.sub_state);
+		}
+
+		[Fact]
+		public void TrapRoomUnlocksOnTheLastEnemyAndStaysOpen()
+		{
+			GameHost host = NewGame();
+			RGame g = host.game;
+			Enter(host, 1);
+			Enter(host, 2);
+			int clears = g.map_clear_count;
+			Enemy[] enemies = Array.FindAll(g.enemy_manager.enemy, e => e.alive);
+			Assert.Equal(4, enemies.Length);
+			for (int i = 0; i < enemies.Length; i++)
+			{
+				Assert.True(g.room_locked);
+				enemies[i].ApplyDamage(1000, FVector2.Zero);
+				Play.Until(host, x => !enemies[i].alive, 400);
+			}
+			Assert.False(g.room_locked);
+			Assert.True(Ui(g, UIElementType.TRAP_END));
+			Assert.True(g.map_room[2].cleared);
+			Assert.Equal(clears + 1, g.map_clear_count);
+			Assert.Null(g.item_manager.GetItemByType(ItemType.TRAP));
+
+			// The beaten trap is used: the room neither locks nor holds enemies again.
+			Enter(host, 1);
+			Enter(host, 2);
+			Assert.False(g.room_locked);
+			Assert.False(Ui(g, UIElementType.TRAP_START));
+			Assert.Equal(0, g.enemy_manager.num_enemies);
+		}
+
+		[Fact]
+		public void ClearingAnOpenRoomMovesItsBoosterToTheMarker()
+		{
+			GameHost host = NewGame();
+			RGame g = host.game;
+			Enter(host, 1);
+			Assert.False(g.room_locked);
+			Item cb = g.item_manager.GetItemByType(ItemType.COLLECTIBLE_BOOSTER);
+			Assert.Equal(new Vector2(230, -80), cb.position);
+			foreach (Enemy e in Array.FindAll(g.enemy_manager.enemy, e => e.alive))
+			{
+				Assert.False(g.map_room[1].cleared);
+				e.ApplyDamage(1000, FVector2.Zero);
+				Play.Until(host, x => !e.alive, 400);
+			}
+			Assert.True(g.map_room[1].cleared);
+			Assert.True(Ui(g, UIElementType.BONUS_BOOSTER));
+			Assert.Equal(new Vector2(0, 60), cb.position);
+			Assert.Equal(cb.position.x, cb.body.Position.X);
+		}
+
+		[Theory]
+		[InlineData(0, 2)]   // a plain door takes the player through
+		[InlineData(1, 1)]   // a one-way door stays shut from this side
+		public void DoorKindDecidesWhetherItLetsThePlayerThrough(int kind, int room)
+		{
+			GameHost host = NewGame();
+			RGame g = host.game;
+			Enter(host, 1);
+			// A door to room 2 in front of the blast switch that stops the player, made as LoadLevel
+			// makes a file's door.
+			g.item_manager.CreateItem(new Vector2(-222, 85), ItemType.DOOR, 15, kind, 2);
+			for (int i = 0; i < 150 && g.room_num == 1; i++)
+			{
+				host.Press(KeyCode.RightArrow);
+				host.Frame();
+			}
+			Play.Until(host, x => x.sub_state == (int)GameSubState.GAMEPLAY, 200);
+			Assert.Equal(room, g.room_num);
+			Assert.Equal(room == 2 ? 1 : 0, g.room_prev);
+		}
+
+		[Fact]
+		public void ArrivalUsesTheDoorThatLeadsBackAndPrefersTheSameKind()
+		{
+			GameHost host = NewGame();
+			RGame g = host.game;
+			Enter(host, 1);
+			ItemManager im = g.item_manager;
+			Assert.Equal(-247f, im.GetDoorConnectedToRoom(0, false).position.x);
+			Assert.Equal(247f, im.GetDoorConnectedToRoom(2, false).position.x);
+			// With no alternate door, an alternate arrival takes the plain one.
+			Assert.Equal(-247f, im.GetDoorConnectedToRoom(0, true).position.x);
+			Assert.Null(im.GetDoorConnectedToRoom(5, false));
+
+			int alt = im.CreateItem(new Vector2(-247, -60), ItemType.DOOR, 15, 2, 0);
+			Assert.Same(im.item[alt], im.GetDoorConnectedToRoom(0, true));
+			Assert.Equal(-247f, im.GetDoorConnectedToRoom(0, false).position.x);
+
+			// A player coming from room 0 through an alternate door arrives beside that door.
+			g.room_prev = 0;
+			g.alt_door = true;
+			Vector2 spawn = g.GetDoorPosition();
+			Assert.Equal(-247f, spawn.x);
+			// A player that cannot fly arrives at the foot of the door.
+			Assert.Equal(-60f + 15f - 2f * g.player.size, spawn.y, 2);
+			g.room_prev = 5;
+			Assert.Equal(Vector2.zero, g.GetDoorPosition());
+		}
+	}
+}
