@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using Ralvelia;
 using UnityEngine;
 
@@ -157,10 +158,12 @@ namespace Host
 			MonoBehaviour.UpdateAll();
 			Time.Advance();
 			frame++;
+			// A line when anything but the player's position changes.
 			string state = StateLine();
-			if (state != last_state)
+			string key = Regex.Replace(state, @" player=\S+", "");
+			if (key != last_state)
 			{
-				last_state = state;
+				last_state = key;
 				output.WriteLine("frame " + frame + " " + state);
 			}
 		}
