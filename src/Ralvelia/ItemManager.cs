@@ -20,14 +20,6 @@ namespace Ralvelia {
 			}
 		}
 
-		public void UpdateCount() {
-			num_items = 0;
-			for (int i = 0; i<MAX_ITEMS; i++) {
-				if (item[i].alive)
-					num_items++;
-			}
-		}
-
 		public void DestroyAll() {
 			for (int i = 0; i<MAX_ITEMS; i++) {
 				if (item[i].alive)

@@ -10,7 +10,6 @@ namespace Ralvelia {
 	/// </summary>
 	public class UnityRenderLayer : MonoBehaviour {
 		// Unity layer numbers, one per camera set; each camera's cullingMask picks its own.
-		public const int LAYER_DEFAULT = 0;
 		public const int LAYER_SKY = 8;
 		public const int LAYER_SKY2 = 9;
 		public const int LAYER_MAIN2 = 10;

@@ -29,8 +29,6 @@ namespace FarseerPhysics.Dynamics.Contacts {
             is_new = true;
         }
 
-        public bool IsTouching { get { return touching; } }
-
         /// <summary>
         /// The world normal (pointing from FixtureA to FixtureB) and the world contact points.
         /// </summary>

@@ -47,9 +47,5 @@ namespace Microsoft.Xna.Framework {
         public static FVector2 operator /(FVector2 a, float s) { return new FVector2(a.X / s, a.Y / s); }
         public static bool operator ==(FVector2 a, FVector2 b) { return a.X == b.X && a.Y == b.Y; }
         public static bool operator !=(FVector2 a, FVector2 b) { return !(a == b); }
-
-        public override bool Equals(object o) { return o is FVector2 && this == (FVector2)o; }
-        public override int GetHashCode() { return X.GetHashCode() * 31 + Y.GetHashCode(); }
-        public override string ToString() { return "{X:" + X + " Y:" + Y + "}"; }
     }
 }

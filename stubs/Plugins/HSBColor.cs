@@ -18,8 +18,6 @@ public struct HSBColor
 
 	public HSBColor(float h, float s, float b) : this(h, s, b, 1f) { }
 
-	public Color ToColor() { return ToColor(this); }
-
 	public static Color ConvertToColor(float h, float s, float b) { return ToColor(new HSBColor(h, s, b)); }
 
 	public static Color ToColor(HSBColor hsb)

@@ -39,16 +39,7 @@ namespace UnityEngine
 	{
 		public int fingerId;
 		public Vector2 position;
-		public Vector2 deltaPosition;
 		public TouchPhase phase;
-
-		public Touch(int fingerId, Vector2 position, Vector2 deltaPosition, TouchPhase phase)
-		{
-			this.fingerId = fingerId;
-			this.position = position;
-			this.deltaPosition = deltaPosition;
-			this.phase = phase;
-		}
 	}
 
 	public static class Input
@@ -56,7 +47,6 @@ namespace UnityEngine
 		private static HashSet<KeyCode> held = new HashSet<KeyCode>();
 		private static HashSet<KeyCode> held_before = new HashSet<KeyCode>();
 		private static bool[] buttons = new bool[3];
-		private static bool[] buttons_before = new bool[3];
 		private static Touch[] touch_list = new Touch[0];
 
 		public static Vector3 mousePosition { get; private set; }
@@ -69,7 +59,6 @@ namespace UnityEngine
 		{
 			held_before = held;
 			held = heldKeys == null ? new HashSet<KeyCode>() : new HashSet<KeyCode>(heldKeys);
-			buttons_before = buttons;
 			buttons = new bool[3];
 			if (mouseButtonsHeld != null)
 				Array.Copy(mouseButtonsHeld, buttons, Math.Min(3, mouseButtonsHeld.Length));
@@ -82,16 +71,12 @@ namespace UnityEngine
 		public static bool GetKeyUp(KeyCode key) { return !held.Contains(key) && held_before.Contains(key); }
 
 		public static bool GetMouseButton(int button) { return button >= 0 && button < 3 && buttons[button]; }
-		public static bool GetMouseButtonDown(int button) { return GetMouseButton(button) && !buttons_before[button]; }
-		public static bool GetMouseButtonUp(int button) { return button >= 0 && button < 3 && !buttons[button] && buttons_before[button]; }
 
 		public static int touchCount { get { return touch_list.Length; } }
-		public static Touch[] touches { get { return (Touch[])touch_list.Clone(); } }
 		public static Touch GetTouch(int index) { return touch_list[index]; }
 
 		// There is no joystick: every axis rests at 0.
 		public static float GetAxisRaw(string axisName) { return 0f; }
-		public static float GetAxis(string axisName) { return 0f; }
 		public static string[] GetJoystickNames() { return new string[0]; }
 	}
 
@@ -115,7 +100,6 @@ namespace UnityEngine
 	{
 		public int width;
 		public int height;
-		public int refreshRate;
 	}
 
 	public static class Screen
@@ -178,7 +162,5 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Console.Out.WriteLine(message); }
-		public static void LogWarning(object message) { Console.Out.WriteLine(message); }
-		public static void LogError(object message) { Console.Out.WriteLine(message); }
 	}
 }

@@ -47,7 +47,6 @@ namespace UnityEngine
 			return ReferenceEquals(a, b);
 		}
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
-		public static implicit operator bool(Object o) { return o != null; }
 
 		public override bool Equals(object o) { return o is Object && this == (Object)o; }
 		public override int GetHashCode() { return base.GetHashCode(); }
@@ -64,8 +63,6 @@ namespace UnityEngine
 		public bool activeSelf { get; private set; }
 		public Transform transform { get; private set; }
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -73,8 +70,6 @@ namespace UnityEngine
 			transform = (Transform)AddComponent(typeof(Transform));
 			live.Add(this);
 		}
-
-		public void SetActive(bool value) { activeSelf = value; }
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
@@ -168,8 +163,5 @@ namespace UnityEngine
 		public Vector3 position;
 		public Vector3 localScale = Vector3.one;
 		public Quaternion rotation = Quaternion.identity;
-
-		// There is no transform hierarchy, so local and world position are the same.
-		public Vector3 localPosition { get { return position; } set { position = value; } }
 	}
 }

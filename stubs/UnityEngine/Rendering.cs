@@ -27,7 +27,6 @@ namespace UnityEngine
 		public float orthographicSize = 5f;
 		public Rect rect = new Rect(0f, 0f, 1f, 1f);
 		public Color backgroundColor = new Color(0.192f, 0.302f, 0.475f, 0f);
-		public int cullingMask = -1;
 		private float fixed_aspect = -1f;
 
 		/// <summary>Viewport width over height in pixels, unless set.</summary>
@@ -91,7 +90,6 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
-		public bool enabled = true;
 		private Material shared;
 		private bool own_material;
 
@@ -158,10 +156,8 @@ namespace UnityEngine
 
 	public class Material : Object
 	{
-		private readonly Dictionary<string, float> floats = new Dictionary<string, float>();
-		private readonly Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
-		private readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
-		private readonly Dictionary<string, Vector4> vectors = new Dictionary<string, Vector4>();
+		// Shader properties by name, as the renderer would read them.
+		private readonly Dictionary<string, object> values = new Dictionary<string, object>();
 
 		public Shader shader;
 
@@ -177,22 +173,15 @@ namespace UnityEngine
 		{
 			name = source.name;
 			shader = source.shader;
-			floats = new Dictionary<string, float>(source.floats);
-			textures = new Dictionary<string, Texture>(source.textures);
-			colors = new Dictionary<string, Color>(source.colors);
-			vectors = new Dictionary<string, Vector4>(source.vectors);
+			values = new Dictionary<string, object>(source.values);
 		}
 
 		public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
 
-		public void SetFloat(string propertyName, float value) { floats[propertyName] = value; }
-		public float GetFloat(string propertyName) { float v; floats.TryGetValue(propertyName, out v); return v; }
-		public void SetTexture(string propertyName, Texture texture) { textures[propertyName] = texture; }
-		public Texture GetTexture(string propertyName) { Texture t; textures.TryGetValue(propertyName, out t); return t; }
-		public void SetColor(string propertyName, Color color) { colors[propertyName] = color; }
-		public Color GetColor(string propertyName) { Color c; colors.TryGetValue(propertyName, out c); return c; }
-		public void SetVector(string propertyName, Vector4 vector) { vectors[propertyName] = vector; }
-		public Vector4 GetVector(string propertyName) { Vector4 v; vectors.TryGetValue(propertyName, out v); return v; }
+		public void SetFloat(string propertyName, float value) { values[propertyName] = value; }
+		public void SetTexture(string propertyName, Texture texture) { values[propertyName] = texture; }
+		public Texture GetTexture(string propertyName) { object t; values.TryGetValue(propertyName, out t); return t as Texture; }
+		public void SetVector(string propertyName, Vector4 vector) { values[propertyName] = vector; }
 	}
 
 	public sealed class Shader : Object

@@ -16,22 +16,7 @@ namespace Ralvelia.Tests
 	/// </summary>
 	public class MenuTests
 	{
-		// UI points run right and down from the screen centre; the host's screen is 1136x640 with
-		// its origin bottom left.
-		static void Click(GameHost h, float x, float y, bool touch = false)
-		{
-			h.Point(568 + x, 320 - y, 1, touch);
-			Play.Frames(h, 3);
-		}
-
-		// A key pressed for one frame; the controller reads a release frame and a rest frame
-		// before the same key counts as pressed again.
-		static void Key(GameHost h, KeyCode k)
-		{
-			h.Press(k);
-			Play.Frames(h, 3);
-		}
-
+		// The mouse moved to a UI point (as Play.Click takes them) without a press.
 		static void Hover(GameHost h, float x, float y)
 		{
 			h.Point(568 + x, 320 - y, 0);
@@ -41,36 +26,22 @@ namespace Ralvelia.Tests
 		// Main menu items as DrawMainMenu places them.
 		const float NEW_GAME_Y = 144, OPTIONS_Y = 256, LINKS_Y = 296, PRIVACY_X = -408, MORE_X = 408;
 
-		static void Menu(GameHost h, GameState gs, UIElementType ui)
-		{
-			Play.Until(h, g => g.game_state == gs && g.sub_state == 1 && g.ui_manager.TypeExists(ui), 300);
-		}
-
-		// The game is made by the first frame's Start.
-		static GameHost AtMainMenu(bool touch = false)
-		{
-			GameHost h = Play.Start(touch);
-			h.Frame();
-			Menu(h, GameState.GS_MAIN_MENU, UIElementType.MAIN_MENU);
-			return h;
-		}
-
 		static GameHost AtOptions()
 		{
-			GameHost h = AtMainMenu();
+			GameHost h = Play.AtMainMenu();
 			while (h.game.menu_selection != 2)
-				Key(h, KeyCode.DownArrow);
-			Key(h, KeyCode.Return);
-			Menu(h, GameState.GS_OPTIONS, UIElementType.PC_OPTIONS_MENU);
+				Play.Tap(h, KeyCode.DownArrow);
+			Play.Tap(h, KeyCode.Return);
+			Play.InState(h, GameState.GS_OPTIONS, UIElementType.PC_OPTIONS_MENU);
 			return h;
 		}
 
 		static GameHost AtSettings()
 		{
 			GameHost h = AtOptions();
-			Key(h, KeyCode.DownArrow);
-			Key(h, KeyCode.Return);
-			Menu(h, GameState.GS_SETTINGS, UIElementType.PC_SETTINGS_MENU);
+			Play.Tap(h, KeyCode.DownArrow);
+			Play.Tap(h, KeyCode.Return);
+			Play.InState(h, GameState.GS_SETTINGS, UIElementType.PC_SETTINGS_MENU);
 			return h;
 		}
 
@@ -87,13 +58,13 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void KeysMoveThroughTheMainMenuAndReturnStartsANewGame()
 		{
-			GameHost h = AtMainMenu();
+			GameHost h = Play.AtMainMenu();
 			Assert.Equal(-1, h.game.menu_selection);
-			Key(h, KeyCode.DownArrow);
-			Key(h, KeyCode.DownArrow);
+			Play.Tap(h, KeyCode.DownArrow);
+			Play.Tap(h, KeyCode.DownArrow);
 			Assert.Equal(1, h.game.menu_selection);
-			Key(h, KeyCode.Return);
-			Menu(h, GameState.GS_QUEST_SELECT, UIElementType.QUEST_SELECT);
+			Play.Tap(h, KeyCode.Return);
+			Play.InState(h, GameState.GS_QUEST_SELECT, UIElementType.QUEST_SELECT);
 			Assert.Equal(1, h.game.diff_level);
 			Assert.False(h.game.quest2);
 		}
@@ -101,24 +72,24 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void TheMouseHoversAndClicksTheDrawnItems()
 		{
-			GameHost h = AtMainMenu();
+			GameHost h = Play.AtMainMenu();
 			Hover(h, 0, NEW_GAME_Y);
 			Assert.Equal(1, h.game.menu_selection);
 			Hover(h, 0, 0);
 			Assert.Equal(-1, h.game.menu_selection);
-			Click(h, 0, OPTIONS_Y);
-			Menu(h, GameState.GS_OPTIONS, UIElementType.PC_OPTIONS_MENU);
+			Play.Click(h, 0, OPTIONS_Y);
+			Play.InState(h, GameState.GS_OPTIONS, UIElementType.PC_OPTIONS_MENU);
 			Assert.False(h.game.ui_manager.TypeExists(UIElementType.MAIN_MENU));
 		}
 
 		[Fact]
 		public void EscapeAndYesQuitTheProgram()
 		{
-			GameHost h = AtMainMenu();
-			Key(h, KeyCode.Escape);
-			Menu(h, GameState.GS_QUIT_CONFIRM, UIElementType.QUIT_CONFIRM);
+			GameHost h = Play.AtMainMenu();
+			Play.Tap(h, KeyCode.Escape);
+			Play.InState(h, GameState.GS_QUIT_CONFIRM, UIElementType.QUIT_CONFIRM);
 			Assert.Equal(0, h.game.menu_selection);
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
 			int limit = h.frame + 100;
 			h.Run(limit, null);
 			Assert.True(Application.quitRequested);
@@ -130,13 +101,13 @@ namespace Ralvelia.Tests
 		[InlineData(KeyCode.None, KeyCode.Escape)]
 		public void NoOrBackInTheQuitConfirmReturnsToTheMainMenu(KeyCode move, KeyCode choose)
 		{
-			GameHost h = AtMainMenu();
-			Key(h, KeyCode.Escape);
-			Menu(h, GameState.GS_QUIT_CONFIRM, UIElementType.QUIT_CONFIRM);
+			GameHost h = Play.AtMainMenu();
+			Play.Tap(h, KeyCode.Escape);
+			Play.InState(h, GameState.GS_QUIT_CONFIRM, UIElementType.QUIT_CONFIRM);
 			if (move != KeyCode.None)
-				Key(h, move);
-			Key(h, choose);
-			Menu(h, GameState.GS_MAIN_MENU, UIElementType.MAIN_MENU);
+				Play.Tap(h, move);
+			Play.Tap(h, choose);
+			Play.InState(h, GameState.GS_MAIN_MENU, UIElementType.MAIN_MENU);
 			Assert.False(Application.quitRequested);
 			Assert.False(h.game.ui_manager.TypeExists(UIElementType.QUIT_CONFIRM));
 		}
@@ -146,8 +117,8 @@ namespace Ralvelia.Tests
 		{
 			GameHost h = AtOptions();
 			Assert.Equal(7, RGame.NUM_MENU_OPTIONS);
-			Key(h, KeyCode.Escape);
-			Menu(h, GameState.GS_MAIN_MENU, UIElementType.MAIN_MENU);
+			Play.Tap(h, KeyCode.Escape);
+			Play.InState(h, GameState.GS_MAIN_MENU, UIElementType.MAIN_MENU);
 			Assert.False(h.game.ui_manager.TypeExists(UIElementType.PC_OPTIONS_MENU));
 		}
 
@@ -159,23 +130,23 @@ namespace Ralvelia.Tests
 			bool classic = g.opt_classic;
 			int sfx = g.opt_volume_sfx, music = g.opt_volume_music;
 
-			Key(h, KeyCode.Return);                 // 0 style
+			Play.Tap(h, KeyCode.Return);                 // 0 style
 			Assert.Equal(!classic, g.opt_classic);
-			Key(h, KeyCode.DownArrow);
-			Key(h, KeyCode.Return);                 // 1 sound volume
+			Play.Tap(h, KeyCode.DownArrow);
+			Play.Tap(h, KeyCode.Return);                 // 1 sound volume
 			Assert.Equal((sfx + 1) % 5, g.opt_volume_sfx);
 			Assert.Equal(g.v_sfx[g.opt_volume_sfx], g.audio.SOUND_VOLUME_MODIFIER);
-			Key(h, KeyCode.DownArrow);
-			Key(h, KeyCode.Return);                 // 2 music volume
+			Play.Tap(h, KeyCode.DownArrow);
+			Play.Tap(h, KeyCode.Return);                 // 2 music volume
 			Assert.Equal((music + 1) % 5, g.opt_volume_music);
 			Assert.Equal(g.v_music[g.opt_volume_music], g.audio.MUSIC_VOLUME_MODIFIER);
-			Key(h, KeyCode.DownArrow);
-			Key(h, KeyCode.Return);                 // 3 language
+			Play.Tap(h, KeyCode.DownArrow);
+			Play.Tap(h, KeyCode.Return);                 // 3 language
 			Assert.Equal(1, g.opt_language);
 			Assert.Equal("title_spanish", g.url[15].renderer.material.mainTexture.name);
 
-			Key(h, KeyCode.Escape);
-			Menu(h, GameState.GS_OPTIONS, UIElementType.PC_OPTIONS_MENU);
+			Play.Tap(h, KeyCode.Escape);
+			Play.InState(h, GameState.GS_OPTIONS, UIElementType.PC_OPTIONS_MENU);
 		}
 
 		[Fact]
@@ -185,15 +156,15 @@ namespace Ralvelia.Tests
 			// Three boxes broken, as Prop.Destroy counts them.
 			for (int i = 0; i < 3; i++)
 				h.game.achieve_manager.AchieveAdd(6);
-			Key(h, KeyCode.DownArrow);
-			Key(h, KeyCode.DownArrow);
-			Key(h, KeyCode.Return);
-			Menu(h, GameState.GS_ACHIEVEMENTS, UIElementType.ACHIEVEMENTS_MENU);
+			Play.Tap(h, KeyCode.DownArrow);
+			Play.Tap(h, KeyCode.DownArrow);
+			Play.Tap(h, KeyCode.Return);
+			Play.InState(h, GameState.GS_ACHIEVEMENTS, UIElementType.ACHIEVEMENTS_MENU);
 			Assert.Equal(3, h.game.achieve_manager.achieve_value[6]);
 			Assert.Equal("Destroy 100 boxes.", h.game.achieve_manager.achieve_desc[6]);
 			Assert.Equal(0, h.game.achieve_manager.GetAchievementCount());
-			Key(h, KeyCode.Return);
-			Menu(h, GameState.GS_OPTIONS, UIElementType.PC_OPTIONS_MENU);
+			Play.Tap(h, KeyCode.Return);
+			Play.InState(h, GameState.GS_OPTIONS, UIElementType.PC_OPTIONS_MENU);
 		}
 
 		[Theory]
@@ -202,44 +173,44 @@ namespace Ralvelia.Tests
 		public void TheHelpMenuGoesBackToTheOptions(KeyCode back)
 		{
 			GameHost h = AtOptions();
-			Key(h, KeyCode.Return);
-			Menu(h, GameState.GS_HELP, UIElementType.HELP_MENU);
-			Key(h, back);
-			Menu(h, GameState.GS_OPTIONS, UIElementType.PC_OPTIONS_MENU);
+			Play.Tap(h, KeyCode.Return);
+			Play.InState(h, GameState.GS_HELP, UIElementType.HELP_MENU);
+			Play.Tap(h, back);
+			Play.InState(h, GameState.GS_OPTIONS, UIElementType.PC_OPTIONS_MENU);
 		}
 
 		[Fact]
 		public void TheCreditsShowTwoPagesThenReturnToTheOptions()
 		{
 			GameHost h = AtOptions();
-			Key(h, KeyCode.UpArrow);               // wraps from help (0) to credits (6)
+			Play.Tap(h, KeyCode.UpArrow);               // wraps from help (0) to credits (6)
 			Assert.Equal(6, h.game.menu_selection);
-			Key(h, KeyCode.Return);
-			Menu(h, GameState.GS_CREDITS, UIElementType.CREDITS_MENU);
+			Play.Tap(h, KeyCode.Return);
+			Play.InState(h, GameState.GS_CREDITS, UIElementType.CREDITS_MENU);
 			Assert.Equal(0, h.game.credits_stage);
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
 			Assert.Equal(1, h.game.credits_stage);
 			Assert.Equal(GameState.GS_CREDITS, h.game.game_state);
-			Key(h, KeyCode.Return);
-			Menu(h, GameState.GS_OPTIONS, UIElementType.PC_OPTIONS_MENU);
+			Play.Tap(h, KeyCode.Return);
+			Play.InState(h, GameState.GS_OPTIONS, UIElementType.PC_OPTIONS_MENU);
 		}
 
 		[Fact]
 		public void ThePrivacyPolicyOpensTheWebViewAndEscapeClosesIt()
 		{
-			GameHost h = AtMainMenu();
+			GameHost h = Play.AtMainMenu();
 			UniWebView web = h.game.game_manager.web_view;
-			Click(h, PRIVACY_X, LINKS_Y);
+			Play.Click(h, PRIVACY_X, LINKS_Y);
 			Assert.True(web.shown);
 			Assert.Equal("http://www.publisher.example/mobileapp/app_privacy.html", web.url);
 			Assert.False(web.backButtonEnable);
 			// The view covers the game: its back key closes it and the game does not see it.
-			Key(h, KeyCode.Escape);
+			Play.Tap(h, KeyCode.Escape);
 			Assert.False(web.shown);
 			Assert.Equal(GameState.GS_MAIN_MENU, h.game.game_state);
 			Assert.Equal(1, h.game.sub_state);
 			// Opened again, the toolbar's Done button hides it too; the view is kept.
-			Click(h, PRIVACY_X, LINKS_Y);
+			Play.Click(h, PRIVACY_X, LINKS_Y);
 			Assert.True(web.shown);
 			web.WebViewDone();
 			Assert.False(web.shown);
@@ -250,19 +221,19 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void MenuKeysWrapAtBothEnds()
 		{
-			GameHost h = AtMainMenu();
-			Key(h, KeyCode.UpArrow);                // from no selection the first press picks 0
+			GameHost h = Play.AtMainMenu();
+			Play.Tap(h, KeyCode.UpArrow);                // from no selection the first press picks 0
 			Assert.Equal(0, h.game.menu_selection);
-			Key(h, KeyCode.UpArrow);
+			Play.Tap(h, KeyCode.UpArrow);
 			Assert.Equal(RGame.NUM_MENU_OPTIONS - 1, h.game.menu_selection);
-			Key(h, KeyCode.DownArrow);
+			Play.Tap(h, KeyCode.DownArrow);
 			Assert.Equal(0, h.game.menu_selection);
 
 			// The same rule in ControllerMenu, in the options hub.
 			h = AtOptions();
-			Key(h, KeyCode.UpArrow);
+			Play.Tap(h, KeyCode.UpArrow);
 			Assert.Equal(6, h.game.menu_selection);
-			Key(h, KeyCode.DownArrow);
+			Play.Tap(h, KeyCode.DownArrow);
 			Assert.Equal(0, h.game.menu_selection);
 		}
 
@@ -286,12 +257,12 @@ namespace Ralvelia.Tests
 		{
 			GameHost h = AtSettings();
 			RGame g = h.game;
-			Key(h, KeyCode.DownArrow);
+			Play.Tap(h, KeyCode.DownArrow);
 			int start = g.opt_volume_sfx;
 			bool silent = false;
 			for (int i = 0; i < 5; i++)
 			{
-				Key(h, KeyCode.Return);
+				Play.Tap(h, KeyCode.Return);
 				Assert.InRange(g.opt_volume_sfx, 0, 4);
 				Assert.Equal(g.v_sfx[g.opt_volume_sfx], g.audio.SOUND_VOLUME_MODIFIER);
 				silent |= g.audio.SOUND_VOLUME_MODIFIER == 0;
@@ -306,9 +277,9 @@ namespace Ralvelia.Tests
 			GameHost h = AtSettings();
 			RGame g = h.game;
 			for (int i = 0; i < 3; i++)
-				Key(h, KeyCode.DownArrow);
+				Play.Tap(h, KeyCode.DownArrow);
 			string back = g.LS("MENU_BACK");
-			string log = Logged(() => Key(h, KeyCode.Return));
+			string log = Logged(() => Play.Tap(h, KeyCode.Return));
 			Assert.Contains("LANGUAGE NOT FOUND: spanish, keeping english", log);
 			Assert.Equal("english", g.localizer.language);
 			Assert.Equal(back, g.LS("MENU_BACK"));
@@ -316,7 +287,7 @@ namespace Ralvelia.Tests
 
 			// Round the ten languages back to English, whose data loads again.
 			for (int i = 1; i < 10; i++)
-				Key(h, KeyCode.Return);
+				Play.Tap(h, KeyCode.Return);
 			Assert.Equal(0, g.opt_language);
 			Assert.Equal("title_english", g.url[15].renderer.material.mainTexture.name);
 			Assert.Equal(back, g.LS("MENU_BACK"));
@@ -346,15 +317,15 @@ namespace Ralvelia.Tests
 		[InlineData(true)]
 		public void DesktopAndTabletOpenTheirOwnOptionScreens(bool touch)
 		{
-			GameHost h = AtMainMenu(touch);
+			GameHost h = Play.AtMainMenu(touch);
 			Assert.Equal(touch, h.game.use_touch);
 			Assert.Equal(touch, h.game.controller.use_touch);
 			Assert.Equal(touch, UnityManager.tablet);
-			Click(h, 0, OPTIONS_Y, touch);
-			Menu(h, GameState.GS_OPTIONS, touch ? UIElementType.OPTIONS_MENU : UIElementType.PC_OPTIONS_MENU);
+			Play.Click(h, 0, OPTIONS_Y, touch);
+			Play.InState(h, GameState.GS_OPTIONS, touch ? UIElementType.OPTIONS_MENU : UIElementType.PC_OPTIONS_MENU);
 			// Settings: item 1 on the right of the PC layout, item 2 on the left of the mobile one.
-			Click(h, touch ? -250 : 250, touch ? 60 : -28, touch);
-			Menu(h, GameState.GS_SETTINGS, touch ? UIElementType.SETTINGS_MENU : UIElementType.PC_SETTINGS_MENU);
+			Play.Click(h, touch ? -250 : 250, touch ? 60 : -28, touch);
+			Play.InState(h, GameState.GS_SETTINGS, touch ? UIElementType.SETTINGS_MENU : UIElementType.PC_SETTINGS_MENU);
 			Assert.Equal(touch ? 8 : 5, RGame.NUM_MENU_OPTIONS);
 		}
 
@@ -399,11 +370,11 @@ namespace Ralvelia.Tests
 		{
 			using (LocalServer local = new LocalServer(server))
 			{
-				GameHost h = AtMainMenu();
+				GameHost h = Play.AtMainMenu();
 				h.game.test_url = local.url;
 				string log = Logged(() =>
 				{
-					Click(h, MORE_X, LINKS_Y);
+					Play.Click(h, MORE_X, LINKS_Y);
 					// Frames are not paced by the clock: the reply is waited for, as the game's
 					// four seconds would give it time to come.
 					if (server != "silent")

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using Host;
 using UnityEngine;
 using Xunit;
@@ -29,88 +28,56 @@ namespace Ralvelia.Tests
 			UnityManager.IEXTRA = quality[4];
 		}
 
-		static string NewData()
-		{
-			return Path.Combine(Path.GetTempPath(), "ralvelia-" + Guid.NewGuid().ToString("N"));
-		}
-
-		// A key held one frame; the controller needs a release frame and a rest frame before the
-		// same key counts as pressed again.
-		static void Key(GameHost h, KeyCode k)
-		{
-			h.Press(k);
-			Play.Frames(h, 3);
-		}
-
-		// One finger down for two frames at a screen pixel, then lifted (a tap).
-		static void Touch(GameHost h, float x, float y)
-		{
-			h.Point(x, y, 2, true);
-			Play.Frames(h, 4);
-		}
-
 		static void Select(GameHost h, int n)
 		{
 			for (int i = 0; i < 20 && h.game.menu_selection != n; i++)
-				Key(h, KeyCode.DownArrow);
+				Play.Tap(h, KeyCode.DownArrow);
 			Assert.Equal(n, h.game.menu_selection);
-		}
-
-		static void Menu(GameHost h, GameState gs, int max = 300)
-		{
-			Play.Until(h, g => g.game_state == gs && g.sub_state == 1, max);
-		}
-
-		static GameHost AtMainMenu(bool touch, string data)
-		{
-			GameHost h = Play.Start(touch, data);
-			h.Frame();
-			Play.Until(h, g => g.game_state == GameState.GS_MAIN_MENU && g.ui_manager.TypeExists(UIElementType.MAIN_MENU));
-			return h;
 		}
 
 		// Desktop: main menu item 2, then an item of the PC options menu.
 		static GameHost PcScreen(int item, GameState gs, string data = null)
 		{
-			GameHost h = AtMainMenu(false, data);
+			GameHost h = Play.AtMainMenu(false, data);
 			Select(h, 2);
-			Key(h, KeyCode.Return);
-			Menu(h, GameState.GS_OPTIONS);
+			Play.Tap(h, KeyCode.Return);
+			Play.InState(h, GameState.GS_OPTIONS);
 			Select(h, item);
-			Key(h, KeyCode.Return);
-			Menu(h, gs);
+			Play.Tap(h, KeyCode.Return);
+			Play.InState(h, gs);
 			return h;
 		}
 
-		// Touch: the screen points of the items as the menus draw them on the 1136x640 screen.
-		const float OPTIONS_X = 568, OPTIONS_Y = 60, SETTINGS_X = 315, SETTINGS_Y = 261;
-		const float CONTROLS_X = 318, GRAPHICS_X = 818, SUB_Y = 216, BACK_X = 568, BACK_Y = 54;
-		const float ITEM_X = 318;
-		static readonly float[] GFX_Y = { 526, 438, 350, 262, 172 };
-		const float SIZE_Y = 482, FLIP_Y = 394, ADJUST_X = 568, ADJUST_Y = 216, ACCEPT_X = 568, ACCEPT_Y = 542;
+		// Touch: the UI points of the items as the menus draw them; a tap holds the finger down
+		// two frames.
+		const float OPTIONS_X = 0, OPTIONS_Y = 260, SETTINGS_X = -253, SETTINGS_Y = 59;
+		const float CONTROLS_X = -250, GRAPHICS_X = 250, SUB_Y = 104, BACK_X = 0, BACK_Y = 266;
+		const float ITEM_X = -250;
+		static readonly float[] GFX_Y = { -206, -118, -30, 58, 148 };
+		const float SIZE_Y = -162, FLIP_Y = -74, ADJUST_X = 0, ADJUST_Y = 104, ACCEPT_X = 0, ACCEPT_Y = -222;
 
 		static GameHost TouchSettings(string data = null)
 		{
-			GameHost h = AtMainMenu(true, data);
-			Touch(h, OPTIONS_X, OPTIONS_Y);
-			Menu(h, GameState.GS_OPTIONS);
-			Touch(h, SETTINGS_X, SETTINGS_Y);
-			Menu(h, GameState.GS_SETTINGS);
+			GameHost h = Play.AtMainMenu(true, data);
+			Play.Click(h, OPTIONS_X, OPTIONS_Y, true, 2);
+			Play.InState(h, GameState.GS_OPTIONS);
+			Play.Click(h, SETTINGS_X, SETTINGS_Y, true, 2);
+			Play.InState(h, GameState.GS_SETTINGS);
 			return h;
 		}
 
 		// Touch: new game, first quest, normal difficulty, slot 0, movie 0, room 0.
 		static GameHost TouchInRoom()
 		{
-			GameHost h = AtMainMenu(true, null);
-			Touch(h, 566, 172);
-			Menu(h, GameState.GS_QUEST_SELECT);
-			Touch(h, 566, 434);
-			Menu(h, GameState.GS_DIFF_SELECT);
-			Touch(h, 566, 320);
-			Menu(h, GameState.GS_SAVE_SLOTS);
-			Touch(h, 566, 460);
-			Menu(h, GameState.GS_GAMEPLAY, 900);
+			GameHost h = Play.AtMainMenu(true);
+			Play.Click(h, -2, 148, true, 2);
+			Play.InState(h, GameState.GS_QUEST_SELECT);
+			Play.Click(h, -2, -114, true, 2);
+			Play.InState(h, GameState.GS_DIFF_SELECT);
+			Play.Click(h, -2, 0, true, 2);
+			Play.InState(h, GameState.GS_SAVE_SLOTS);
+			Play.Click(h, -2, -140, true, 2);
+			Play.InState(h, GameState.GS_GAMEPLAY, max: 900);
 			return h;
 		}
 
@@ -123,22 +90,22 @@ namespace Ralvelia.Tests
 			int idx = h.game.opt_gfx_res_idx;
 			Assert.Equal(h.manager.ClosestResIndex(false), idx);
 			Select(h, 1);
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
 			Select(h, 2);
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
 			Select(h, 3);
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
 			Assert.Equal(1, QualitySettings.vSyncCount);
 			Select(h, 4);
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
 
 			Resolution r = h.manager.fs_resolutions[(idx + 1) % h.manager.FS_RES_NUM];
 			Assert.Equal(r.width, Screen.width);
 			Assert.Equal(r.height, Screen.height);
 			Assert.True(Screen.fullScreen);
 			Select(h, 5);
-			Key(h, KeyCode.Return);
-			Menu(h, GameState.GS_OPTIONS);
+			Play.Tap(h, KeyCode.Return);
+			Play.InState(h, GameState.GS_OPTIONS);
 			Assert.Equal((idx + 1) % h.manager.FS_RES_NUM, h.game.opt_gfx_res_idx);
 			Assert.True(h.game.opt_gfx_fullscreen && h.game.opt_gfx_vsync);
 		}
@@ -149,11 +116,9 @@ namespace Ralvelia.Tests
 		{
 			GameHost h = PcScreen(4, GameState.GS_GRAPHICS);
 			int idx = h.game.opt_gfx_res_idx;
-			h.Point(316, 442, 1);
-			Play.Frames(h, 3);
+			Play.Click(h, -252, -122);
 			Assert.Equal((idx + 1) % h.manager.FS_RES_NUM, h.game.opt_gfx_res_idx);
-			h.Point(568, 172, 1);
-			Play.Frames(h, 3);
+			Play.Click(h, 0, 148);
 			Assert.Equal(4, h.game.menu_selection);
 			Resolution r = h.manager.fs_resolutions[h.game.opt_gfx_res_idx];
 			Assert.Equal(r.width, Screen.width);
@@ -165,12 +130,12 @@ namespace Ralvelia.Tests
 		{
 			GameHost h = PcScreen(4, GameState.GS_GRAPHICS);
 			Select(h, 6);
-			Key(h, KeyCode.Return);
-			Menu(h, GameState.GS_ADVANCED);
+			Play.Tap(h, KeyCode.Return);
+			Play.InState(h, GameState.GS_ADVANCED);
 			for (int i = 0; i < 5; i++)
 			{
 				Select(h, i);
-				Key(h, KeyCode.Return);
+				Play.Tap(h, KeyCode.Return);
 			}
 			Assert.Equal(0, h.game.opt_gfx_particles);
 			Assert.Equal(0, UnityManager.IPARTICLE);
@@ -179,8 +144,8 @@ namespace Ralvelia.Tests
 
 			// Back leads to the PC graphics screen on the desktop.
 			Select(h, 5);
-			Key(h, KeyCode.Return);
-			Menu(h, GameState.GS_GRAPHICS);
+			Play.Tap(h, KeyCode.Return);
+			Play.InState(h, GameState.GS_GRAPHICS);
 			Assert.True(h.game.ui_manager.TypeExists(UIElementType.PC_GRAPHICS_MENU));
 		}
 
@@ -208,20 +173,20 @@ namespace Ralvelia.Tests
 
 			// Switching lists picks the nearest size of the other list; fullscreen is refused for
 			// the custom list.
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
 			Assert.NotEqual(custom, h.game.opt_gfx_res_custom);
 			Select(h, 1);
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
 			if (h.game.opt_gfx_res_custom)
 			{
 				Select(h, 2);
-				Key(h, KeyCode.Return);
+				Play.Tap(h, KeyCode.Return);
 				Assert.False(h.game.opt_gfx_fullscreen);
 			}
 
 			Select(h, 5);
-			Key(h, KeyCode.Return);
-			Menu(h, GameState.GS_OPTIONS);
+			Play.Tap(h, KeyCode.Return);
+			Play.InState(h, GameState.GS_OPTIONS);
 			Assert.Equal(custom, h.game.opt_gfx_res_custom);
 			Assert.Equal(idx, h.game.opt_gfx_res_idx);
 			Assert.Equal(w, Screen.width);
@@ -232,26 +197,26 @@ namespace Ralvelia.Tests
 		public void TouchGraphicsChangesDetailMaterialsAndTextures()
 		{
 			GameHost h = TouchSettings();
-			Touch(h, GRAPHICS_X, SUB_Y);
-			Menu(h, GameState.GS_GRAPHICS);
+			Play.Click(h, GRAPHICS_X, SUB_Y, true, 2);
+			Play.InState(h, GameState.GS_GRAPHICS);
 			Assert.True(h.game.ui_manager.TypeExists(UIElementType.GRAPHICS_MENU));
 
 			// Detail 2 -> 0: the level layers take the default material.
-			Touch(h, ITEM_X, GFX_Y[1]);
+			Play.Click(h, ITEM_X, GFX_Y[1], true, 2);
 			Assert.Equal(0, UnityManager.IDETAIL);
 			Assert.Same(h.manager.default_material.shader, h.game.url[3].renderer.material.shader);
 			Assert.Same(h.manager.default_material.shader, h.game.url[13].renderer.material.shader);
 			// Game textures 2 -> 1: the sheets reload at medium size.
-			Touch(h, ITEM_X, GFX_Y[3]);
+			Play.Click(h, ITEM_X, GFX_Y[3], true, 2);
 			Assert.Equal(1, UnityManager.ITEXTURE);
 			Assert.Equal("GameAtlas1_med", h.game.url[4].renderer.material.mainTexture.name);
 			// UI textures 2 -> 1.
-			Touch(h, ITEM_X, GFX_Y[4]);
+			Play.Click(h, ITEM_X, GFX_Y[4], true, 2);
 			Assert.Equal(1, UnityManager.ITEXTUREUI);
 			Assert.Equal("GameAtlas0_med", h.game.url[14].renderer.material.mainTexture.name);
 
-			Touch(h, BACK_X, BACK_Y);
-			Menu(h, GameState.GS_SETTINGS);
+			Play.Click(h, BACK_X, BACK_Y, true, 2);
+			Play.InState(h, GameState.GS_SETTINGS);
 		}
 
 		// Each graphics option steps through its UnityManager range and wraps; textures keep
@@ -265,11 +230,11 @@ namespace Ralvelia.Tests
 		public void GraphicsOptionsCycleWithinTheirLimits(int item, int[] expected)
 		{
 			GameHost h = TouchSettings();
-			Touch(h, GRAPHICS_X, SUB_Y);
-			Menu(h, GameState.GS_GRAPHICS);
+			Play.Click(h, GRAPHICS_X, SUB_Y, true, 2);
+			Play.InState(h, GameState.GS_GRAPHICS);
 			foreach (int v in expected)
 			{
-				Touch(h, ITEM_X, GFX_Y[item]);
+				Play.Click(h, ITEM_X, GFX_Y[item], true, 2);
 				int[] now = { UnityManager.IEXTRA, UnityManager.IDETAIL, UnityManager.IPARTICLE, UnityManager.ITEXTURE, UnityManager.ITEXTUREUI };
 				int[] opt = { h.game.opt_gfx_extra, h.game.opt_gfx_detail, h.game.opt_gfx_particles, h.game.opt_gfx_tex, h.game.opt_gfx_texui };
 				Assert.Equal(v, now[item]);
@@ -283,33 +248,31 @@ namespace Ralvelia.Tests
 			GameHost h = PcScreen(3, GameState.GS_CONTROLS);
 			Assert.True(h.game.ui_manager.TypeExists(UIElementType.PC_CONTROLS_MENU));
 			Select(h, 4);
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
 			Play.Until(h, g => g.sub_state == 2, 10);
-			Key(h, KeyCode.L);
+			Play.Tap(h, KeyCode.L);
 			Assert.Equal(KeyCode.L, h.game.controller.kc_kb_right);
 			Play.Frames(h, 5);
 
 			// Back to the main menu and into a new game.
 			Select(h, 14);
-			Key(h, KeyCode.Return);
-			Menu(h, GameState.GS_OPTIONS);
+			Play.Tap(h, KeyCode.Return);
+			Play.InState(h, GameState.GS_OPTIONS);
 			Select(h, 5);
-			Key(h, KeyCode.Return);
-			Menu(h, GameState.GS_MAIN_MENU);
+			Play.Tap(h, KeyCode.Return);
+			Play.InState(h, GameState.GS_MAIN_MENU);
 			Select(h, 1);
 			for (int i = 0; i < 60 && !(h.game.game_state == GameState.GS_GAMEPLAY && h.game.sub_state == 1); i++)
 			{
-				Key(h, KeyCode.Return);
+				Play.Tap(h, KeyCode.Return);
 				Play.Frames(h, 10);
 			}
-			Menu(h, GameState.GS_GAMEPLAY, 10);
+			Play.InState(h, GameState.GS_GAMEPLAY, max: 10);
 
 			float x = h.game.player.position.x;
-			h.Press(KeyCode.RightArrow, 30);
-			Play.Frames(h, 30);
+			Play.Hold(h, KeyCode.RightArrow, 30);
 			Assert.Equal(x, h.game.player.position.x, 1);
-			h.Press(KeyCode.L, 30);
-			Play.Frames(h, 30);
+			Play.Hold(h, KeyCode.L, 30);
 			Assert.True(h.game.player.position.x > x + 5, "x " + x + " -> " + h.game.player.position.x);
 		}
 
@@ -318,9 +281,9 @@ namespace Ralvelia.Tests
 		{
 			GameHost h = PcScreen(3, GameState.GS_CONTROLS);
 			Select(h, 9);
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
 			Play.Until(h, g => g.sub_state == 2, 10);
-			Key(h, KeyCode.D);
+			Play.Tap(h, KeyCode.D);
 			Assert.Equal(KeyCode.D, h.game.controller.kc_kb_dash);
 			Assert.Equal(KeyCode.D, h.game.controller.kc_kb_fire_right);
 
@@ -331,7 +294,7 @@ namespace Ralvelia.Tests
 			Play.Frames(h, 5);
 
 			Select(h, 13);
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
 			Assert.Equal(KeyCode.S, h.game.controller.kc_kb_dash);
 			Assert.Equal(KeyCode.D, h.game.controller.kc_kb_fire_right);
 		}
@@ -341,25 +304,25 @@ namespace Ralvelia.Tests
 		{
 			GameHost h = PcScreen(3, GameState.GS_CONTROLS);
 			Select(h, 6);
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
 			Assert.Equal(1, h.game.sub_state);
 
 			Select(h, 7);
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
 			Play.Until(h, g => g.sub_state == 2, 10);
-			Key(h, KeyCode.Escape);
+			Play.Tap(h, KeyCode.Escape);
 			Play.Until(h, g => g.sub_state == 1, 10);
 			Assert.Equal(KeyCode.A, h.game.controller.kc_kb_fire_left);
 			Assert.Equal(GameState.GS_CONTROLS, h.game.game_state);
 
 			// The pad page: pause can be captured there, and dash takes menu select along.
 			Select(h, 0);
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
 			Assert.False(h.game.show_kb);
 			Select(h, 9);
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
 			Play.Until(h, g => g.sub_state == 2, 10);
-			Key(h, KeyCode.JoystickButton2);
+			Play.Tap(h, KeyCode.JoystickButton2);
 			Assert.Equal(KeyCode.JoystickButton2, h.game.controller.kc_gp_dash);
 			Assert.Equal(KeyCode.JoystickButton2, h.game.controller.kc_gp_select);
 		}
@@ -368,33 +331,33 @@ namespace Ralvelia.Tests
 		public void TouchControlsStickSizeAndFlip()
 		{
 			GameHost h = TouchSettings();
-			Touch(h, CONTROLS_X, SUB_Y);
-			Menu(h, GameState.GS_CONTROLS);
+			Play.Click(h, CONTROLS_X, SUB_Y, true, 2);
+			Play.InState(h, GameState.GS_CONTROLS);
 			Assert.True(h.game.ui_manager.TypeExists(UIElementType.CONTROLS_MENU));
 			int size = h.game.opt_vc_size;
-			Touch(h, ITEM_X, SIZE_Y);
+			Play.Click(h, ITEM_X, SIZE_Y, true, 2);
 			Assert.Equal((size + 1) % 3, h.game.opt_vc_size);
 
 			TouchButton stick = h.game.controller.touch_button[0], fire = h.game.controller.touch_button[2];
 			float stick_x = stick.pos.x;
-			Touch(h, ITEM_X, FLIP_Y);
+			Play.Click(h, ITEM_X, FLIP_Y, true, 2);
 			Assert.True(h.game.opt_vc_flip);
 			Assert.False(stick.left_side);
 			Assert.True(fire.left_side);
 			Assert.Equal(-stick_x, stick.pos.x);
 
-			Touch(h, BACK_X, BACK_Y);
-			Menu(h, GameState.GS_SETTINGS);
+			Play.Click(h, BACK_X, BACK_Y, true, 2);
+			Play.InState(h, GameState.GS_SETTINGS);
 		}
 
 		[Fact]
 		public void TouchAdjustmentDragsAButtonAndAcceptSavesItsOffset()
 		{
 			GameHost h = TouchSettings();
-			Touch(h, CONTROLS_X, SUB_Y);
-			Menu(h, GameState.GS_CONTROLS);
-			Touch(h, ADJUST_X, ADJUST_Y);
-			Menu(h, GameState.GS_ADJUSTMENT);
+			Play.Click(h, CONTROLS_X, SUB_Y, true, 2);
+			Play.InState(h, GameState.GS_CONTROLS);
+			Play.Click(h, ADJUST_X, ADJUST_Y, true, 2);
+			Play.InState(h, GameState.GS_ADJUSTMENT);
 
 			TouchButton stick = h.game.controller.touch_button[0];
 			Vector2 start = stick.pos;
@@ -404,8 +367,8 @@ namespace Ralvelia.Tests
 			Assert.True(stick.pos.x > start.x + 50 && stick.pos.y < start.y - 50, "stick at " + stick.pos);
 			Assert.Equal(Vector2.zero, h.game.opt_vc_offset[0]);
 
-			Touch(h, ACCEPT_X, ACCEPT_Y);
-			Menu(h, GameState.GS_CONTROLS);
+			Play.Click(h, ACCEPT_X, ACCEPT_Y, true, 2);
+			Play.InState(h, GameState.GS_CONTROLS);
 			Assert.Equal(stick.pos, h.game.opt_vc_offset[0]);
 			Assert.Equal(h.game.controller.touch_button[2].pos, h.game.opt_vc_offset[2]);
 		}
@@ -447,22 +410,22 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void PcOptionsSavedComeBackAfterARestart()
 		{
-			string data = NewData();
+			string data = Play.NewData();
 			GameHost h = PcScreen(4, GameState.GS_GRAPHICS, data);
 			Select(h, 1);
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
 			Select(h, 2);
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
 			Select(h, 3);
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
 			Select(h, 4);
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
 			Select(h, 6);
-			Key(h, KeyCode.Return);
-			Menu(h, GameState.GS_ADVANCED);
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
+			Play.InState(h, GameState.GS_ADVANCED);
+			Play.Tap(h, KeyCode.Return);
 			Select(h, 2);
-			Key(h, KeyCode.Return);
+			Play.Tap(h, KeyCode.Return);
 			int idx = h.game.opt_gfx_res_idx, w = Screen.width, ht = Screen.height;
 			// What a save console or a boss kill ends in.
 			h.game.SaveToDevice();
@@ -485,24 +448,24 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void TouchOptionsSavedComeBackAfterARestart()
 		{
-			string data = NewData();
+			string data = Play.NewData();
 			GameHost h = TouchSettings(data);
-			Touch(h, GRAPHICS_X, SUB_Y);
-			Menu(h, GameState.GS_GRAPHICS);
-			Touch(h, ITEM_X, GFX_Y[3]);
-			Touch(h, BACK_X, BACK_Y);
-			Menu(h, GameState.GS_SETTINGS);
-			Touch(h, CONTROLS_X, SUB_Y);
-			Menu(h, GameState.GS_CONTROLS);
-			Touch(h, ITEM_X, SIZE_Y);
-			Touch(h, ITEM_X, FLIP_Y);
-			Touch(h, ADJUST_X, ADJUST_Y);
-			Menu(h, GameState.GS_ADJUSTMENT);
+			Play.Click(h, GRAPHICS_X, SUB_Y, true, 2);
+			Play.InState(h, GameState.GS_GRAPHICS);
+			Play.Click(h, ITEM_X, GFX_Y[3], true, 2);
+			Play.Click(h, BACK_X, BACK_Y, true, 2);
+			Play.InState(h, GameState.GS_SETTINGS);
+			Play.Click(h, CONTROLS_X, SUB_Y, true, 2);
+			Play.InState(h, GameState.GS_CONTROLS);
+			Play.Click(h, ITEM_X, SIZE_Y, true, 2);
+			Play.Click(h, ITEM_X, FLIP_Y, true, 2);
+			Play.Click(h, ADJUST_X, ADJUST_Y, true, 2);
+			Play.InState(h, GameState.GS_ADJUSTMENT);
 			// The flipped stick sits right of centre; a finger near it pulls it.
 			h.Point(900, 170, 120, true);
 			Play.Frames(h, 124);
-			Touch(h, ACCEPT_X, ACCEPT_Y);
-			Menu(h, GameState.GS_CONTROLS);
+			Play.Click(h, ACCEPT_X, ACCEPT_Y, true, 2);
+			Play.InState(h, GameState.GS_CONTROLS);
 			Vector2 stick = h.game.controller.touch_button[0].pos;
 			int size = h.game.opt_vc_size;
 			h.game.SaveToDevice();

@@ -12,74 +12,6 @@ namespace Ralvelia.Tests
 	/// </summary>
 	public class PlayTests
 	{
-		/// <summary>
-		/// Main menu → quests → quest 1 (or 2) → difficulty → empty slot, all by keys, up to the
-		/// intro movie (quest 1) or straight into room 0 (quest 2, which has no movies).
-		/// </summary>
-		static GameHost ToNewGame(bool quest2)
-		{
-			GameHost host = Play.AtMainMenu();
-			// Quest 2 is unlocked by finishing quest 1; here the saved flag is already set.
-			host.game.q2_unlocked = quest2;
-			// On the desktop no entry is highlighted: the first Down selects entry 0, the second 1.
-			Play.Tap(host, KeyCode.DownArrow);
-			Play.Tap(host, KeyCode.DownArrow);
-			Assert.Equal(1, host.game.menu_selection);
-			host.Press(KeyCode.Return);
-			Play.Until(host, g => g.ui_manager.TypeExists(UIElementType.QUEST_SELECT));
-			if (quest2)
-				Play.Tap(host, KeyCode.DownArrow);
-			host.Press(KeyCode.Return);
-			Play.Until(host, g => g.ui_manager.TypeExists(UIElementType.DIFFICULTY_SELECT));
-			// The highlight starts on the quest's difficulty, normal.
-			host.Press(KeyCode.Return);
-			Play.Until(host, g => g.ui_manager.TypeExists(UIElementType.SAVE_SLOT_SELECT));
-			host.Press(KeyCode.Return);
-			return host;
-		}
-
-		/// <summary>
-		/// A new game in room 0, the intro skipped (quest 1) or the quest 2 intro message dismissed.
-		/// </summary>
-		static GameHost NewGame(bool quest2 = false)
-		{
-			GameHost host = ToNewGame(quest2);
-			if (!quest2)
-			{
-				Play.Until(host, g => g.game_state == GameState.GS_MOVIE && g.sub_state == 1);
-				Play.Tap(host, KeyCode.Return);
-				Play.Tap(host, KeyCode.Return);
-			}
-			else
-			{
-				Play.Until(host, g => g.game_state == GameState.GS_GAMEPLAY && g.sub_state == (int)GameSubState.MESSAGE_WAIT && g.state_timer > 1);
-				Play.Tap(host, KeyCode.Return);
-			}
-			Play.Until(host, g => g.game_state == GameState.GS_GAMEPLAY && g.sub_state == (int)GameSubState.GAMEPLAY);
-			return host;
-		}
-
-		/// <summary>
-		/// Holds key until the condition holds; fails after max frames.
-		/// </summary>
-		static void HoldUntil(GameHost host, KeyCode key, Func<RGame, bool> done, int max = 600)
-		{
-			for (int i = 0; i < max; i++)
-			{
-				if (done(host.game))
-					return;
-				host.Press(key);
-				host.Frame();
-			}
-			Assert.Fail(key + " held " + max + " frames: " + host.StateLine());
-		}
-
-		static void Hold(GameHost host, KeyCode key, int frames)
-		{
-			host.Press(key, frames);
-			Play.Frames(host, frames);
-		}
-
 		static int CountProjs(RGame g, ProjectileType type)
 		{
 			int n = 0;
@@ -94,7 +26,7 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void NewGameSkipsTheIntroIntoRoom0()
 		{
-			GameHost host = ToNewGame(false);
+			GameHost host = Play.ToNewGame();
 			RGame g = host.game;
 			Play.Until(host, g0 => g0.game_state == GameState.GS_MOVIE && g0.sub_state == 1, 100);
 			Assert.True(g.draw_animatic);
@@ -118,7 +50,7 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void IntroMoviePlaysToItsEndAndStartsRoom0()
 		{
-			GameHost host = ToNewGame(false);
+			GameHost host = Play.ToNewGame();
 			RGame g = host.game;
 			Play.Until(host, g0 => g0.game_state == GameState.GS_MOVIE && g0.sub_state == 1, 100);
 			int scenes = 0, last = g.cur_scene;
@@ -139,14 +71,14 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void WalkingMovesThePlayerAndTheCameraFollows()
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			Player p = g.player;
 			Assert.False(p.CanFly());
 			Assert.Equal(Player.GRAVITY_WALK, p.body.GravityScale);
 			Play.Frames(host, 30);
 			float floor_y = p.position.y;
-			Hold(host, KeyCode.RightArrow, 60);
+			Play.Hold(host, KeyCode.RightArrow, 60);
 			Assert.True(p.position.x > -140);
 			Assert.True(p.facing_right);
 			Assert.Equal(floor_y, p.position.y, 1);
@@ -157,26 +89,26 @@ namespace Ralvelia.Tests
 			// Unity's y axis points up, the game's down.
 			Assert.Equal(-g.game_camera.screen_center.y, cam.position.y, 3);
 			float x = p.position.x;
-			Hold(host, KeyCode.LeftArrow, 30);
+			Play.Hold(host, KeyCode.LeftArrow, 30);
 			Assert.False(p.facing_right);
 			Assert.True(p.position.x < x);
 			// Up does not lift a walker.
-			Hold(host, KeyCode.UpArrow, 30);
+			Play.Hold(host, KeyCode.UpArrow, 30);
 			Assert.Equal(floor_y, p.position.y, 1);
 		}
 
 		[Fact]
 		public void FlightUpgradeLetsHerFlyAndTheCameraRises()
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			Player p = g.player;
 			// The flight upgrade lies on the floor at x = 0.
-			HoldUntil(host, KeyCode.RightArrow, g0 => g0.player.CanFly(), 450);
+			Play.HoldUntil(host, g0 => g0.player.CanFly(), 450, KeyCode.RightArrow);
 			Assert.Equal(0f, p.body.GravityScale);
 			Assert.True(g.ui_manager.TypeExists(UIElementType.GOT_UPGRADE));
 			float cam_y = g.game_camera.screen_center.y;
-			Hold(host, KeyCode.UpArrow, 90);
+			Play.Hold(host, KeyCode.UpArrow, 90);
 			Assert.True(p.position.y < 60);
 			Play.Frames(host, 30);
 			Assert.True(g.game_camera.screen_center.y < cam_y - 20);
@@ -191,15 +123,15 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void PunchUpgradePickupThenPunchingPushesTheBarrel()
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			Player p = g.player;
 			// No punch yet: A does nothing to the barrel.
 			Assert.False(p.CanAttack());
-			HoldUntil(host, KeyCode.RightArrow, g0 => g0.player.upgrade_level[(int)PUpg.PUNCH] > 0, 200);
+			Play.HoldUntil(host, g0 => g0.player.upgrade_level[(int)PUpg.PUNCH] > 0, 200, KeyCode.RightArrow);
 			Assert.True(p.CanAttack());
 			Assert.True(g.ui_manager.TypeExists(UIElementType.GOT_UPGRADE));
-			HoldUntil(host, KeyCode.LeftArrow, g0 => g0.player.position.x < -162, 300);
+			Play.HoldUntil(host, g0 => g0.player.position.x < -162, 300, KeyCode.LeftArrow);
 			Play.Frames(host, 40);
 			Prop barrel = g.prop_manager.prop[1];
 			Assert.Equal(PropType.BARREL, barrel.type);
@@ -214,7 +146,7 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void FiringEachWeaponAndSwitchingWithSpace()
 		{
-			GameHost host = NewGame(true);
+			GameHost host = Play.NewGame(true);
 			RGame g = host.game;
 			Player p = g.player;
 			Assert.Equal(PPGirl.BLOSSOM, p.girl);
@@ -253,7 +185,7 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void HoldingFireChargesAndReleaseStartsTheSpecial()
 		{
-			GameHost host = NewGame(true);
+			GameHost host = Play.NewGame(true);
 			RGame g = host.game;
 			Player p = g.player;
 			Assert.True(p.CanCharge());
@@ -278,10 +210,10 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void DashIsFasterAndBashesIntoTheWall()
 		{
-			GameHost host = NewGame(true);
+			GameHost host = Play.NewGame(true);
 			Player p = host.game.player;
 			Assert.True(p.CanDash());
-			Hold(host, KeyCode.LeftArrow, 20);
+			Play.Hold(host, KeyCode.LeftArrow, 20);
 			float fly_speed = Mathf.Abs(p.body.LinearVelocity.X);
 			host.Press(KeyCode.LeftArrow, 60);
 			host.Press(KeyCode.S, 60);
@@ -303,7 +235,7 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void QAndESwitchGirlsAndTheGirlWeaponFollows()
 		{
-			GameHost host = NewGame(true);
+			GameHost host = Play.NewGame(true);
 			Player p = host.game.player;
 			Play.Tap(host, KeyCode.Space);
 			Play.Tap(host, KeyCode.Space);
@@ -327,11 +259,11 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void BoosterPickupThenTogglingItInThePauseMenu()
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			Player p = g.player;
 			// The booster (damage protection) lies just left of the start.
-			HoldUntil(host, KeyCode.LeftArrow, g0 => g0.player.booster_got[0], 120);
+			Play.HoldUntil(host, g0 => g0.player.booster_got[0], 120, KeyCode.LeftArrow);
 			Assert.True(p.booster_active[0]);
 			Assert.True(g.ui_manager.TypeExists(UIElementType.GOT_BOOSTER));
 			Assert.True(g.IsRoomObjectUsed(11));
@@ -374,7 +306,7 @@ namespace Ralvelia.Tests
 		[InlineData(60f, 3f, 4, 100f, 5f)]
 		public void HealthAndPowerPickupsAddUpToTheirMaximum(float hp0, float pp0, int items_left, float hp, float pp)
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			Player p = g.player;
 			Assert.Equal(9, g.item_manager.num_items);
@@ -382,7 +314,7 @@ namespace Ralvelia.Tests
 			p.power_points = pp0;
 			// Walking right: punch upgrade (+10 HP, +1 PP), small and large health, small and
 			// large power.
-			HoldUntil(host, KeyCode.RightArrow, g0 => g0.item_manager.num_items == items_left, 300);
+			Play.HoldUntil(host, g0 => g0.item_manager.num_items == items_left, 300, KeyCode.RightArrow);
 			Play.Frames(host, 1);
 			Assert.Equal(hp, p.hit_points, 3);
 			Assert.Equal(pp, p.power_points, 3);
@@ -397,7 +329,7 @@ namespace Ralvelia.Tests
 		[InlineData(3, 0, 1, 6.25f, UIElementType.GOT_COLLECTIBLE_MAJOR)]
 		public void FourPowerCollectiblesGiveOneUpgradeLevel(int before, int after, int level, float pp_max, UIElementType popup)
 		{
-			GameHost host = NewGame(true);
+			GameHost host = Play.NewGame(true);
 			RGame g = host.game;
 			Player p = g.player;
 			p.coll_power = before;
@@ -426,7 +358,7 @@ namespace Ralvelia.Tests
 		[InlineData(1, 1, PPGirl.BUTTERCUP, new[] { PPGWeapon.EYE_LASER, PPGWeapon.GIRL_WAVE, PPGWeapon.ENERGY_BLAST })]
 		public void WeaponSwitchOrder(int laser, int girl_weapons, PPGirl girl, PPGWeapon[] order)
 		{
-			GameHost host = NewGame(true);
+			GameHost host = Play.NewGame(true);
 			Player p = host.game.player;
 			p.weapon_level[(int)PPGWeapon.EYE_LASER] = laser;
 			for (int w = (int)PPGWeapon.GIRL_FIREBALL; w < (int)PPGWeapon.NUM_WEAPONS; w++)
@@ -448,7 +380,7 @@ namespace Ralvelia.Tests
 		[InlineData(0.04f, PPGWeapon.GIRL_FIREBALL, 0)]
 		public void AShotNeedsItsPower(float pp, PPGWeapon weapon, int projs)
 		{
-			GameHost host = NewGame(true);
+			GameHost host = Play.NewGame(true);
 			RGame g = host.game;
 			Player p = g.player;
 			p.weapon_current = weapon;
@@ -469,7 +401,7 @@ namespace Ralvelia.Tests
 		[InlineData(2, true)]
 		public void NoMoreBoostersOnThanSlots(int slots, bool second_on)
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			Player p = g.player;
 			p.booster_max = slots;
@@ -500,9 +432,9 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void WithoutTheUpgradesDashAndGirlSwitchDoNothing()
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			Player p = host.game.player;
-			HoldUntil(host, KeyCode.RightArrow, g0 => g0.player.upgrade_level[(int)PUpg.PUNCH] > 0, 200);
+			Play.HoldUntil(host, g0 => g0.player.upgrade_level[(int)PUpg.PUNCH] > 0, 200, KeyCode.RightArrow);
 			Play.Frames(host, 60);
 			Assert.False(p.CanDash());
 			host.Press(KeyCode.S, 20);
@@ -521,7 +453,7 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void LevelParserReadsAShortFile()
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			string file = Path.Combine(AppContext.BaseDirectory, "Resources", "Levels", "PPG_Level_97.txt");
 			File.WriteAllText(file, string.Join("\n", new[] {
@@ -558,7 +490,7 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void LoadingAMissingRoomLogsAndLeavesItEmpty()
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			g.ClearLevel();
 			TextWriter old = Console.Out;
@@ -582,7 +514,7 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void ClickingBoostersInThePauseMenuTogglesThem()
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			Player p = g.player;
 			p.booster_got[0] = p.booster_got[1] = true;

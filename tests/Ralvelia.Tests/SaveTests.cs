@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -14,15 +13,6 @@ namespace Ralvelia.Tests
 	/// </summary>
 	public class SaveTests
 	{
-		static string NewDataDir(string prefs = null)
-		{
-			string data = Path.Combine(Path.GetTempPath(), "ralvelia-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(data);
-			if (prefs != null)
-				File.WriteAllText(Path.Combine(data, "playerprefs.txt"), prefs.Replace(' ', '\t'));
-			return data;
-		}
-
 		/// <summary>
 		/// Starts the game on data, skips the splash with Return (so the menus take the keyboard)
 		/// and waits for the main menu's input.
@@ -46,24 +36,6 @@ namespace Ralvelia.Tests
 			Play.Tap(host, k);
 		}
 
-		static void InMenu(GameHost host, GameState s)
-		{
-			Play.Until(host, g => g.game_state == s && g.sub_state == 1);
-		}
-
-		/// <summary>
-		/// Holds the keys, one frame at a time, until the condition holds (fails after max frames).
-		/// </summary>
-		static void HoldUntil(GameHost host, Func<RGame, bool> done, int max, params KeyCode[] keys)
-		{
-			Play.Until(host, g => { if (done(g)) return true; foreach (KeyCode k in keys) host.Press(k); return false; }, max);
-		}
-
-		static bool Shown(RGame g, UIElementType t)
-		{
-			return g.ui_manager.TypeExists(t);
-		}
-
 		/// <summary>
 		/// From the main menu: new game, quest (0 or 1), normal difficulty, slot 0, into room 0.
 		/// </summary>
@@ -71,17 +43,17 @@ namespace Ralvelia.Tests
 		{
 			Key(host, KeyCode.DownArrow);
 			Key(host, KeyCode.Return);
-			InMenu(host, GameState.GS_QUEST_SELECT);
+			Play.InState(host, GameState.GS_QUEST_SELECT);
 			if (quest == 1) Key(host, KeyCode.DownArrow);
 			Key(host, KeyCode.Return);
-			InMenu(host, GameState.GS_DIFF_SELECT);
+			Play.InState(host, GameState.GS_DIFF_SELECT);
 			Key(host, KeyCode.Return);
-			InMenu(host, GameState.GS_SAVE_SLOTS);
+			Play.InState(host, GameState.GS_SAVE_SLOTS);
 			Key(host, KeyCode.Return);
 			if (quest == 0)
 			{
 				// the intro movie, skipped once its skip button shows
-				Play.Until(host, g => g.game_state == GameState.GS_GAMEPLAY || (g.game_state == GameState.GS_MOVIE && Shown(g, UIElementType.SKIP)));
+				Play.Until(host, g => g.game_state == GameState.GS_GAMEPLAY || (g.game_state == GameState.GS_MOVIE && Play.Shown(g, UIElementType.SKIP)));
 				if (host.game.game_state == GameState.GS_MOVIE) Play.Tap(host, KeyCode.Return);
 			}
 			Play.Until(host, g => g.game_state == GameState.GS_GAMEPLAY && g.room_num == 0, 300);
@@ -93,7 +65,7 @@ namespace Ralvelia.Tests
 		static void LoadSlot(GameHost host, int slot)
 		{
 			Key(host, KeyCode.Return);
-			InMenu(host, GameState.GS_LOAD_SLOTS);
+			Play.InState(host, GameState.GS_LOAD_SLOTS);
 			for (int i = 0; i < slot; i++) Key(host, KeyCode.DownArrow);
 			Key(host, KeyCode.Return);
 		}
@@ -135,18 +107,18 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void ConsoleSaveLoadsBackAfterRestart()
 		{
-			string data = NewDataDir();
+			string data = Play.NewData();
 			GameHost host = MainMenu(data);
 			NewGame(host, 0);
-			HoldUntil(host, g => Shown(g, UIElementType.HELP_POPUP), 600, KeyCode.RightArrow);
+			Play.HoldUntil(host, g => Play.Shown(g, UIElementType.HELP_POPUP), 600, KeyCode.RightArrow);
 			Assert.True(host.game.help_done[(int)HelpPopup.HELP_FLIGHT]);
-			Assert.True(Shown(host.game, UIElementType.ACHIEVEMENT_ADD));
+			Assert.True(Play.Shown(host.game, UIElementType.ACHIEVEMENT_ADD));
 			Assert.True(host.game.achieve_manager.achieve_complete[0]);
 			Assert.Equal(1, host.game.player.upgrade_level[(int)PPGUpgrade.FLIGHT]);
 
 			// room 1 is entered at its left door, right of which stands the console
-			HoldUntil(host, g => g.room_num == 1 && g.sub_state == 1, 600, KeyCode.RightArrow);
-			HoldUntil(host, g => Shown(g, UIElementType.SAVED_GAME), 300, KeyCode.RightArrow);
+			Play.HoldUntil(host, g => g.room_num == 1 && g.sub_state == 1, 600, KeyCode.RightArrow);
+			Play.HoldUntil(host, g => Play.Shown(g, UIElementType.SAVED_GAME), 300, KeyCode.RightArrow);
 			Assert.Equal(1, host.game.num_saves);
 			Assert.Contains("S0NS\tint\t1\n", Prefs(data));
 			Assert.Contains("S0RN\tint\t1\n", Prefs(data));
@@ -160,7 +132,7 @@ namespace Ralvelia.Tests
 			Assert.Equal(0, host.game.cur_slot);
 			Assert.Equal(new Vector2(-150, 90), host.game.player.position);
 			Assert.Equal(saved, Progress(host.game));
-			Assert.False(Shown(host.game, UIElementType.ACHIEVEMENT_ADD));
+			Assert.False(Play.Shown(host.game, UIElementType.ACHIEVEMENT_ADD));
 		}
 
 		// slot 0 saved at the console of room 3 after its boss: the trap (object 1) is used
@@ -171,27 +143,27 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void FirstEntryIntoTheSewersShowsTheNewAreaBannerOnce()
 		{
-			GameHost host = MainMenu(NewDataDir(SAVED_IN_ROOM_3));
+			GameHost host = MainMenu(Play.NewData(SAVED_IN_ROOM_3));
 			LoadSlot(host, 0);
 			Play.Until(host, g => g.game_state == GameState.GS_GAMEPLAY && g.sub_state == 1, 200);
 			Assert.Equal(3, host.game.room_num);
 			Assert.Equal(0, host.game.enemy_manager.num_enemies);
 			Play.Until(host, g => g.audio.current_track == 0, 90);
 
-			HoldUntil(host, g => g.room_num == 4, 1300, KeyCode.RightArrow);
-			Play.Until(host, g => Shown(g, UIElementType.NEW_AREA), 60);
+			Play.HoldUntil(host, g => g.room_num == 4, 1300, KeyCode.RightArrow);
+			Play.Until(host, g => Play.Shown(g, UIElementType.NEW_AREA), 60);
 			Assert.Equal(2, host.game.room_world);
 			Assert.True(host.game.visited_sewer);
-			Assert.True(Shown(host.game, UIElementType.ACHIEVEMENT_ADD));
+			Assert.True(Play.Shown(host.game, UIElementType.ACHIEVEMENT_ADD));
 			Assert.True(host.game.achieve_manager.achieve_complete[(int)AchieveType.PROG_SEWERS]);
 			// the gameplay track follows the world: 0 in the caves, 1 in the sewers
 			Play.Until(host, g => g.audio.current_track == 1, 90);
 
-			Play.Until(host, g => g.sub_state == 1 && !Shown(g, UIElementType.NEW_AREA) && !Shown(g, UIElementType.ACHIEVEMENT_ADD), 400);
-			HoldUntil(host, g => g.room_num == 3 && g.sub_state == 1, 300, KeyCode.LeftArrow);
-			HoldUntil(host, g => g.room_num == 4 && g.sub_state == 1, 300, KeyCode.RightArrow);
-			Assert.False(Shown(host.game, UIElementType.NEW_AREA));
-			Assert.False(Shown(host.game, UIElementType.ACHIEVEMENT_ADD));
+			Play.Until(host, g => g.sub_state == 1 && !Play.Shown(g, UIElementType.NEW_AREA) && !Play.Shown(g, UIElementType.ACHIEVEMENT_ADD), 400);
+			Play.HoldUntil(host, g => g.room_num == 3 && g.sub_state == 1, 300, KeyCode.LeftArrow);
+			Play.HoldUntil(host, g => g.room_num == 4 && g.sub_state == 1, 300, KeyCode.RightArrow);
+			Assert.False(Play.Shown(host.game, UIElementType.NEW_AREA));
+			Assert.False(Play.Shown(host.game, UIElementType.ACHIEVEMENT_ADD));
 		}
 
 		// J31, J34: quest 2 (unlocked in the save file) starts from the quest select; the key in
@@ -199,30 +171,30 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void Quest2KeyOpensTheKeyDoorToTheBoss()
 		{
-			GameHost host = MainMenu(NewDataDir("Q2U bool True\n"));
+			GameHost host = MainMenu(Play.NewData("Q2U bool True\n"));
 			Assert.True(host.game.q2_unlocked);
 			NewGame(host, 1);
 			Assert.True(host.game.quest2);
 			Assert.Equal(1, host.game.diff_level);
 			// the intro takes a select after a second
-			Play.Until(host, g => Shown(g, UIElementType.QUEST2_INTRO) && g.sub_state == 8 && g.state_timer > 1, 120);
+			Play.Until(host, g => Play.Shown(g, UIElementType.QUEST2_INTRO) && g.sub_state == 8 && g.state_timer > 1, 120);
 			Play.Tap(host, KeyCode.Return);
 			Play.Until(host, g => g.sub_state == 1, 120);
 			Assert.Equal(0, host.game.audio.current_track);
 
-			HoldUntil(host, g => g.room_num == 1 && g.sub_state == 1, 900, KeyCode.RightArrow);
+			Play.HoldUntil(host, g => g.room_num == 1 && g.sub_state == 1, 900, KeyCode.RightArrow);
 			// the key floats at (-60, 60), 30 units above the floor
-			HoldUntil(host, g => g.player.position.x > -75, 400, KeyCode.RightArrow);
-			HoldUntil(host, g => g.player.position.y < 61, 200, KeyCode.UpArrow);
-			HoldUntil(host, g => g.num_keys == 1, 60, KeyCode.RightArrow);
-			Assert.True(Shown(host.game, UIElementType.GOT_KEY));
+			Play.HoldUntil(host, g => g.player.position.x > -75, 400, KeyCode.RightArrow);
+			Play.HoldUntil(host, g => g.player.position.y < 61, 200, KeyCode.UpArrow);
+			Play.HoldUntil(host, g => g.num_keys == 1, 60, KeyCode.RightArrow);
+			Assert.True(Play.Shown(host.game, UIElementType.GOT_KEY));
 			Assert.Null(host.game.item_manager.GetItemByType(ItemType.QUEST2_KEY));
 
 			// over the steel door, then down to the right door
-			HoldUntil(host, g => g.player.position.x > 215, 600, KeyCode.RightArrow);
-			HoldUntil(host, g => g.room_num == 2 && g.sub_state == 1, 300, KeyCode.RightArrow, KeyCode.DownArrow);
-			HoldUntil(host, g => g.room_num == 3 && g.sub_state == 1, 1200, KeyCode.RightArrow, KeyCode.DownArrow);
-			Assert.True(Shown(host.game, UIElementType.BOSS_METER));
+			Play.HoldUntil(host, g => g.player.position.x > 215, 600, KeyCode.RightArrow);
+			Play.HoldUntil(host, g => g.room_num == 2 && g.sub_state == 1, 300, KeyCode.RightArrow, KeyCode.DownArrow);
+			Play.HoldUntil(host, g => g.room_num == 3 && g.sub_state == 1, 1200, KeyCode.RightArrow, KeyCode.DownArrow);
+			Assert.True(Play.Shown(host.game, UIElementType.BOSS_METER));
 			Play.Until(host, g => g.audio.current_track == 4, 120);
 		}
 
@@ -231,16 +203,16 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void MenuAndOptionsPlayTheirOwnTracks()
 		{
-			GameHost host = MainMenu(NewDataDir());
+			GameHost host = MainMenu(Play.NewData());
 			Assert.Equal(6, host.game.audio.current_track);
 			Key(host, KeyCode.DownArrow);
 			Key(host, KeyCode.DownArrow);
 			Key(host, KeyCode.Return);
-			InMenu(host, GameState.GS_OPTIONS);
+			Play.InState(host, GameState.GS_OPTIONS);
 			Assert.Equal(6, host.game.audio.current_track);
 			Play.Until(host, g => g.audio.current_track == 7, 90);
 			Key(host, KeyCode.Escape);
-			InMenu(host, GameState.GS_MAIN_MENU);
+			Play.InState(host, GameState.GS_MAIN_MENU);
 			Play.Until(host, g => g.audio.current_track == 6, 90);
 		}
 
@@ -252,16 +224,16 @@ namespace Ralvelia.Tests
 		[InlineData(2, false)]
 		public void SecondRevisitRemindsOfTheMap(int map_level, bool reminded)
 		{
-			GameHost host = MainMenu(NewDataDir("S0NS int 1\nS0RN int 1\nS0R0F int 7\nS0R1F int 5\nS0PU5 int 1\nS0PU4 int " + map_level + "\n"));
+			GameHost host = MainMenu(Play.NewData("S0NS int 1\nS0RN int 1\nS0R0F int 7\nS0R1F int 5\nS0PU5 int 1\nS0PU4 int " + map_level + "\n"));
 			LoadSlot(host, 0);
 			Play.Until(host, g => g.game_state == GameState.GS_GAMEPLAY && g.sub_state == 1, 200);
 			Assert.Equal(1, host.game.map_revisit_count);
 			Assert.Equal(map_level, host.game.player.upgrade_level[(int)PPGUpgrade.MAP]);
 			// up over the switch, then left to the door
-			HoldUntil(host, g => g.player.position.y < 84, 100, KeyCode.UpArrow);
-			HoldUntil(host, g => g.map_revisit_count == 2, 400, KeyCode.LeftArrow);
+			Play.HoldUntil(host, g => g.player.position.y < 84, 100, KeyCode.UpArrow);
+			Play.HoldUntil(host, g => g.map_revisit_count == 2, 400, KeyCode.LeftArrow);
 			Assert.Equal(0, host.game.room_num);
-			Assert.Equal(reminded, Shown(host.game, UIElementType.HELP_POPUP));
+			Assert.Equal(reminded, Play.Shown(host.game, UIElementType.HELP_POPUP));
 		}
 
 		// Save rules: a slot's room flags (visited, cleared, has items, used objects), boosters,
@@ -272,7 +244,7 @@ namespace Ralvelia.Tests
 		[InlineData(2, true, true, true, 8)]
 		public void SlotRoundTripsRoomFlagsAndUsables(int slot, bool visited, bool cleared, bool has_items, int used)
 		{
-			string data = NewDataDir();
+			string data = Play.NewData();
 			RGame g = MainMenu(data).game;
 			g.cur_slot = slot;
 			g.quest2 = slot == 1;
@@ -311,13 +283,13 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void EmptySlotIsRefusedAndAUsedOneLoads()
 		{
-			GameHost host = MainMenu(NewDataDir("S1NS int 2\nS1RN int 0\nS1R0F int 1\n"));
+			GameHost host = MainMenu(Play.NewData("S1NS int 2\nS1RN int 0\nS1R0F int 1\n"));
 			Assert.True(host.game.any_slots_used);
 			LoadSlot(host, 0);
 			Play.Frames(host, 30);
 			Assert.Equal(GameState.GS_LOAD_SLOTS, host.game.game_state);
 			Assert.Equal(1, host.game.sub_state);
-			Assert.True(Shown(host.game, UIElementType.LOAD_SLOT_SELECT));
+			Assert.True(Play.Shown(host.game, UIElementType.LOAD_SLOT_SELECT));
 			Assert.Equal(-1, host.game.room_num);
 
 			Key(host, KeyCode.DownArrow);
@@ -336,7 +308,7 @@ namespace Ralvelia.Tests
 		[InlineData(true, AchieveType.PROG_FLYING, 0)]
 		public void AchieveAddUnlocksOnceAtTheGoal(bool quest2, AchieveType type, long counted)
 		{
-			RGame g = MainMenu(NewDataDir()).game;
+			RGame g = MainMenu(Play.NewData()).game;
 			AchievementManager am = g.achieve_manager;
 			int t = (int)type;
 			g.quest2 = quest2;
@@ -344,7 +316,7 @@ namespace Ralvelia.Tests
 			for (long i = 1; i < goal; i++)
 				Assert.False(am.AchieveAdd(t));
 			Assert.False(am.achieve_complete[t]);
-			Assert.False(Shown(g, UIElementType.ACHIEVEMENT_ADD));
+			Assert.False(Play.Shown(g, UIElementType.ACHIEVEMENT_ADD));
 			Assert.Equal(counted > 0, am.AchieveAdd(t));
 			Assert.False(am.AchieveAdd(t));
 			Assert.Equal(counted > 0, am.achieve_complete[t]);
@@ -359,7 +331,7 @@ namespace Ralvelia.Tests
 		[InlineData(true, true, 0)]
 		public void HelpPopupShowsOncePerHelp(bool quest2, bool done, int shown)
 		{
-			RGame g = MainMenu(NewDataDir()).game;
+			RGame g = MainMenu(Play.NewData()).game;
 			g.quest2 = quest2;
 			g.DoHelpPopup(HelpPopup.HELP_DASH, done);
 			g.DoHelpPopup(HelpPopup.HELP_DASH, done);
@@ -372,7 +344,7 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void TenthQuest2KeyEndsTheQuest()
 		{
-			GameHost host = MainMenu(NewDataDir("Q2U bool True\n"));
+			GameHost host = MainMenu(Play.NewData("Q2U bool True\n"));
 			NewGame(host, 1);
 			Play.Until(host, g => g.sub_state == 8 && g.state_timer > 1, 120);
 			Play.Tap(host, KeyCode.Return);
@@ -382,7 +354,7 @@ namespace Ralvelia.Tests
 			game.item_manager.CreateItem(game.player.position, ItemType.QUEST2_KEY, 0, 0);
 			Play.Until(host, g => g.num_keys == 10, 30);
 			Assert.Equal(8, game.sub_state);
-			Assert.True(Shown(game, UIElementType.QUEST2_ENDING));
+			Assert.True(Play.Shown(game, UIElementType.QUEST2_ENDING));
 			Assert.True(game.achieve_manager.achieve_complete[(int)AchieveType.MST_QUEST2_COMPLETE]);
 			Play.Until(host, g => g.state_timer > 1, 70);
 			Play.Tap(host, KeyCode.Return);

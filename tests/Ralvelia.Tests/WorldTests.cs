@@ -14,37 +14,11 @@ namespace Ralvelia.Tests
 	public class WorldTests
 	{
 		/// <summary>
-		/// Main menu → new game → quest 1 → difficulty diff → slot 0 → skipped intro → room 0.
-		/// </summary>
-		static GameHost NewGame(int diff = 1, string data = null)
-		{
-			GameHost host = Play.Start(false, data);
-			host.Frame();
-			Play.Until(host, g => g.game_state == GameState.GS_MAIN_MENU && g.ui_manager.TypeExists(UIElementType.MAIN_MENU));
-			while (host.game.menu_selection != 1)
-				Play.Tap(host, KeyCode.DownArrow);
-			host.Press(KeyCode.Return);
-			Play.Until(host, g => g.ui_manager.TypeExists(UIElementType.QUEST_SELECT));
-			host.Press(KeyCode.Return);
-			Play.Until(host, g => g.ui_manager.TypeExists(UIElementType.DIFFICULTY_SELECT) && g.sub_state == 1);
-			while (host.game.menu_selection != diff)
-				Play.Tap(host, diff < host.game.menu_selection ? KeyCode.UpArrow : KeyCode.DownArrow);
-			host.Press(KeyCode.Return);
-			Play.Until(host, g => g.ui_manager.TypeExists(UIElementType.SAVE_SLOT_SELECT));
-			host.Press(KeyCode.Return);
-			Play.Until(host, g => g.game_state == GameState.GS_MOVIE && g.sub_state == 1);
-			Play.Tap(host, KeyCode.Return);
-			Play.Tap(host, KeyCode.Return);
-			Play.Until(host, g => g.game_state == GameState.GS_GAMEPLAY && g.sub_state == 1);
-			return host;
-		}
-
-		/// <summary>
 		/// Walks right onto the punch upgrade of room 0.
 		/// </summary>
 		static void GetPunch(GameHost host)
 		{
-			Hold(host, KeyCode.RightArrow, g => g.player.upgrade_level[(int)PUpg.PUNCH] > 0, 120);
+			Play.HoldUntil(host, g => g.player.upgrade_level[(int)PUpg.PUNCH] > 0, 120, KeyCode.RightArrow);
 		}
 
 		/// <summary>
@@ -55,21 +29,6 @@ namespace Ralvelia.Tests
 		{
 			host.game.PrepareForNextRoom(room);
 			Play.Until(host, g => g.room_num == room && g.sub_state == (int)GameSubState.GAMEPLAY && !g.room_goto_next, 300);
-		}
-
-		/// <summary>
-		/// Holds the key until the condition holds; fails after max frames.
-		/// </summary>
-		static void Hold(GameHost host, KeyCode key, Func<RGame, bool> done, int max)
-		{
-			for (int i = 0; i < max; i++)
-			{
-				if (done(host.game))
-					return;
-				host.Press(key);
-				host.Frame();
-			}
-			Assert.Fail("condition not reached holding " + key + ": " + host.StateLine());
 		}
 
 		/// <summary>
@@ -104,23 +63,18 @@ namespace Ralvelia.Tests
 			return null;
 		}
 
-		static bool Ui(RGame g, UIElementType t)
-		{
-			return g.ui_manager.TypeExists(t);
-		}
-
 		// ---- Jobs ----
 
 		[Fact]
 		public void DoorsTakeThePlayerToTheNextRoomAndBack()
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			Enter(host, 1);
 			Assert.Equal(-239.5f, g.player.position.x, 1);
 
 			// Room 1's left door leads back to room 0, whose door to room 1 is at x 197.
-			Hold(host, KeyCode.LeftArrow, x => x.room_num == 0 && x.sub_state == (int)GameSubState.DOOR_OUT, 200);
+			Play.HoldUntil(host, x => x.room_num == 0 && x.sub_state == (int)GameSubState.DOOR_OUT, 200, KeyCode.LeftArrow);
 			Assert.Equal(1, g.room_prev);
 			Assert.Equal(197f - 7.5f, g.player.position.x, 1);
 			Play.Until(host, x => x.sub_state == (int)GameSubState.GAMEPLAY, 100);
@@ -128,7 +82,7 @@ namespace Ralvelia.Tests
 			Assert.True(g.map_room[0].visited && g.map_room[1].visited);
 			Assert.Equal(2, g.map_visit_count);
 
-			Hold(host, KeyCode.RightArrow, x => x.room_num == 1 && x.sub_state == (int)GameSubState.DOOR_OUT, 200);
+			Play.HoldUntil(host, x => x.room_num == 1 && x.sub_state == (int)GameSubState.DOOR_OUT, 200, KeyCode.RightArrow);
 			Assert.Equal(0, g.room_prev);
 			Assert.Equal(-239.5f, g.player.position.x, 1);
 			Assert.Equal(2, g.map_revisit_count);
@@ -137,13 +91,13 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void EnemiesAttackAndDieToPunchesInTheLockedTrapRoom()
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			GetPunch(host);
 			Enter(host, 1);
 			Enter(host, 2);
 			Assert.True(g.room_locked);
-			Assert.True(Ui(g, UIElementType.TRAP_START));
+			Assert.True(Play.Shown(g, UIElementType.TRAP_START));
 			Assert.Equal(4, g.enemy_manager.num_enemies);
 
 			// The hopper and the bouncer come at the player, who walks at them punching, until one
@@ -166,7 +120,7 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void BarrelExplosionHurtsThePlayerAndPunchesBreakTheCrate()
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			GetPunch(host);
 			Prop crate = FindProp(g, PropType.CRATE);
@@ -185,7 +139,7 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void BlastSwitchOpensTheSteelDoor()
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			GetPunch(host);
 			Enter(host, 1);
@@ -209,12 +163,12 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void PauseMenuSwitchesTabsPansTheMapAndCloses()
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			host.Press(KeyCode.Escape);
 			Play.Frames(host, 30);
 			Assert.True(g.paused);
-			Assert.True(Ui(g, UIElementType.PAUSE_MENU_BG));
+			Assert.True(Play.Shown(g, UIElementType.PAUSE_MENU_BG));
 			Assert.Equal(0, g.pause_submenu);
 
 			Vector2 map = g.map_center;
@@ -227,11 +181,11 @@ namespace Ralvelia.Tests
 			host.Press(KeyCode.E);
 			Play.Frames(host, 30);
 			Assert.Equal(1, g.pause_submenu);
-			Assert.True(Ui(g, UIElementType.PAUSE_STATUS));
+			Assert.True(Play.Shown(g, UIElementType.PAUSE_STATUS));
 			host.Press(KeyCode.E);
 			Play.Frames(host, 30);
 			Assert.Equal(2, g.pause_submenu);
-			Assert.True(Ui(g, UIElementType.PAUSE_BOOSTS) && !Ui(g, UIElementType.PAUSE_STATUS));
+			Assert.True(Play.Shown(g, UIElementType.PAUSE_BOOSTS) && !Play.Shown(g, UIElementType.PAUSE_STATUS));
 			host.Press(KeyCode.Q);
 			Play.Frames(host, 30);
 			Assert.Equal(1, g.pause_submenu);
@@ -239,17 +193,8 @@ namespace Ralvelia.Tests
 			host.Press(KeyCode.Escape);
 			Play.Frames(host, 3);
 			Assert.False(g.paused);
-			Assert.False(Ui(g, UIElementType.PAUSE_MENU_BG) || Ui(g, UIElementType.PAUSE_STATUS));
+			Assert.False(Play.Shown(g, UIElementType.PAUSE_MENU_BG) || Play.Shown(g, UIElementType.PAUSE_STATUS));
 			Assert.Equal((int)GameSubState.GAMEPLAY, g.sub_state);
-		}
-
-		/// <summary>
-		/// Clicks the UI point (origin at the screen centre, y down) on the 1136x640 screen.
-		/// </summary>
-		static void Click(GameHost host, float x, float y)
-		{
-			host.Point(568 + x, 320 - y, 3);
-			Play.Frames(host, 10);
 		}
 
 		[Theory]
@@ -257,23 +202,23 @@ namespace Ralvelia.Tests
 		[InlineData(true, true)]     // the X icon, then yes
 		public void PauseQuitAsksFirst(bool mouse, bool yes)
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			host.Press(KeyCode.Escape);
 			Play.Frames(host, 30);
 			if (mouse)
 			{
 				// The X sits at the right end of the tab bar.
-				Click(host, RGame.UI_RIGHT - UIElement.CN_ITEM_H, -280);
-				Assert.True(Ui(g, UIElementType.PAUSE_CONFIRM));
+				Play.Click(host, RGame.UI_RIGHT - UIElement.CN_ITEM_H, -280, hold: 3, rest: 7);
+				Assert.True(Play.Shown(g, UIElementType.PAUSE_CONFIRM));
 				// Yes is in the middle of the screen, no below it.
-				Click(host, 0, yes ? 0 : 100);
+				Play.Click(host, 0, yes ? 0 : 100, hold: 3, rest: 7);
 			}
 			else
 			{
 				host.Press(KeyCode.Home);
 				Play.Frames(host, 3);
-				Assert.True(Ui(g, UIElementType.PAUSE_CONFIRM));
+				Assert.True(Play.Shown(g, UIElementType.PAUSE_CONFIRM));
 				Assert.Equal(98, g.menu_selection);
 				if (yes)
 					Play.Tap(host, KeyCode.DownArrow);
@@ -284,21 +229,21 @@ namespace Ralvelia.Tests
 			{
 				Assert.Equal(GameState.GS_MAIN_MENU, g.game_state);
 				Assert.Equal(-1, g.room_num);
-				Assert.True(Ui(g, UIElementType.MAIN_MENU));
+				Assert.True(Play.Shown(g, UIElementType.MAIN_MENU));
 			}
 			else
 			{
 				Assert.Equal(GameState.GS_GAMEPLAY, g.game_state);
-				Assert.True(g.paused && Ui(g, UIElementType.PAUSE_MENU_BG));
-				Assert.False(Ui(g, UIElementType.PAUSE_CONFIRM));
+				Assert.True(g.paused && Play.Shown(g, UIElementType.PAUSE_MENU_BG));
+				Assert.False(Play.Shown(g, UIElementType.PAUSE_CONFIRM));
 			}
 		}
 
 		[Fact]
 		public void DyingThenLastSaveReloadsTheConsoleSave()
 		{
-			string data = Path.Combine(Path.GetTempPath(), "ralvelia-" + Guid.NewGuid().ToString("N"));
-			GameHost host = NewGame(1, data);
+			string data = Play.NewData();
+			GameHost host = Play.NewGame(data: data);
 			RGame g = host.game;
 			GetPunch(host);
 			Enter(host, 1);
@@ -310,7 +255,7 @@ namespace Ralvelia.Tests
 			g.player.ApplyDamage(g.player.hit_points + 1);
 			Assert.True(g.player.dead);
 			Play.Until(host, x => x.sub_state == (int)GameSubState.DIED_MENU && x.pause_state == 1, 200);
-			Assert.True(Ui(g, UIElementType.DEATH_MENU));
+			Assert.True(Play.Shown(g, UIElementType.DEATH_MENU));
 			Assert.Equal(0, g.menu_selection);
 			host.Press(KeyCode.Return);
 			Play.Until(host, x => x.sub_state == (int)GameSubState.GAMEPLAY, 200);
@@ -318,20 +263,20 @@ namespace Ralvelia.Tests
 			Assert.Equal(-150f, g.player.position.x, 1);
 			Assert.False(g.player.dead);
 			Assert.Equal(g.player.hp_max, g.player.hit_points);
-			Assert.False(Ui(g, UIElementType.DEATH_MENU));
+			Assert.False(Play.Shown(g, UIElementType.DEATH_MENU));
 		}
 
 		[Fact]
 		public void DyingThenMainMenuLeavesTheGame()
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			g.player.ApplyDamage(g.player.hit_points + 1);
 			Play.Until(host, x => x.sub_state == (int)GameSubState.DIED_MENU && x.pause_state == 1, 200);
 			Play.Tap(host, KeyCode.DownArrow);
 			Assert.Equal(1, g.menu_selection);
 			host.Press(KeyCode.Return);
-			Play.Until(host, x => x.game_state == GameState.GS_MAIN_MENU && Ui(x, UIElementType.MAIN_MENU), 200);
+			Play.Until(host, x => x.game_state == GameState.GS_MAIN_MENU && Play.Shown(x, UIElementType.MAIN_MENU), 200);
 			Assert.Equal(-1, g.room_num);
 			Assert.Equal(0, g.item_manager.num_items);
 		}
@@ -339,12 +284,12 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void BossDeathSavesPlaysItsMovieAndReturnsWithTheUpgrade()
 		{
-			string data = Path.Combine(Path.GetTempPath(), "ralvelia-" + Guid.NewGuid().ToString("N"));
-			GameHost host = NewGame(1, data);
+			string data = Play.NewData();
+			GameHost host = Play.NewGame(data: data);
 			RGame g = host.game;
 			Enter(host, 3);
 			Enemy boss = FindEnemy(g, EnemyType.BOSS1);
-			Assert.True(Ui(g, UIElementType.BOSS_METER));
+			Assert.True(Play.Shown(g, UIElementType.BOSS_METER));
 			Assert.Equal(1f, g.boss_pct);
 			Assert.True(g.room_locked && g.map_room[3].boss);
 
@@ -366,7 +311,7 @@ namespace Ralvelia.Tests
 			Assert.Equal(3, g.room_num);
 			Assert.Equal(-1, g.room_prev);
 			Assert.Null(FindEnemy(g, EnemyType.BOSS1));
-			Assert.True(Ui(g, UIElementType.GOT_UPGRADE));
+			Assert.True(Play.Shown(g, UIElementType.GOT_UPGRADE));
 			Assert.True(g.player.blossom_unlocked);
 		}
 
@@ -379,7 +324,7 @@ namespace Ralvelia.Tests
 		[InlineData(1, 10f, true, 92f)]      // the toughness booster takes a fifth off
 		public void DamageRules(int diff, float damage, bool tough, float hp)
 		{
-			GameHost host = NewGame(diff);
+			GameHost host = Play.NewGame(diff: diff);
 			RGame g = host.game;
 			Player p = g.player;
 			p.booster_active[(int)PPGBooster.TOUGHNESS] = tough;
@@ -400,19 +345,19 @@ namespace Ralvelia.Tests
 		[InlineData(-0.5f, true)]
 		public void DeathNeedsHitPointsBelowZero(float left, bool dies)
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			g.player.ApplyDamage(g.player.hit_points - left);
 			Assert.Equal(dies, g.player.dead);
 			Play.Frames(host, 150);
-			Assert.Equal(dies, Ui(g, UIElementType.DEATH_MENU));
+			Assert.Equal(dies, Play.Shown(g, UIElementType.DEATH_MENU));
 			Assert.Equal(dies ? (int)GameSubState.DIED_MENU : (int)GameSubState.GAMEPLAY, g.sub_state);
 		}
 
 		[Fact]
 		public void TrapRoomUnlocksOnTheLastEnemyAndStaysOpen()
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			Enter(host, 1);
 			Enter(host, 2);
@@ -426,7 +371,7 @@ namespace Ralvelia.Tests
 				Play.Until(host, x => !enemies[i].alive, 400);
 			}
 			Assert.False(g.room_locked);
-			Assert.True(Ui(g, UIElementType.TRAP_END));
+			Assert.True(Play.Shown(g, UIElementType.TRAP_END));
 			Assert.True(g.map_room[2].cleared);
 			Assert.Equal(clears + 1, g.map_clear_count);
 			Assert.Null(g.item_manager.GetItemByType(ItemType.TRAP));
@@ -435,14 +380,14 @@ namespace Ralvelia.Tests
 			Enter(host, 1);
 			Enter(host, 2);
 			Assert.False(g.room_locked);
-			Assert.False(Ui(g, UIElementType.TRAP_START));
+			Assert.False(Play.Shown(g, UIElementType.TRAP_START));
 			Assert.Equal(0, g.enemy_manager.num_enemies);
 		}
 
 		[Fact]
 		public void ClearingAnOpenRoomMovesItsBoosterToTheMarker()
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			Enter(host, 1);
 			Assert.False(g.room_locked);
@@ -455,7 +400,7 @@ namespace Ralvelia.Tests
 				Play.Until(host, x => !e.alive, 400);
 			}
 			Assert.True(g.map_room[1].cleared);
-			Assert.True(Ui(g, UIElementType.BONUS_BOOSTER));
+			Assert.True(Play.Shown(g, UIElementType.BONUS_BOOSTER));
 			Assert.Equal(new Vector2(0, 60), cb.position);
 			Assert.Equal(cb.position.x, cb.body.Position.X);
 		}
@@ -465,7 +410,7 @@ namespace Ralvelia.Tests
 		[InlineData(1, 1)]   // a one-way door stays shut from this side
 		public void DoorKindDecidesWhetherItLetsThePlayerThrough(int kind, int room)
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			Enter(host, 1);
 			// A door to room 2 in front of the blast switch that stops the player, made as LoadLevel
@@ -484,7 +429,7 @@ namespace Ralvelia.Tests
 		[Fact]
 		public void ArrivalUsesTheDoorThatLeadsBackAndPrefersTheSameKind()
 		{
-			GameHost host = NewGame();
+			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			Enter(host, 1);
 			ItemManager im = g.item_manager;
