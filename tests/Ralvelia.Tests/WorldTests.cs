@@ -315,6 +315,28 @@ namespace Ralvelia.Tests
 			Assert.True(g.player.blossom_unlocked);
 		}
 
+		[Fact]
+		public void FinalBossMovieUnlocksQuest2()
+		{
+			GameHost host = Play.NewGame();
+			RGame g = host.game;
+			g.enemy_manager.CreateEnemy(g.player.position + new Vector2(120, -40), EnemyType.BOSS3A, 0);
+			Enemy boss = FindEnemy(g, EnemyType.BOSS3A);
+			// It can be hit only between its attacks.
+			Play.Until(host, x => !boss.invulnerable, 1200);
+			boss.ApplyDamage(boss.hit_points + 1, FVector2.Zero);
+			Play.Until(host, x => x.sub_state == (int)GameSubState.BOSS_DEATH, 600);
+			Assert.Equal(5, g.movie_num);
+			Assert.False(g.q2_unlocked);
+
+			Play.Until(host, x => x.game_state == GameState.GS_MOVIE && x.sub_state == 1, 400);
+			Play.Tap(host, KeyCode.Return);
+			Play.Tap(host, KeyCode.Return);
+			Play.Until(host, x => x.game_state == GameState.GS_MAIN_MENU, 200);
+			Assert.True(g.q2_unlocked);
+			Assert.True(Play.Shown(g, UIElementType.QUEST2_MESSAGE));
+		}
+
 		// ---- Rules ----
 
 		[Theory]
