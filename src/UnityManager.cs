@@ -41,8 +41,6 @@ public class UnityManager : MonoBehaviour
 		CUSTOM_RES_NUM = custom_resolutions.Length;
 
 		camera_script.Init(ratio);
-		for (int i = 0; i < (int)MusicTrack.total; i++)
-			audio_layer_script.music_clips[i] = (AudioClip)Resources.Load("Music/" + ((MusicTrack)i).ToString());
 		audio_layer_script.InitAudio();
 
 		game = new RGame(this);
@@ -50,7 +48,6 @@ public class UnityManager : MonoBehaviour
 		game.InitDrawing();
 		game.localizer.LoadLanguage(game.LanguageFile());
 		game.LoadLanguageTexture();
-		game.achieve_manager.UpdateAchievementNames();
 
 		// The loaded options go back into the statics and the engine, or the next save loses them.
 		IDETAIL = game.opt_gfx_detail;
@@ -75,7 +72,7 @@ public class UnityManager : MonoBehaviour
 		if (game.opt_gfx_blur) camera_script.EnableBlur();
 		if (game.opt_gfx_contrast) camera_script.EnableContrast();
 
-		if (!Input.touchSupported)
+		if (!tablet)
 		{
 			game.use_touch = false;
 			game.controller.use_touch = false;
@@ -83,7 +80,6 @@ public class UnityManager : MonoBehaviour
 
 		SetTexturesBase();
 		SetTexturesUI();
-		LoadGirlsLow(false);
 		// The splash draws the logo on layer 0 until SetGradientBar replaces it.
 		SetTextureByName(game.url[0], null, null, "rg_logo", false);
 

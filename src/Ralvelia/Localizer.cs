@@ -39,8 +39,7 @@ namespace Ralvelia {
 					strings[line.Substring(0, tab)] = line.Substring(tab + 1);
 			}
 			sr.Close();
-			if (game.achieve_manager != null)
-				game.achieve_manager.UpdateAchievementNames();
+			game.achieve_manager.UpdateAchievementNames();
 		}
 
 		/// <summary>

@@ -417,7 +417,7 @@ namespace Ralvelia
             {
                 case 0:
                     // The map opens centred on the player's icon.
-                    if (player.upgrade_level[4] > 0)
+                    if (player.upgrade_level[(int)PPGUpgrade.MAP] > 0)
                     {
                         has_seen_map = true;
                     }
@@ -526,7 +526,8 @@ namespace Ralvelia
         }
 
         /// <summary>
-        /// An item of the mobile options layout (OPTIONS_MENU).
+        /// An item of the mobile options layout (OPTIONS_MENU). Rate (3) and terms of use (6) name
+        /// no store page or address anywhere in the game, so they do nothing.
         /// </summary>
         public void OptionsSelect(int selection)
         {
@@ -546,20 +547,11 @@ namespace Ralvelia
                 case 2://Settings
                     OptionsGoTo(GameState.GS_SETTINGS);
                     break;
-                case 3://Rate
-                    Debug.Log("Rate game requested");
-                    audio.PlayCue(92);
-                    break;
                 case 4://Achievements
                     OptionsGoTo(GameState.GS_ACHIEVEMENTS);
                     break;
                 case 5://Close
                     OptionsGoTo(GameState.GS_MAIN_MENU);
-                    break;
-                case 6://Terms of use
-                    popup_web.InitWebView();
-                    popup_web.OpenView("http://www.publisher.example/mobileapp/app_terms.html");
-                    audio.PlayCue(92);
                     break;
                 case 7://Privacy
                     popup_web.InitWebView();

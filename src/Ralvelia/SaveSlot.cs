@@ -7,8 +7,8 @@ namespace Ralvelia {
 	/// LoadFromSlotToCurrentGame puts it back.
 	/// </summary>
 	public class SaveSlot {
-		public const int NUM_UPGRADES = 11;
-		public const int NUM_BOOSTERS = 5;
+		public const int NUM_UPGRADES = (int)PPGUpgrade.NUM_UPGRADES;
+		public const int NUM_BOOSTERS = (int)PPGBooster.NUM_BOOSTERS;
 		// area_progress bits: story flags that are not tied to a room
 		public const int AP_SEWER = 1, AP_CITY = 2, AP_FACTORY = 4, AP_MOJO = 8, AP_PRE_MOJO = 16;
 
@@ -106,7 +106,6 @@ namespace Ralvelia {
 					if (ud.usable_object[k] != -1 && ud.usable_used[k])
 						rd.usable_objects[rd.num_usables++] = ud.usable_object[k];
 				}
-				rd.EncodeFlags();
 			}
 
 			Player p = game.player;
@@ -123,8 +122,6 @@ namespace Ralvelia {
 			for (int i = 0; i < NUM_UPGRADES; i++) p_upgrades[i] = p.upgrade_level[i];
 			for (int i = 0; i < NUM_BOOSTERS; i++)
 				p_boosters[i] = p.booster_got[i] ? (p.booster_active[i] ? 2 : 1) : 0;
-
-			UpdateStats();
 		}
 
 		/// <summary>

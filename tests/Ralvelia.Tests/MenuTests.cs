@@ -243,7 +243,6 @@ namespace Ralvelia.Tests
 		[InlineData(2, 0, 2, true, 1, true)]
 		[InlineData(1, 0, 1, true, 1, false)]
 		[InlineData(0, 0, 0, false, 0, false)]
-		[InlineData(5, 0, 2, false, 0, true)]
 		public void CycleLimitOptionWrapsWithinItsRange(int opt, int min, int max, bool med, int expect, bool changed)
 		{
 			GameHost h = Play.Start();

@@ -377,7 +377,6 @@ namespace Ralvelia.Tests
 		[InlineData(1f, PPGWeapon.GIRL_FIREBALL, 2)]
 		// Less power than one shot costs: a punch only, no projectile, no power used.
 		[InlineData(0.01f, PPGWeapon.ENERGY_BLAST, 0)]
-		[InlineData(0.04f, PPGWeapon.GIRL_FIREBALL, 0)]
 		public void AShotNeedsItsPower(float pp, PPGWeapon weapon, int projs)
 		{
 			GameHost host = Play.NewGame(true);

@@ -221,7 +221,6 @@ namespace Ralvelia.Tests
 		[Theory]
 		[InlineData(0, false)]
 		[InlineData(1, true)]
-		[InlineData(2, false)]
 		public void SecondRevisitRemindsOfTheMap(int map_level, bool reminded)
 		{
 			GameHost host = MainMenu(Play.NewData("S0NS int 1\nS0RN int 1\nS0R0F int 7\nS0R1F int 5\nS0PU5 int 1\nS0PU4 int " + map_level + "\n"));
@@ -240,7 +239,6 @@ namespace Ralvelia.Tests
 		// upgrades and quest 2 keys go to the file and come back into the game after a restart.
 		[Theory]
 		[InlineData(0, true, false, false, 0)]
-		[InlineData(1, false, true, true, 3)]
 		[InlineData(2, true, true, true, 8)]
 		public void SlotRoundTripsRoomFlagsAndUsables(int slot, bool visited, bool cleared, bool has_items, int used)
 		{

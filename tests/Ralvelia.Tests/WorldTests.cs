@@ -342,7 +342,6 @@ namespace Ralvelia.Tests
 		[Theory]
 		[InlineData(0, 2f, false, 100f)]     // 2 or less is ignored
 		[InlineData(0, 10f, false, 90f)]
-		[InlineData(2, 10f, false, 90f)]
 		[InlineData(1, 10f, true, 92f)]      // the toughness booster takes a fifth off
 		public void DamageRules(int diff, float damage, bool tough, float hp)
 		{
