@@ -140,13 +140,13 @@ namespace Ralvelia
                     break;
             }
 
-            ui_manager.Update();
-            BackgroundUpdate();
+            // The UI, the camera (which also moves the audio listener) and the background.
+            MenuUpdate();
         }
 
         /// <summary>
-        /// One step of the room: the player, every object, physics, the camera (which also moves
-        /// the audio listener) and the music filter that follows the player's death. Returns false
+        /// One step of the room: the player, every object, physics and the music filter that
+        /// follows the player's death. Returns false
         /// when something in the step changed sub_state (a death, a boss kill, the last key).
         /// </summary>
         public bool UpdateWorld()
@@ -163,8 +163,6 @@ namespace Ralvelia
             proj_manager.Update();
 
             phys_world.Step(FRAMETIME_ACTUAL);
-
-            game_camera.Update();
 
             death_filter = player.dead ? Mathf.Clamp01(fs_fade) : 0;
             return sub_state == start_sub_state;
