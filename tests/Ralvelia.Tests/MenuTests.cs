@@ -45,16 +45,6 @@ namespace Ralvelia.Tests
 			return h;
 		}
 
-		static string Logged(Action a)
-		{
-			TextWriter old = Console.Out;
-			StringWriter log = new StringWriter();
-			Console.SetOut(log);
-			try { a(); }
-			finally { Console.SetOut(old); }
-			return log.ToString();
-		}
-
 		[Fact]
 		public void KeysMoveThroughTheMainMenuAndReturnStartsANewGame()
 		{
@@ -278,7 +268,7 @@ namespace Ralvelia.Tests
 			for (int i = 0; i < 3; i++)
 				Play.Tap(h, KeyCode.DownArrow);
 			string back = g.LS("MENU_BACK");
-			string log = Logged(() => Play.Tap(h, KeyCode.Return));
+			string log = Play.Logged(() => Play.Tap(h, KeyCode.Return));
 			Assert.Contains("LANGUAGE NOT FOUND: spanish, keeping english", log);
 			Assert.Equal("english", g.localizer.language);
 			Assert.Equal(back, g.LS("MENU_BACK"));
@@ -371,7 +361,7 @@ namespace Ralvelia.Tests
 			{
 				GameHost h = Play.AtMainMenu();
 				h.game.test_url = local.url;
-				string log = Logged(() =>
+				string log = Play.Logged(() =>
 				{
 					Play.Click(h, MORE_X, LINKS_Y);
 					// Frames are not paced by the clock: the reply is waited for, as the game's

@@ -173,6 +173,19 @@ namespace Ralvelia.Tests
 			return host;
 		}
 
+		/// <summary>
+		/// What the game writes to standard output (Debug.Log) while a runs.
+		/// </summary>
+		public static string Logged(Action a)
+		{
+			TextWriter old = Console.Out;
+			StringWriter log = new StringWriter();
+			Console.SetOut(log);
+			try { a(); }
+			finally { Console.SetOut(old); }
+			return log.ToString();
+		}
+
 		public static bool Shown(RGame g, UIElementType t)
 		{
 			return g.ui_manager.TypeExists(t);

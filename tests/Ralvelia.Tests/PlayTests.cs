@@ -492,18 +492,8 @@ namespace Ralvelia.Tests
 			GameHost host = Play.NewGame();
 			RGame g = host.game;
 			g.ClearLevel();
-			TextWriter old = Console.Out;
-			StringWriter log = new StringWriter();
-			Console.SetOut(log);
-			try
-			{
-				g.LoadLevel("PPG_Level_77");
-			}
-			finally
-			{
-				Console.SetOut(old);
-			}
-			Assert.Contains("LEVEL NOT FOUND: PPG_Level_77", log.ToString());
+			string log = Play.Logged(() => g.LoadLevel("PPG_Level_77"));
+			Assert.Contains("LEVEL NOT FOUND: PPG_Level_77", log);
 			Assert.Equal(0, g.item_manager.num_items);
 			Assert.Equal(0, g.enemy_manager.num_enemies);
 			Assert.Equal(0, g.prop_manager.num_props);

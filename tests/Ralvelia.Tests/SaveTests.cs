@@ -17,9 +17,8 @@ namespace Ralvelia.Tests
 		/// Starts the game on data, skips the splash with Return (so the menus take the keyboard)
 		/// and waits for the main menu's input.
 		/// </summary>
-		static GameHost MainMenu(string data, int seed = 1)
+		static GameHost MainMenu(string data)
 		{
-			UnityEngine.Random.InitState(seed);
 			GameHost host = Play.Start(false, data);
 			Play.Frames(host, 5);
 			Play.Tap(host, KeyCode.Return);
