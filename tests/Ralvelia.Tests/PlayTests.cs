@@ -406,12 +406,7 @@ namespace Ralvelia.Tests
 			p.booster_max = slots;
 			p.booster_got[0] = p.booster_got[1] = true;
 			p.booster_active[0] = true;
-			Play.Tap(host, KeyCode.Escape);
-			Play.Frames(host, 20);
-			Play.Tap(host, KeyCode.E);
-			Play.Frames(host, 20);
-			Play.Tap(host, KeyCode.E);
-			Play.Until(host, g0 => g0.pause_submenu == 2, 30);
+			OpenBoostersTab(host);
 			Play.Tap(host, KeyCode.DownArrow);
 			Play.Tap(host, KeyCode.Return);
 			Assert.Equal(second_on, p.booster_active[1]);
@@ -500,6 +495,19 @@ namespace Ralvelia.Tests
 			Assert.Equal(0, g.line_manager.num_lines);
 		}
 
+		/// <summary>
+		/// Escape pauses (map tab), E twice reaches the boosters tab.
+		/// </summary>
+		static void OpenBoostersTab(GameHost host)
+		{
+			Play.Tap(host, KeyCode.Escape);
+			Play.Frames(host, 20);
+			Play.Tap(host, KeyCode.E);
+			Play.Frames(host, 20);
+			Play.Tap(host, KeyCode.E);
+			Play.Until(host, g0 => g0.pause_submenu == 2, 30);
+		}
+
 		[Fact]
 		public void ClickingBoostersInThePauseMenuTogglesThem()
 		{
@@ -508,12 +516,7 @@ namespace Ralvelia.Tests
 			Player p = g.player;
 			p.booster_got[0] = p.booster_got[1] = true;
 			p.booster_active[0] = true;
-			Play.Tap(host, KeyCode.Escape);
-			Play.Frames(host, 20);
-			Play.Tap(host, KeyCode.E);
-			Play.Frames(host, 20);
-			Play.Tap(host, KeyCode.E);
-			Play.Until(host, g0 => g0.pause_submenu == 2, 30);
+			OpenBoostersTab(host);
 			Play.Frames(host, 30);
 			// The boosters are listed 80 pixels apart, the first 160 above the screen's middle,
 			// 200 left of it; a click counts when the button is let go.
