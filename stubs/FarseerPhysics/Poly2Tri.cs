@@ -1,6 +1,6 @@
-// Replacement for the FarseerPhysics library (not available here): the Poly2Tri triangulation
-// types named by the vendored Triangulatable.cs. The game triangulates nothing, so they carry no
-// members.
+// Stand-in for the Poly2Tri triangulation library (not available from a registry): only the
+// types that the first commit's src/Poly2Tri/Triangulatable.cs names. The game triangulates
+// nothing, so they carry no members.
 namespace Poly2Tri.Triangulation {
     public abstract class TriangulationPoint {
     }

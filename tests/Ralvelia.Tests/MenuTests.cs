@@ -326,6 +326,7 @@ namespace Ralvelia.Tests
 		{
 			readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
 			public string request, url;
+			TcpClient client;
 
 			public LocalServer(string mode)
 			{
@@ -336,19 +337,20 @@ namespace Ralvelia.Tests
 					listener.Stop();
 				else listener.AcceptTcpClientAsync().ContinueWith(t =>
 				{
-					NetworkStream s = t.Result.GetStream();
+					client = t.Result;
+					NetworkStream s = client.GetStream();
 					byte[] buf = new byte[4096];
 					request = Encoding.ASCII.GetString(buf, 0, s.Read(buf, 0, buf.Length));
 					if (answer)
 					{
 						byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 2\r\nConnection: close\r\n\r\nok");
 						s.Write(reply, 0, reply.Length);
-						t.Result.Close();
+						client.Close();
 					}
 				});
 			}
 
-			public void Dispose() { listener.Stop(); }
+			public void Dispose() { client?.Close(); listener.Stop(); }
 		}
 
 		[Theory]

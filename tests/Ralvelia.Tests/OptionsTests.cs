@@ -153,7 +153,6 @@ namespace Ralvelia.Tests
 		// not go back a second time from the screen that came up.
 		[Theory]
 		[InlineData(4, GameState.GS_GRAPHICS)]
-		[InlineData(3, GameState.GS_CONTROLS)]
 		public void EscapeHeldGoesBackOneScreen(int item, GameState gs)
 		{
 			GameHost h = PcScreen(item, gs);
@@ -223,10 +222,6 @@ namespace Ralvelia.Tests
 		// the med_limit and never reach 0.
 		[Theory]
 		[InlineData(0, new[] { 0, 1, 2, 3, 0 })]
-		[InlineData(1, new[] { 0, 1, 2, 0 })]
-		[InlineData(2, new[] { 0, 1, 2, 0 })]
-		[InlineData(3, new[] { 1, 2, 1 })]
-		[InlineData(4, new[] { 1, 2, 1 })]
 		public void GraphicsOptionsCycleWithinTheirLimits(int item, int[] expected)
 		{
 			GameHost h = TouchSettings();

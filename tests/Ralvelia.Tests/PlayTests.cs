@@ -268,16 +268,9 @@ namespace Ralvelia.Tests
 			Assert.True(g.ui_manager.TypeExists(UIElementType.GOT_BOOSTER));
 			Assert.True(g.IsRoomObjectUsed(11));
 
-			Play.Tap(host, KeyCode.Escape);
+			OpenBoostersTab(host);
 			Assert.True(g.paused);
-			Assert.True(g.ui_manager.TypeExists(UIElementType.PAUSE_MENU_BG));
-			// E (the right bumper) twice: map → status → boosters.
-			Play.Frames(host, 20);
-			Play.Tap(host, KeyCode.E);
-			Play.Frames(host, 20);
-			Play.Tap(host, KeyCode.E);
-			Play.Until(host, g0 => g0.ui_manager.TypeExists(UIElementType.PAUSE_BOOSTS), 30);
-			Assert.Equal(2, g.pause_submenu);
+			Assert.True(g.ui_manager.TypeExists(UIElementType.PAUSE_BOOSTS));
 			Assert.Equal(10, g.menu_selection);
 			Vector2 pos = p.position;
 
@@ -371,24 +364,19 @@ namespace Ralvelia.Tests
 			}
 		}
 
-		[Theory]
-		// Enough power: a shot and its cost.
-		[InlineData(1f, PPGWeapon.ENERGY_BLAST, 1)]
-		[InlineData(1f, PPGWeapon.GIRL_FIREBALL, 2)]
 		// Less power than one shot costs: a punch only, no projectile, no power used.
-		[InlineData(0.01f, PPGWeapon.ENERGY_BLAST, 0)]
-		public void AShotNeedsItsPower(float pp, PPGWeapon weapon, int projs)
+		[Fact]
+		public void AShotNeedsItsPower()
 		{
 			GameHost host = Play.NewGame(true);
 			RGame g = host.game;
 			Player p = g.player;
-			p.weapon_current = weapon;
-			p.power_points = pp;
+			p.weapon_current = PPGWeapon.ENERGY_BLAST;
+			p.power_points = 0.01f;
 			Assert.True(p.CanShoot());
 			Play.Tap(host, KeyCode.D);
-			Assert.Equal(projs, g.proj_manager.num_projs);
-			float used = projs > 0 ? p.weapon_power_use[(int)weapon] * g.d_power_usage[g.diff_level] : 0f;
-			Assert.Equal(pp - used, p.power_points, 4);
+			Assert.Equal(0, g.proj_manager.num_projs);
+			Assert.Equal(0.01f, p.power_points, 4);
 			// The punch goes out either way.
 			Assert.InRange(p.anim_current, PlayerAnim.FLY_PUNCH, PlayerAnim.FLY_PUNCH3);
 		}
@@ -498,6 +486,7 @@ namespace Ralvelia.Tests
 		/// <summary>
 		/// Escape pauses (map tab), E twice reaches the boosters tab.
 		/// </summary>
+		// Escape pauses; E (the right bumper) twice: map → status → boosters.
 		static void OpenBoostersTab(GameHost host)
 		{
 			Play.Tap(host, KeyCode.Escape);

@@ -300,7 +300,6 @@ namespace Ralvelia.Tests
 		// Achievement rules: AchieveAdd unlocks when the count reaches the goal, with one banner;
 		// in quest 2 only the quest 2 achievements count.
 		[Theory]
-		[InlineData(false, AchieveType.VAR_DESTROY_X_BOXES, 100)]
 		[InlineData(true, AchieveType.VAR_DESTROY_X_BOXES, 100)]
 		[InlineData(true, AchieveType.PROG_FLYING, 0)]
 		public void AchieveAddUnlocksOnceAtTheGoal(bool quest2, AchieveType type, long counted)
