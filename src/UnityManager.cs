@@ -46,6 +46,8 @@ public class UnityManager : MonoBehaviour
 		game = new RGame(this);
 		game.InitAtlasUVs();
 		game.InitDrawing();
+		// English first: a saved language without data keeps it.
+		game.localizer.LoadLanguage(game.LanguageFile(0));
 		game.localizer.LoadLanguage(game.LanguageFile());
 		game.LoadLanguageTexture();
 

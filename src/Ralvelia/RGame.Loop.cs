@@ -734,6 +734,9 @@ namespace Ralvelia
             boss_pct = 0;
             paused = false;
             death_filter = 0;
+            // A new game's items are made before player.Create resets the upgrades, and they ask
+            // whether the player can fly; a loaded slot sets its upgrades after this.
+            System.Array.Clear(player.upgrade_level, 0, player.upgrade_level.Length);
             // Every layer of the next room is loaded afresh.
             level_full_reload = true;
         }

@@ -3,8 +3,8 @@ using Microsoft.Xna.Framework;
 
 namespace Ralvelia {
 	/// <summary>
-	/// Shared helpers. Angles are radians in game space (y grows downward): angle a points
-	/// along (cos a, sin a), the same axis a sprite drawn with rotation a has as its x axis.
+	/// Shared helpers. Angles are radians in game space (y grows downward), clockwise from up:
+	/// 0 points up, HALFPI right, PI down, 3 HALFPI left.
 	/// </summary>
 	public static class RGlobal {
 		public const float HALFPI = Mathf.PI * 0.5f;
@@ -16,18 +16,18 @@ namespace Ralvelia {
 		}
 
 		public static Vector2 AngleToVector(float a) {
-			return new Vector2(Mathf.Cos(a), Mathf.Sin(a));
+			return new Vector2(Mathf.Sin(a), -Mathf.Cos(a));
 		}
 
 		// The direction v comes from: the angle of -v, so a projectile sent off at this angle
 		// goes back along v's path.
 		public static float VectorToAngle(Vector2 v) {
-			return (float)System.Math.Atan2(-v.y, -v.x);
+			return (float)System.Math.Atan2(-v.x, v.y);
 		}
 
 		// The direction v points to; the inverse of AngleToVector.
 		public static float VectorToAngle2(Vector2 v) {
-			return (float)System.Math.Atan2(v.y, v.x);
+			return (float)System.Math.Atan2(v.x, -v.y);
 		}
 
 		// b minus a, wrapped to -PI..PI (current minus target when called as (target, current)).

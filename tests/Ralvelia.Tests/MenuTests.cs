@@ -283,6 +283,15 @@ namespace Ralvelia.Tests
 		}
 
 		[Fact]
+		public void ASavedLanguageWithoutDataStartsInEnglish()
+		{
+			GameHost h = Play.Start(false, Play.NewData("OLG int 2\n"));
+			string log = Play.Logged(() => h.Frame());
+			Assert.Contains("LANGUAGE NOT FOUND: french, keeping english", log);
+			Assert.Equal("Back", h.game.LS("MENU_BACK"));
+		}
+
+		[Fact]
 		public void EachAchievementShowsItsOwnText()
 		{
 			GameHost h = Play.Start();

@@ -127,14 +127,14 @@ namespace Ralvelia.Tests
 		/// Main menu → quests → quest 1 (or 2) → difficulty diff → empty slot, all by keys, up to
 		/// the intro movie (quest 1) or straight into room 0 (quest 2, which has no movies).
 		/// </summary>
-		public static GameHost ToNewGame(bool quest2 = false, int diff = 1, string data = null)
+		public static GameHost ToNewGame(bool quest2 = false, int diff = 1, string data = null, GameHost host = null)
 		{
-			GameHost host = AtMainMenu(false, data);
+			host = host ?? AtMainMenu(false, data);
 			// Quest 2 is unlocked by finishing quest 1; here the saved flag is already set.
 			host.game.q2_unlocked = quest2;
-			// On the desktop no entry is highlighted: the first Down selects entry 0, the second 1.
-			Tap(host, KeyCode.DownArrow);
-			Tap(host, KeyCode.DownArrow);
+			// On the desktop no entry is highlighted at first: the first Down selects entry 0.
+			for (int i = 0; i < 5 && host.game.menu_selection != 1; i++)
+				Tap(host, KeyCode.DownArrow);
 			Assert.Equal(1, host.game.menu_selection);
 			host.Press(KeyCode.Return);
 			Until(host, g => g.ui_manager.TypeExists(UIElementType.QUEST_SELECT));
@@ -155,9 +155,9 @@ namespace Ralvelia.Tests
 		/// A new game in slot 0, room 0, the intro skipped (quest 1) or the quest 2 intro message
 		/// dismissed.
 		/// </summary>
-		public static GameHost NewGame(bool quest2 = false, int diff = 1, string data = null)
+		public static GameHost NewGame(bool quest2 = false, int diff = 1, string data = null, GameHost host = null)
 		{
-			GameHost host = ToNewGame(quest2, diff, data);
+			host = ToNewGame(quest2, diff, data, host);
 			if (!quest2)
 			{
 				Until(host, g => g.game_state == GameState.GS_MOVIE && g.sub_state == 1);

@@ -12,11 +12,12 @@ namespace Ralvelia.Tests
 	/// </summary>
 	public class PlayTests
 	{
-		static int CountProjs(RGame g, ProjectileType type)
+		// With facing 1 (right) or -1 (left), only shots that fly level that way count.
+		static int CountProjs(RGame g, ProjectileType type, int facing = 0)
 		{
 			int n = 0;
 			foreach (Projectile p in g.proj_manager.proj)
-				if (p.alive && p.type == type)
+				if (p.alive && p.type == type && (facing == 0 || p.body.LinearVelocity.X * facing > 3 * Mathf.Abs(p.body.LinearVelocity.Y)))
 					n++;
 			return n;
 		}
@@ -45,6 +46,31 @@ namespace Ralvelia.Tests
 			Assert.Equal(new Vector2(-150, 90), g.player.position);
 			Assert.Equal(PPGWeapon.NONE, g.player.weapon_current);
 			Assert.Equal(100, g.player.hit_points);
+		}
+
+		[Fact]
+		public void ASecondNewGameStartsWithoutTheFirstGamesUpgrades()
+		{
+			GameHost host = Play.NewGame();
+			RGame g = host.game;
+			// The first game has taken the flight upgrade.
+			g.player.upgrade_level[(int)PUpg.JETPACK] = 1;
+			// Pause, quit, yes.
+			host.Press(KeyCode.Escape);
+			Play.Frames(host, 30);
+			Play.Tap(host, KeyCode.Home);
+			Play.Tap(host, KeyCode.DownArrow);
+			host.Press(KeyCode.Return);
+			Play.Until(host, g0 => g0.game_state == GameState.GS_MAIN_MENU && g0.sub_state == 1, 120);
+
+			Play.NewGame(host: host);
+			Assert.All(g.player.upgrade_level, u => Assert.Equal(0, u));
+			// Room 0's four health and power pickups fall to the floor for a player who cannot fly.
+			int pickups = 0;
+			foreach (Item i in g.item_manager.item)
+				if (i.alive && (i.type == ItemType.HEALTH_UP || i.type == ItemType.POWER_UP) && !i.stationary)
+					pickups++;
+			Assert.Equal(4, pickups);
 		}
 
 		[Fact]
@@ -154,7 +180,7 @@ namespace Ralvelia.Tests
 			float pp = p.power_points;
 
 			Play.Tap(host, KeyCode.D);
-			Assert.Equal(1, CountProjs(g, ProjectileType.PLAYER_BLAST));
+			Assert.Equal(1, CountProjs(g, ProjectileType.PLAYER_BLAST, 1));
 			Assert.Equal(pp - p.weapon_power_use[0] * g.d_power_usage[g.diff_level], p.power_points, 4);
 			Play.Frames(host, 40);
 
@@ -166,15 +192,16 @@ namespace Ralvelia.Tests
 			Assert.Equal(PPGWeapon.EYE_LASER, p.weapon_current);
 			pp = p.power_points;
 			Play.Tap(host, KeyCode.D);
-			Assert.Equal(1, CountProjs(g, ProjectileType.PLAYER_LASER));
+			Assert.Equal(1, CountProjs(g, ProjectileType.PLAYER_LASER, 1));
 			Assert.True(p.power_points < pp);
 			Play.Frames(host, 40);
 
 			Play.Tap(host, KeyCode.Space);
 			Assert.Equal(PPGWeapon.GIRL_FIREBALL, p.weapon_current);
 			pp = p.power_points;
+			// One-button mode (the default): either key fires the way the player faces.
 			Play.Tap(host, KeyCode.A);
-			Assert.Equal(2, CountProjs(g, ProjectileType.PLAYER_FIREBALL));
+			Assert.Equal(2, CountProjs(g, ProjectileType.PLAYER_FIREBALL, 1));
 			Assert.Equal(pp - p.weapon_power_use[2] * g.d_power_usage[g.diff_level], p.power_points, 4);
 			Play.Frames(host, 40);
 
