@@ -186,7 +186,8 @@ namespace Host
 		}
 
 		/// <summary>
-		/// Runs up to frames frames with the scripted input, stopping early on Application.Quit.
+		/// Runs up to frames frames with the scripted input, stopping early on Application.Quit;
+		/// then the application ends, as the engine tells it.
 		/// </summary>
 		public void Run(int frames, KeyScript script)
 		{
@@ -196,6 +197,7 @@ namespace Host
 					script.Apply(this, frame);
 				Frame();
 			}
+			MonoBehaviour.QuitAll();
 		}
 	}
 

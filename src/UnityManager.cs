@@ -95,6 +95,13 @@ public class UnityManager : MonoBehaviour
 		game.Draw();
 	}
 
+	// The engine's last call: what changed since the last save (options, the quest 2 unlock)
+	// is written.
+	void OnApplicationQuit()
+	{
+		game.SaveToDevice();
+	}
+
 	/// <summary>
 	/// Puts the texture Textures/name on the layer's material. A missing texture only logs. With
 	/// unload set, textures no layer uses any more are released.

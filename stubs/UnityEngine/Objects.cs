@@ -136,6 +136,15 @@ namespace UnityEngine
 			if (m != null) m.Invoke(c, null);
 		}
 
+		/// <summary>What the engine tells when the application ends: OnApplicationQuit on every
+		/// live behaviour.</summary>
+		public static void QuitAll()
+		{
+			foreach (GameObject go in GameObject.live.ToArray())
+				foreach (Component c in go.components.ToArray())
+					if (c is MonoBehaviour mb && !mb.destroyed) Send(mb, "OnApplicationQuit");
+		}
+
 		/// <summary>One frame of the engine: Start (once) then Update on every live, enabled
 		/// behaviour of every live, active GameObject, in creation order.</summary>
 		public static void UpdateAll()
