@@ -315,13 +315,25 @@ namespace Ralvelia.Tests
 			Assert.True(g.player.blossom_unlocked);
 		}
 
+		// Room 95 (the final boss's, past room 4) plays movie 4 on the first entry; BOSS3B hands
+		// over to BOSS3A, whose death plays movie 5, which unlocks quest 2. The unlock is written
+		// when the program ends, so quest 2 can be chosen after a restart.
 		[Fact]
 		public void FinalBossMovieUnlocksQuest2()
 		{
-			GameHost host = Play.NewGame();
+			string data = Play.NewData();
+			GameHost host = Play.NewGame(data: data);
 			RGame g = host.game;
-			g.enemy_manager.CreateEnemy(g.player.position + new Vector2(120, -40), EnemyType.BOSS3A, 0);
-			Enemy boss = FindEnemy(g, EnemyType.BOSS3A);
+			Enter(host, 4);
+			g.PrepareForNextRoom(95);
+			Play.Until(host, x => x.game_state == GameState.GS_MOVIE && x.sub_state == 1 && x.movie_num == 4, 300);
+			Play.Tap(host, KeyCode.Return);
+			Play.Tap(host, KeyCode.Return);
+			Play.Until(host, x => x.room_num == 95 && x.game_state == GameState.GS_GAMEPLAY && x.sub_state == (int)GameSubState.GAMEPLAY, 300);
+			Enemy boss = FindEnemy(g, EnemyType.BOSS3B);
+			boss.ApplyDamage(boss.hit_points + 1, FVector2.Zero);
+			Play.Until(host, x => FindEnemy(x, EnemyType.BOSS3A) != null, 300);
+			boss = FindEnemy(g, EnemyType.BOSS3A);
 			// It can be hit only between its attacks.
 			Play.Until(host, x => !boss.invulnerable, 1200);
 			boss.ApplyDamage(boss.hit_points + 1, FVector2.Zero);
@@ -335,6 +347,12 @@ namespace Ralvelia.Tests
 			Play.Until(host, x => x.game_state == GameState.GS_MAIN_MENU, 200);
 			Assert.True(g.q2_unlocked);
 			Assert.True(Play.Shown(g, UIElementType.QUEST2_MESSAGE));
+			host.Run(host.frame, null);
+
+			host = Play.AtMainMenu(false, data);
+			Assert.True(host.game.q2_unlocked);
+			Play.ToNewGame(true, host: host);
+			Assert.True(host.game.quest2);
 		}
 
 		// ---- Rules ----
