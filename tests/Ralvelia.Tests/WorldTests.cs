@@ -161,6 +161,35 @@ namespace Ralvelia.Tests
 		}
 
 		[Fact]
+		public void PunchesBreakTheLightBlock()
+		{
+			GameHost host = Play.NewGame();
+			RGame g = host.game;
+			GetPunch(host);
+			Enter(host, 1);
+			Prop block = FindProp(g, PropType.LIGHT_BLOCK);
+			Repeat(host, KeyCode.D, x => !block.alive, 600, KeyCode.RightArrow);
+			Assert.True(g.IsRoomObjectUsed(block.room_id));
+		}
+
+		// The heavy block of quest 2's room 1 takes no harm from punches; a dash into it breaks it.
+		[Fact]
+		public void OnlyADashBashBreaksTheHeavyBlock()
+		{
+			GameHost host = Play.NewGame(true);
+			RGame g = host.game;
+			Enter(host, 1);
+			Prop block = FindProp(g, PropType.HEAVY_BLOCK);
+			// Down to the floor, right up to the block.
+			Play.HoldUntil(host, x => x.player.position.x > block.position.x - 20, 600, KeyCode.RightArrow, KeyCode.DownArrow);
+			for (int i = 0; i < 5; i++)
+				Play.Tap(host, KeyCode.D);
+			Assert.True(block.alive);
+			host.Press(KeyCode.S, 30);
+			Play.HoldUntil(host, x => !block.alive, 30, KeyCode.RightArrow);
+		}
+
+		[Fact]
 		public void PauseMenuSwitchesTabsPansTheMapAndCloses()
 		{
 			GameHost host = Play.NewGame();
