@@ -1,4 +1,4 @@
-// Starts the game as the Unity engine would: dotnet run --project host -- [--frames N] [--keys FILE] [--data DIR] [--touch]
+// Starts the game as the Unity engine would: dotnet run --project host -- [--frames N] [--keys FILE] [--data DIR] [--touch] [--seed N]
 using System;
 using System.IO;
 
@@ -19,8 +19,10 @@ namespace Host
 					case "--keys": keys = args[++i]; break;
 					case "--data": data = args[++i]; break;
 					case "--touch": touch = true; break;
+					// The engine seeds its random numbers from the clock; a seed makes a keys file replay the same run.
+					case "--seed": UnityEngine.Random.InitState(int.Parse(args[++i])); break;
 					default:
-						Console.Error.WriteLine("usage: host [--frames N] [--keys FILE] [--data DIR] [--touch]");
+						Console.Error.WriteLine("usage: host [--frames N] [--keys FILE] [--data DIR] [--touch] [--seed N]");
 						return 2;
 				}
 			}
