@@ -345,8 +345,9 @@ namespace Ralvelia
 						else
 						{
 							// sub_type is always 0 to 4 after the split above, but the lf_ tables
-							// hold only four entries, so a sub_type of 4 on a flashing laser
-							// indexes past their end.
+							// hold only four entries, so a flashing laser limits it to their last
+							// entry.
+							sub_type = Mathf.Min(sub_type, lf_start.Length - 1);
 							laser_timer = lf_start[sub_type];
 							hit_points = 80;
 						}

@@ -189,6 +189,19 @@ namespace Ralvelia.Tests
 			Play.HoldUntil(host, x => !block.alive, 30, KeyCode.RightArrow);
 		}
 
+		// A spawn sub-type of 9 gives a flashing laser sub-type 4, past the timing tables' end.
+		[Fact]
+		public void AFlashingLaserOfSubType4SwitchesOnAndOff()
+		{
+			GameHost host = Play.NewGame();
+			RGame g = host.game;
+			Prop laser = g.prop_manager.prop[g.prop_manager.CreateProp(new Vector2(-60f, 60f), PropType.AUTOLASER_FLASHING, 9)];
+			Assert.Equal(15f, laser.size_tall);
+			bool on = laser.flash_on;
+			Play.Until(host, x => laser.flash_on != on, 200);
+			Play.Until(host, x => laser.flash_on == on, 200);
+		}
+
 		[Fact]
 		public void PauseMenuSwitchesTabsPansTheMapAndCloses()
 		{
