@@ -419,6 +419,9 @@ namespace Ralvelia
             // first step is clamped to a2 and the loop ends. When a2 < a1, that single quad runs
             // backward from a1 to a2.
             do {
+                if (this.quadIndex >= this.numTotalQuads) {
+                    return;
+                }
                 prevAngle = angle;
                 angle = prevAngle + ARC_SEGMENT;
                 // The last step is clamped so the arc ends exactly at a2, which makes it shorter
