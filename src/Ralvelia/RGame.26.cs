@@ -90,7 +90,7 @@ public void SetBGColor() {
 		url[ 3].renderer.material.SetFloat("_MultiplyNoise", 0.028f * bg_multi);
 		url[ 5].renderer.material.SetFloat("_MultiplyNoise", 0.050f * bg_multi);
 
-		url[13].renderer.material.SetFloat("_NoiseMultiply", 0.028f * bg_multi);
+		url[13].renderer.material.SetFloat("_MultiplyNoise", 0.028f * bg_multi);
 		url[13].renderer.material.SetFloat("_NoiseScale", RGame.STRING_OFFSET);
 		url[ 2].renderer.material.SetTexture("_NoiseTex", game_manager.noise_factory);
 		url[ 3].renderer.material.SetTexture("_NoiseTex", game_manager.noise_factory);
