@@ -33,6 +33,8 @@ public class UnityAudioLayer : MonoBehaviour
 		music_source;
 	AudioLowPassFilter
 		music_filter;
+	bool
+		music_paused;
 
 	public bool debug_sounds;
 
@@ -486,6 +488,7 @@ public class UnityAudioLayer : MonoBehaviour
 
 	public void StopMusic ()
 	{
+		this.music_paused = false;
 		if (this.music_source.isPlaying)
 		{
 			this.music_source.Stop ();
@@ -534,6 +537,10 @@ public class UnityAudioLayer : MonoBehaviour
 	{
 		if (this.music_source != null)
 		{
+			if (this.music_source.isPlaying)
+			{
+				this.music_paused = true;
+			}
 			this.music_source.Pause ();
 		}
 	}
@@ -542,11 +549,12 @@ public class UnityAudioLayer : MonoBehaviour
 
 	public void UnPauseMusic ()
 	{
-		// Playing a paused source resumes it; this also restarts a stopped track.
-		if (this.music_source != null && this.music_source.isPlaying == false)
+		// Playing a paused source resumes it; a stopped or disabled track stays silent.
+		if (this.music_source != null && this.music_enabled && this.music_paused && this.music_source.isPlaying == false)
 		{
 			this.music_source.Play ();
 		}
+		this.music_paused = false;
 	}
 
 	// Stream of call from gameState
