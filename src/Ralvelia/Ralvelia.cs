@@ -28,7 +28,7 @@ namespace Ralvelia {
 		
 		NUM_ACHIEVEMENTS,
 		
-		// names AchievementManager (RGame.28.cs) uses, each the achievement its goal fits
+		// names AchievementManager (RGame.MoviesAchievements.cs) uses, each the achievement its goal fits
 		KillBaby = PROG_FLYING,
 		KillBrat = PROG_SEWERS,
 		KillSnakeMan = PROG_BLOSSOM,
