@@ -70,10 +70,7 @@ public partial class RGame
 		atlas.coordinates[7].left = 442;
 		atlas.coordinates[7].top = 742;
 		atlas.coordinates[7].width = 107;
-		// Some heights are tied to ARC360_SEGMENTS2 instead of a literal, so changing that
-		// constant resizes images 7, 10, 11, 37 and 38 on all three sheets at once. Any new value
-		// has to leave room for the rectangles placed directly below them.
-		atlas.coordinates[7].height = ARC360_SEGMENTS2;
+		atlas.coordinates[7].height = 64;
 
 		atlas.coordinates[8].left = 1948;
 		atlas.coordinates[8].top = 735;
@@ -88,14 +85,13 @@ public partial class RGame
 		atlas.coordinates[10].left = 1787;
 		atlas.coordinates[10].top = 739;
 		atlas.coordinates[10].width = 159;
-		// Images 10 and 11 are 20 and 36 pixels taller than image 7 by the same offset on every
-		// sheet, so their size ratio holds whatever ARC360_SEGMENTS2 is.
-		atlas.coordinates[10].height = ARC360_SEGMENTS2 + 20;
+		// Images 10 and 11 are 20 and 36 pixels taller than image 7 on every sheet.
+		atlas.coordinates[10].height = 84;
 
 		atlas.coordinates[11].left = 1;
 		atlas.coordinates[11].top = 732;
 		atlas.coordinates[11].width = 171;
-		atlas.coordinates[11].height = ARC360_SEGMENTS2 + 36;
+		atlas.coordinates[11].height = 100;
 
 		atlas.coordinates[12].left = 1431;
 		atlas.coordinates[12].top = 615;
@@ -228,14 +224,14 @@ public partial class RGame
 		atlas.coordinates[37].left = 174;
 		atlas.coordinates[37].top = 732;
 		atlas.coordinates[37].width = 133;
-		// Images 37 and 38 use +8 on this sheet but +9 on the other two, so their heights are not
-		// identical across sheets even though the widths match.
-		atlas.coordinates[37].height = ARC360_SEGMENTS2 + 8;
+		// Images 37 and 38 are 72 high on this sheet but 73 on the other two, so their heights are
+		// not identical across sheets even though the widths match.
+		atlas.coordinates[37].height = 72;
 
 		atlas.coordinates[38].left = 1431;
 		atlas.coordinates[38].top = 725;
 		atlas.coordinates[38].width = 133;
-		atlas.coordinates[38].height = ARC360_SEGMENTS2 + 8;
+		atlas.coordinates[38].height = 72;
 
 		atlas.coordinates[39].left = 1;
 		atlas.coordinates[39].top = 615;
@@ -369,7 +365,7 @@ public partial class RGame
 		atlas.coordinates[7].left = 267;
 		atlas.coordinates[7].top = 553;
 		atlas.coordinates[7].width = 107;
-		atlas.coordinates[7].height = ARC360_SEGMENTS2;
+		atlas.coordinates[7].height = 64;
 
 		atlas.coordinates[8].left = 1933;
 		atlas.coordinates[8].top = 432;
@@ -384,12 +380,12 @@ public partial class RGame
 		atlas.coordinates[10].left = 106;
 		atlas.coordinates[10].top = 478;
 		atlas.coordinates[10].width = 159;
-		atlas.coordinates[10].height = ARC360_SEGMENTS2 + 20;
+		atlas.coordinates[10].height = 84;
 
 		atlas.coordinates[11].left = 1760;
 		atlas.coordinates[11].top = 432;
 		atlas.coordinates[11].width = 171;
-		atlas.coordinates[11].height = ARC360_SEGMENTS2 + 36;
+		atlas.coordinates[11].height = 100;
 
 		atlas.coordinates[12].left = 106;
 		atlas.coordinates[12].top = 368;
@@ -522,14 +518,14 @@ public partial class RGame
 		atlas.coordinates[37].left = 267;
 		atlas.coordinates[37].top = 478;
 		atlas.coordinates[37].width = 133;
-		// This +9 matches InitAtlas14 but not InitAtlas12's +8; changing it alters the height of
+		// This 73 matches InitAtlas14 but not InitAtlas12's 72; changing it alters the height of
 		// images 37 and 38 on this sheet only.
-		atlas.coordinates[37].height = ARC360_SEGMENTS2 + 9;
+		atlas.coordinates[37].height = 73;
 
 		atlas.coordinates[38].left = 1760;
 		atlas.coordinates[38].top = 534;
 		atlas.coordinates[38].width = 133;
-		atlas.coordinates[38].height = ARC360_SEGMENTS2 + 9;
+		atlas.coordinates[38].height = 73;
 
 		atlas.coordinates[39].left = 1;
 		atlas.coordinates[39].top = 368;
@@ -632,7 +628,7 @@ public partial class RGame
 		atlas.coordinates[7].left = 939;
 		atlas.coordinates[7].top = 538;
 		atlas.coordinates[7].width = 107;
-		atlas.coordinates[7].height = ARC360_SEGMENTS2;
+		atlas.coordinates[7].height = 64;
 
 		atlas.coordinates[8].left = 939;
 		atlas.coordinates[8].top = 433;
@@ -647,12 +643,12 @@ public partial class RGame
 		atlas.coordinates[10].left = 1725;
 		atlas.coordinates[10].top = 536;
 		atlas.coordinates[10].width = 159;
-		atlas.coordinates[10].height = ARC360_SEGMENTS2 + 20;
+		atlas.coordinates[10].height = 84;
 
 		atlas.coordinates[11].left = 1725;
 		atlas.coordinates[11].top = 434;
 		atlas.coordinates[11].width = 171;
-		atlas.coordinates[11].height = ARC360_SEGMENTS2 + 36;
+		atlas.coordinates[11].height = 100;
 
 		atlas.coordinates[12].left = 1044;
 		atlas.coordinates[12].top = 318;
@@ -784,12 +780,12 @@ public partial class RGame
 		atlas.coordinates[37].left = 1898;
 		atlas.coordinates[37].top = 434;
 		atlas.coordinates[37].width = 133;
-		atlas.coordinates[37].height = ARC360_SEGMENTS2 + 9;
+		atlas.coordinates[37].height = 73;
 
 		atlas.coordinates[38].left = 1898;
 		atlas.coordinates[38].top = 509;
 		atlas.coordinates[38].width = 133;
-		atlas.coordinates[38].height = ARC360_SEGMENTS2 + 9;
+		atlas.coordinates[38].height = 73;
 
 		atlas.coordinates[39].left = 939;
 		atlas.coordinates[39].top = 318;

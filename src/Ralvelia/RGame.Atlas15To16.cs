@@ -30,22 +30,19 @@ namespace Ralvelia
             atlas.coordinates[3].left=355;atlas.coordinates[3].top=474;atlas.coordinates[3].width=33;atlas.coordinates[3].height=33;
             atlas.coordinates[4].left=828;atlas.coordinates[4].top=687;atlas.coordinates[4].width=65;atlas.coordinates[4].height=65;
             atlas.coordinates[5].left=1174;atlas.coordinates[5].top=720;atlas.coordinates[5].width=65;atlas.coordinates[5].height=65;
-            // This entry and several others take their width and height from named constants
-            // rather than literals. Changing those constants resizes every rectangle that uses
-            // them, even though the texture itself does not change.
-            atlas.coordinates[6].left=215;atlas.coordinates[6].top=214;atlas.coordinates[6].width=MAX_ROOMS;atlas.coordinates[6].height=MAX_ROOMS;
+            atlas.coordinates[6].left=215;atlas.coordinates[6].top=214;atlas.coordinates[6].width=128;atlas.coordinates[6].height=128;
             atlas.coordinates[7].left=529;atlas.coordinates[7].top=681;atlas.coordinates[7].width=97;atlas.coordinates[7].height=97;
             atlas.coordinates[8].left=430;atlas.coordinates[8].top=681;atlas.coordinates[8].width=97;atlas.coordinates[8].height=97;
-            atlas.coordinates[9].left=131;atlas.coordinates[9].top=344;atlas.coordinates[9].width=MAX_ROOMS;atlas.coordinates[9].height=MAX_ROOMS;
-            atlas.coordinates[10].left=1;atlas.coordinates[10].top=345;atlas.coordinates[10].width=MAX_ROOMS;atlas.coordinates[10].height=MAX_ROOMS;
-            atlas.coordinates[11].left=1;atlas.coordinates[11].top=215;atlas.coordinates[11].width=MAX_ROOMS;atlas.coordinates[11].height=MAX_ROOMS;
-            atlas.coordinates[12].left=455;atlas.coordinates[12].top=337;atlas.coordinates[12].width=MAX_ROOMS;atlas.coordinates[12].height=MAX_ROOMS;
-            atlas.coordinates[13].left=261;atlas.coordinates[13].top=344;atlas.coordinates[13].width=MAX_ROOMS;atlas.coordinates[13].height=MAX_ROOMS;
-            atlas.coordinates[14].left=585;atlas.coordinates[14].top=337;atlas.coordinates[14].width=MAX_ROOMS;atlas.coordinates[14].height=MAX_ROOMS;
-            atlas.coordinates[15].left=715;atlas.coordinates[15].top=337;atlas.coordinates[15].width=MAX_ROOMS;atlas.coordinates[15].height=MAX_ROOMS;
-            atlas.coordinates[16].left=845;atlas.coordinates[16].top=343;atlas.coordinates[16].width=MAX_ROOMS;atlas.coordinates[16].height=MAX_ROOMS;
-            atlas.coordinates[17].left=1856;atlas.coordinates[17].top=315;atlas.coordinates[17].width=MAX_ROOMS;atlas.coordinates[17].height=MAX_ROOMS;
-            atlas.coordinates[18].left=1053;atlas.coordinates[18].top=332;atlas.coordinates[18].width=MAX_ROOMS;atlas.coordinates[18].height=MAX_ROOMS;
+            atlas.coordinates[9].left=131;atlas.coordinates[9].top=344;atlas.coordinates[9].width=128;atlas.coordinates[9].height=128;
+            atlas.coordinates[10].left=1;atlas.coordinates[10].top=345;atlas.coordinates[10].width=128;atlas.coordinates[10].height=128;
+            atlas.coordinates[11].left=1;atlas.coordinates[11].top=215;atlas.coordinates[11].width=128;atlas.coordinates[11].height=128;
+            atlas.coordinates[12].left=455;atlas.coordinates[12].top=337;atlas.coordinates[12].width=128;atlas.coordinates[12].height=128;
+            atlas.coordinates[13].left=261;atlas.coordinates[13].top=344;atlas.coordinates[13].width=128;atlas.coordinates[13].height=128;
+            atlas.coordinates[14].left=585;atlas.coordinates[14].top=337;atlas.coordinates[14].width=128;atlas.coordinates[14].height=128;
+            atlas.coordinates[15].left=715;atlas.coordinates[15].top=337;atlas.coordinates[15].width=128;atlas.coordinates[15].height=128;
+            atlas.coordinates[16].left=845;atlas.coordinates[16].top=343;atlas.coordinates[16].width=128;atlas.coordinates[16].height=128;
+            atlas.coordinates[17].left=1856;atlas.coordinates[17].top=315;atlas.coordinates[17].width=128;atlas.coordinates[17].height=128;
+            atlas.coordinates[18].left=1053;atlas.coordinates[18].top=332;atlas.coordinates[18].width=128;atlas.coordinates[18].height=128;
             atlas.coordinates[19].left=1717;atlas.coordinates[19].top=500;atlas.coordinates[19].width=60;atlas.coordinates[19].height=60;
             atlas.coordinates[20].left=944;atlas.coordinates[20].top=579;atlas.coordinates[20].width=100;atlas.coordinates[20].height=101;
             atlas.coordinates[21].left=1717;atlas.coordinates[21].top=564;atlas.coordinates[21].width=101;atlas.coordinates[21].height=101;
@@ -95,18 +92,14 @@ namespace Ralvelia
             atlas.coordinates[65].left=726;atlas.coordinates[65].top=467;atlas.coordinates[65].width=108;atlas.coordinates[65].height=111;
             atlas.coordinates[66].left=1635;atlas.coordinates[66].top=611;atlas.coordinates[66].width=53;atlas.coordinates[66].height=53;
             atlas.coordinates[67].left=836;atlas.coordinates[67].top=473;atlas.coordinates[67].width=106;atlas.coordinates[67].height=111;
-            // Only the height comes from a named constant here. The width stays a literal 45.
             atlas.coordinates[68].left=315;atlas.coordinates[68].top=681;atlas.coordinates[68].width=113;atlas.coordinates[68].height=97;
             atlas.coordinates[69].left=391;atlas.coordinates[69].top=339;atlas.coordinates[69].width=49;atlas.coordinates[69].height=105;
             atlas.coordinates[70].left=1423;atlas.coordinates[70].top=507;atlas.coordinates[70].width=109;atlas.coordinates[70].height=109;
             atlas.coordinates[71].left=1700;atlas.coordinates[71].top=766;atlas.coordinates[71].width=91;atlas.coordinates[71].height=43;
             atlas.coordinates[72].left=615;atlas.coordinates[72].top=467;atlas.coordinates[72].width=109;atlas.coordinates[72].height=111;
             atlas.coordinates[73].left=1820;atlas.coordinates[73].top=665;atlas.coordinates[73].width=83;atlas.coordinates[73].height=99;
-            // Both sides come from NUM_ROOMS2, so this rectangle grows or shrinks with that
-            // constant.
             atlas.coordinates[74].left=1914;atlas.coordinates[74].top=768;atlas.coordinates[74].width=115;atlas.coordinates[74].height=27;
             atlas.coordinates[75].left=1913;atlas.coordinates[75].top=563;atlas.coordinates[75].width=113;atlas.coordinates[75].height=104;
-            // The height comes from ARC360_SEGMENTS while the width is a fixed 175.
             atlas.coordinates[76].left=1793;atlas.coordinates[76].top=768;atlas.coordinates[76].width=119;atlas.coordinates[76].height=39;
             // Entries sit one or more pixels apart. This one covers rows 1 to 193 and entry 0
             // starts at row 196, which leaves a gap. Keep such gaps when editing so neighbouring
@@ -120,15 +113,15 @@ namespace Ralvelia
             atlas.coordinates[81].left=355;atlas.coordinates[81].top=580;atlas.coordinates[81].width=115;atlas.coordinates[81].height=99;
             atlas.coordinates[82].left=1;atlas.coordinates[82].top=587;atlas.coordinates[82].width=99;atlas.coordinates[82].height=99;
             atlas.coordinates[83].left=1986;atlas.coordinates[83].top=315;atlas.coordinates[83].width=57;atlas.coordinates[83].height=107;
-            atlas.coordinates[84].left=514;atlas.coordinates[84].top=208;atlas.coordinates[84].width=45;atlas.coordinates[84].height=NUM_ROOMS;
+            atlas.coordinates[84].left=514;atlas.coordinates[84].top=208;atlas.coordinates[84].width=45;atlas.coordinates[84].height=93;
             atlas.coordinates[85].left=131;atlas.coordinates[85].top=215;atlas.coordinates[85].width=57;atlas.coordinates[85].height=115;
             atlas.coordinates[86].left=472;atlas.coordinates[86].top=580;atlas.coordinates[86].width=113;atlas.coordinates[86].height=99;
             atlas.coordinates[87].left=1432;atlas.coordinates[87].top=719;atlas.coordinates[87].width=67;atlas.coordinates[87].height=67;
             atlas.coordinates[88].left=1999;atlas.coordinates[88].top=154;atlas.coordinates[88].width=44;atlas.coordinates[88].height=107;
             atlas.coordinates[89].left=1534;atlas.coordinates[89].top=611;atlas.coordinates[89].width=99;atlas.coordinates[89].height=99;
-            atlas.coordinates[90].left=1512;atlas.coordinates[90].top=712;atlas.coordinates[90].width=NUM_ROOMS2;atlas.coordinates[90].height=NUM_ROOMS2;
+            atlas.coordinates[90].left=1512;atlas.coordinates[90].top=712;atlas.coordinates[90].width=77;atlas.coordinates[90].height=77;
             atlas.coordinates[91].left=1;atlas.coordinates[91].top=688;atlas.coordinates[91].width=67;atlas.coordinates[91].height=83;
-            atlas.coordinates[92].left=196;atlas.coordinates[92].top=780;atlas.coordinates[92].width=175;atlas.coordinates[92].height=ARC360_SEGMENTS;
+            atlas.coordinates[92].left=196;atlas.coordinates[92].top=780;atlas.coordinates[92].width=175;atlas.coordinates[92].height=32;
             atlas.coordinates[93].left=1291;atlas.coordinates[93].top=1;atlas.coordinates[93].width=193;atlas.coordinates[93].height=193;
             // The top-left image starts at (1,1), not (0,0). No entry on this sheet uses row 0 or
             // column 0.
@@ -172,12 +165,10 @@ namespace Ralvelia
             atlas.coordinates[0].left=1;atlas.coordinates[0].top=883;atlas.coordinates[0].width=239;atlas.coordinates[0].height=50;
             atlas.coordinates[1].left=607;atlas.coordinates[1].top=863;atlas.coordinates[1].width=235;atlas.coordinates[1].height=52;
             atlas.coordinates[2].left=949;atlas.coordinates[2].top=793;atlas.coordinates[2].width=243;atlas.coordinates[2].height=66;
-            // The height comes from ARC360_SEGMENTS2. Entries 6 and 28 share it, so changing the
-            // constant resizes all three together.
-            atlas.coordinates[3].left=1486;atlas.coordinates[3].top=821;atlas.coordinates[3].width=191;atlas.coordinates[3].height=ARC360_SEGMENTS2;
+            atlas.coordinates[3].left=1486;atlas.coordinates[3].top=821;atlas.coordinates[3].width=191;atlas.coordinates[3].height=64;
             atlas.coordinates[4].left=1796;atlas.coordinates[4].top=827;atlas.coordinates[4].width=169;atlas.coordinates[4].height=56;
             atlas.coordinates[5].left=448;atlas.coordinates[5].top=823;atlas.coordinates[5].width=157;atlas.coordinates[5].height=62;
-            atlas.coordinates[6].left=621;atlas.coordinates[6].top=797;atlas.coordinates[6].width=139;atlas.coordinates[6].height=ARC360_SEGMENTS2;
+            atlas.coordinates[6].left=621;atlas.coordinates[6].top=797;atlas.coordinates[6].width=139;atlas.coordinates[6].height=64;
             atlas.coordinates[7].left=1;atlas.coordinates[7].top=791;atlas.coordinates[7].width=115;atlas.coordinates[7].height=72;
             atlas.coordinates[8].left=512;atlas.coordinates[8].top=739;atlas.coordinates[8].width=107;atlas.coordinates[8].height=82;
             atlas.coordinates[9].left=1604;atlas.coordinates[9].top=743;atlas.coordinates[9].width=139;atlas.coordinates[9].height=76;
@@ -202,7 +193,7 @@ namespace Ralvelia
             atlas.coordinates[25].left=118;atlas.coordinates[25].top=825;atlas.coordinates[25].width=183;atlas.coordinates[25].height=56;
             atlas.coordinates[26].left=774;atlas.coordinates[26].top=793;atlas.coordinates[26].width=173;atlas.coordinates[26].height=68;
             atlas.coordinates[27].left=1349;atlas.coordinates[27].top=793;atlas.coordinates[27].width=135;atlas.coordinates[27].height=66;
-            atlas.coordinates[28].left=1679;atlas.coordinates[28].top=821;atlas.coordinates[28].width=115;atlas.coordinates[28].height=ARC360_SEGMENTS2;
+            atlas.coordinates[28].left=1679;atlas.coordinates[28].top=821;atlas.coordinates[28].width=115;atlas.coordinates[28].height=64;
             atlas.coordinates[29].left=435;atlas.coordinates[29].top=887;atlas.coordinates[29].width=163;atlas.coordinates[29].height=44;
             atlas.coordinates[30].left=303;atlas.coordinates[30].top=827;atlas.coordinates[30].width=143;atlas.coordinates[30].height=44;
             atlas.coordinates[31].left=1114;atlas.coordinates[31].top=861;atlas.coordinates[31].width=145;atlas.coordinates[31].height=56;
@@ -210,8 +201,7 @@ namespace Ralvelia
             atlas.coordinates[33].left=949;atlas.coordinates[33].top=861;atlas.coordinates[33].width=163;atlas.coordinates[33].height=56;
             atlas.coordinates[34].left=1194;atlas.coordinates[34].top=793;atlas.coordinates[34].width=153;atlas.coordinates[34].height=66;
             atlas.coordinates[35].left=196;atlas.coordinates[35].top=487;atlas.coordinates[35].width=91;atlas.coordinates[35].height=70;
-            // Only the width is taken from NUM_ROOMS2. The height stays a literal 66.
-            atlas.coordinates[36].left=311;atlas.coordinates[36].top=611;atlas.coordinates[36].width=NUM_ROOMS2;atlas.coordinates[36].height=66;
+            atlas.coordinates[36].left=311;atlas.coordinates[36].top=611;atlas.coordinates[36].width=77;atlas.coordinates[36].height=66;
             atlas.coordinates[37].left=307;atlas.coordinates[37].top=743;atlas.coordinates[37].width=139;atlas.coordinates[37].height=82;
             atlas.coordinates[38].left=631;atlas.coordinates[38].top=713;atlas.coordinates[38].width=141;atlas.coordinates[38].height=82;
             atlas.coordinates[39].left=196;atlas.coordinates[39].top=611;atlas.coordinates[39].width=113;atlas.coordinates[39].height=118;

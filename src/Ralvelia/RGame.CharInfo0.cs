@@ -40,17 +40,13 @@ namespace Ralvelia
 				font_info.char_infos[i].yoffset = 0;
 				font_info.char_infos[i].xadvance = 0;
 			}
-			// This entry's index and size come from shared constants instead of literals. Changing
-			// those constants moves or reshapes this glyph as well. The same holds wherever
-			// ARC360_SEGMENTS, ARC360_SEGMENTS2, NUM_ATLASES, MAX_SCENES, NUM_ROOMS, NUM_ROOMS2 or
-			// MAX_ROOMS appear below.
-			font_info.char_infos[ARC360_SEGMENTS].x = 501;
-			font_info.char_infos[ARC360_SEGMENTS].y = 0;
-			font_info.char_infos[ARC360_SEGMENTS].width = 3;
-			font_info.char_infos[ARC360_SEGMENTS].height = 3;
-			font_info.char_infos[ARC360_SEGMENTS].xoffset = -1;
-			font_info.char_infos[ARC360_SEGMENTS].yoffset = 57;
-			font_info.char_infos[ARC360_SEGMENTS].xadvance = 18;
+			font_info.char_infos[32].x = 501;
+			font_info.char_infos[32].y = 0;
+			font_info.char_infos[32].width = 3;
+			font_info.char_infos[32].height = 3;
+			font_info.char_infos[32].xoffset = -1;
+			font_info.char_infos[32].yoffset = 57;
+			font_info.char_infos[32].xadvance = 18;
 			// Here the drawn box is wider than the advance. With xoffset -4 and width 23, the
 			// glyph spans -4 to 19 from the pen, while the advance is only 14. Its box therefore
 			// reaches 5 pixels past where the next character starts, so neighbouring quads
@@ -142,13 +138,13 @@ namespace Ralvelia
 			font_info.char_infos[44].x = 478;
 			font_info.char_infos[44].y = 455;
 			font_info.char_infos[44].width = 18;
-			font_info.char_infos[44].height = MAX_SCENES;
+			font_info.char_infos[44].height = 16;
 			font_info.char_infos[44].xoffset = -3;
 			font_info.char_infos[44].yoffset = 48;
 			font_info.char_infos[44].xadvance = 12;
 			font_info.char_infos[45].x = 0;
 			font_info.char_infos[45].y = 474;
-			font_info.char_infos[45].width = NUM_ATLASES;
+			font_info.char_infos[45].width = 20;
 			font_info.char_infos[45].height = 10;
 			font_info.char_infos[45].xoffset = -1;
 			font_info.char_infos[45].yoffset = 33;
@@ -168,8 +164,7 @@ namespace Ralvelia
 			font_info.char_infos[47].yoffset = 11;
 			font_info.char_infos[47].xadvance = 17;
 			// The digits 48 to 57 all share an advance of 26, so numbers keep the same width
-			// whatever digits they contain. That holds as long as the constant used for entry 55's
-			// width leaves its advance at 26.
+			// whatever digits they contain.
 			font_info.char_infos[48].x = 453;
 			font_info.char_infos[48].y = 118;
 			font_info.char_infos[48].width = 35;
@@ -221,7 +216,7 @@ namespace Ralvelia
 			font_info.char_infos[54].xadvance = 26;
 			font_info.char_infos[55].x = 467;
 			font_info.char_infos[55].y = 316;
-			font_info.char_infos[55].width = ARC360_SEGMENTS;
+			font_info.char_infos[55].width = 32;
 			font_info.char_infos[55].height = 49;
 			font_info.char_infos[55].xoffset = -1;
 			font_info.char_infos[55].yoffset = 11;
@@ -242,7 +237,7 @@ namespace Ralvelia
 			font_info.char_infos[57].xadvance = 26;
 			font_info.char_infos[58].x = 213;
 			font_info.char_infos[58].y = 462;
-			font_info.char_infos[58].width = NUM_ATLASES;
+			font_info.char_infos[58].width = 20;
 			font_info.char_infos[58].height = 35;
 			font_info.char_infos[58].xoffset = -2;
 			font_info.char_infos[58].yoffset = 25;
@@ -282,13 +277,13 @@ namespace Ralvelia
 			font_info.char_infos[63].xoffset = 0;
 			font_info.char_infos[63].yoffset = 10;
 			font_info.char_infos[63].xadvance = 24;
-			font_info.char_infos[ARC360_SEGMENTS2].x = 264;
-			font_info.char_infos[ARC360_SEGMENTS2].y = 119;
-			font_info.char_infos[ARC360_SEGMENTS2].width = 45;
-			font_info.char_infos[ARC360_SEGMENTS2].height = 51;
-			font_info.char_infos[ARC360_SEGMENTS2].xoffset = 1;
-			font_info.char_infos[ARC360_SEGMENTS2].yoffset = 10;
-			font_info.char_infos[ARC360_SEGMENTS2].xadvance = 45;
+			font_info.char_infos[64].x = 264;
+			font_info.char_infos[64].y = 119;
+			font_info.char_infos[64].width = 45;
+			font_info.char_infos[64].height = 51;
+			font_info.char_infos[64].xoffset = 1;
+			font_info.char_infos[64].yoffset = 10;
+			font_info.char_infos[64].xadvance = 45;
 			font_info.char_infos[65].x = 106;
 			font_info.char_infos[65].y = 326;
 			font_info.char_infos[65].width = 35;
@@ -319,14 +314,14 @@ namespace Ralvelia
 			font_info.char_infos[68].xadvance = 27;
 			font_info.char_infos[69].x = 0;
 			font_info.char_infos[69].y = 377;
-			font_info.char_infos[69].width = ARC360_SEGMENTS;
+			font_info.char_infos[69].width = 32;
 			font_info.char_infos[69].height = 49;
 			font_info.char_infos[69].xoffset = -5;
 			font_info.char_infos[69].yoffset = 11;
-			font_info.char_infos[69].xadvance = NUM_ATLASES;
+			font_info.char_infos[69].xadvance = 20;
 			font_info.char_infos[70].x = 435;
 			font_info.char_infos[70].y = 317;
-			font_info.char_infos[70].width = ARC360_SEGMENTS;
+			font_info.char_infos[70].width = 32;
 			font_info.char_infos[70].height = 49;
 			font_info.char_infos[70].xoffset = -5;
 			font_info.char_infos[70].yoffset = 11;
@@ -373,13 +368,13 @@ namespace Ralvelia
 			font_info.char_infos[76].xoffset = -5;
 			font_info.char_infos[76].yoffset = 11;
 			font_info.char_infos[76].xadvance = 17;
-			font_info.char_infos[NUM_ROOMS2].x = 395;
-			font_info.char_infos[NUM_ROOMS2].y = 219;
-			font_info.char_infos[NUM_ROOMS2].width = 54;
-			font_info.char_infos[NUM_ROOMS2].height = 49;
-			font_info.char_infos[NUM_ROOMS2].xoffset = -5;
-			font_info.char_infos[NUM_ROOMS2].yoffset = 11;
-			font_info.char_infos[NUM_ROOMS2].xadvance = 43;
+			font_info.char_infos[77].x = 395;
+			font_info.char_infos[77].y = 219;
+			font_info.char_infos[77].width = 54;
+			font_info.char_infos[77].height = 49;
+			font_info.char_infos[77].xoffset = -5;
+			font_info.char_infos[77].yoffset = 11;
+			font_info.char_infos[77].xadvance = 43;
 			font_info.char_infos[78].x = 129;
 			font_info.char_infos[78].y = 274;
 			font_info.char_infos[78].width = 40;
@@ -459,7 +454,7 @@ namespace Ralvelia
 			font_info.char_infos[88].xadvance = 25;
 			font_info.char_infos[89].x = 339;
 			font_info.char_infos[89].y = 318;
-			font_info.char_infos[89].width = ARC360_SEGMENTS;
+			font_info.char_infos[89].width = 32;
 			font_info.char_infos[89].height = 49;
 			font_info.char_infos[89].xoffset = 0;
 			font_info.char_infos[89].yoffset = 11;
@@ -470,7 +465,7 @@ namespace Ralvelia
 			font_info.char_infos[90].height = 49;
 			font_info.char_infos[90].xoffset = -6;
 			font_info.char_infos[90].yoffset = 11;
-			font_info.char_infos[90].xadvance = NUM_ATLASES;
+			font_info.char_infos[90].xadvance = 20;
 			font_info.char_infos[91].x = 281;
 			font_info.char_infos[91].y = 369;
 			font_info.char_infos[91].width = 25;
@@ -485,23 +480,23 @@ namespace Ralvelia
 			font_info.char_infos[92].xoffset = 3;
 			font_info.char_infos[92].yoffset = 11;
 			font_info.char_infos[92].xadvance = 19;
-			font_info.char_infos[NUM_ROOMS].x = 181;
-			font_info.char_infos[NUM_ROOMS].y = 372;
-			font_info.char_infos[NUM_ROOMS].width = 25;
-			font_info.char_infos[NUM_ROOMS].height = 49;
-			font_info.char_infos[NUM_ROOMS].xoffset = -6;
-			font_info.char_infos[NUM_ROOMS].yoffset = 11;
-			font_info.char_infos[NUM_ROOMS].xadvance = 14;
+			font_info.char_infos[93].x = 181;
+			font_info.char_infos[93].y = 372;
+			font_info.char_infos[93].width = 25;
+			font_info.char_infos[93].height = 49;
+			font_info.char_infos[93].xoffset = -6;
+			font_info.char_infos[93].yoffset = 11;
+			font_info.char_infos[93].xadvance = 14;
 			font_info.char_infos[94].x = 327;
 			font_info.char_infos[94].y = 459;
 			font_info.char_infos[94].width = 33;
 			font_info.char_infos[94].height = 30;
 			font_info.char_infos[94].xoffset = -2;
-			font_info.char_infos[94].yoffset = NUM_ATLASES;
+			font_info.char_infos[94].yoffset = 20;
 			font_info.char_infos[94].xadvance = 34;
-			// The x of this entry comes from a constant. It sits on row 474 next to entry 45,
-			// which starts at x = 0, so the two rectangles must not overlap in the texture.
-			font_info.char_infos[95].x = NUM_ATLASES;
+			// This entry sits on row 474 next to entry 45, which starts at x = 0, so the two
+			// rectangles must not overlap in the texture.
+			font_info.char_infos[95].x = 20;
 			// Rows 474 to 479 are near the bottom edge of the texture. With y = 474 and height 5,
 			// the glyph covers up to row 479, which is still under 512.
 			font_info.char_infos[95].y = 474;
@@ -528,7 +523,7 @@ namespace Ralvelia
 			font_info.char_infos[97].xadvance = 23;
 			font_info.char_infos[98].x = 371;
 			font_info.char_infos[98].y = 318;
-			font_info.char_infos[98].width = ARC360_SEGMENTS;
+			font_info.char_infos[98].width = 32;
 			font_info.char_infos[98].height = 49;
 			font_info.char_infos[98].xoffset = -6;
 			font_info.char_infos[98].yoffset = 11;
@@ -570,7 +565,7 @@ namespace Ralvelia
 			font_info.char_infos[103].xadvance = 23;
 			font_info.char_infos[104].x = 403;
 			font_info.char_infos[104].y = 317;
-			font_info.char_infos[104].width = ARC360_SEGMENTS;
+			font_info.char_infos[104].width = 32;
 			font_info.char_infos[104].height = 49;
 			font_info.char_infos[104].xoffset = -6;
 			font_info.char_infos[104].yoffset = 11;
@@ -614,7 +609,7 @@ namespace Ralvelia
 			font_info.char_infos[109].xadvance = 35;
 			font_info.char_infos[110].x = 280;
 			font_info.char_infos[110].y = 418;
-			font_info.char_infos[110].width = ARC360_SEGMENTS;
+			font_info.char_infos[110].width = 32;
 			font_info.char_infos[110].height = 41;
 			font_info.char_infos[110].xoffset = -4;
 			font_info.char_infos[110].yoffset = 19;
@@ -637,14 +632,14 @@ namespace Ralvelia
 			font_info.char_infos[112].xadvance = 23;
 			font_info.char_infos[113].x = 0;
 			font_info.char_infos[113].y = 426;
-			font_info.char_infos[113].width = ARC360_SEGMENTS;
+			font_info.char_infos[113].width = 32;
 			font_info.char_infos[113].height = 48;
 			font_info.char_infos[113].xoffset = -3;
 			font_info.char_infos[113].yoffset = 19;
 			font_info.char_infos[113].xadvance = 23;
 			font_info.char_infos[114].x = 248;
 			font_info.char_infos[114].y = 418;
-			font_info.char_infos[114].width = ARC360_SEGMENTS;
+			font_info.char_infos[114].width = 32;
 			font_info.char_infos[114].height = 41;
 			font_info.char_infos[114].xoffset = -4;
 			font_info.char_infos[114].yoffset = 19;
@@ -665,65 +660,65 @@ namespace Ralvelia
 			font_info.char_infos[116].xadvance = 13;
 			font_info.char_infos[117].x = 100;
 			font_info.char_infos[117].y = 472;
-			font_info.char_infos[117].width = ARC360_SEGMENTS;
+			font_info.char_infos[117].width = 32;
 			font_info.char_infos[117].height = 40;
 			font_info.char_infos[117].xoffset = -3;
-			font_info.char_infos[117].yoffset = NUM_ATLASES;
+			font_info.char_infos[117].yoffset = 20;
 			font_info.char_infos[117].xadvance = 23;
 			font_info.char_infos[118].x = 132;
 			font_info.char_infos[118].y = 466;
 			font_info.char_infos[118].width = 31;
 			font_info.char_infos[118].height = 40;
 			font_info.char_infos[118].xoffset = -3;
-			font_info.char_infos[118].yoffset = NUM_ATLASES;
+			font_info.char_infos[118].yoffset = 20;
 			font_info.char_infos[118].xadvance = 21;
 			font_info.char_infos[119].x = 465;
 			font_info.char_infos[119].y = 415;
 			font_info.char_infos[119].width = 46;
 			font_info.char_infos[119].height = 40;
 			font_info.char_infos[119].xoffset = -2;
-			font_info.char_infos[119].yoffset = NUM_ATLASES;
+			font_info.char_infos[119].yoffset = 20;
 			font_info.char_infos[119].xadvance = 37;
 			font_info.char_infos[120].x = 65;
 			font_info.char_infos[120].y = 472;
 			font_info.char_infos[120].width = 35;
 			font_info.char_infos[120].height = 40;
 			font_info.char_infos[120].xoffset = -6;
-			font_info.char_infos[120].yoffset = NUM_ATLASES;
+			font_info.char_infos[120].yoffset = 20;
 			font_info.char_infos[120].xadvance = 22;
-			font_info.char_infos[121].x = ARC360_SEGMENTS;
+			font_info.char_infos[121].x = 32;
 			font_info.char_infos[121].y = 426;
 			font_info.char_infos[121].width = 33;
 			font_info.char_infos[121].height = 47;
 			font_info.char_infos[121].xoffset = -4;
-			font_info.char_infos[121].yoffset = NUM_ATLASES;
+			font_info.char_infos[121].yoffset = 20;
 			font_info.char_infos[121].xadvance = 21;
 			font_info.char_infos[122].x = 163;
 			font_info.char_infos[122].y = 466;
 			font_info.char_infos[122].width = 27;
 			font_info.char_infos[122].height = 40;
 			font_info.char_infos[122].xoffset = -5;
-			font_info.char_infos[122].yoffset = NUM_ATLASES;
-			font_info.char_infos[122].xadvance = MAX_SCENES;
-			// Entries 123 and 125 share a height constant and yoffset 3, so both start three rows
+			font_info.char_infos[122].yoffset = 20;
+			font_info.char_infos[122].xadvance = 16;
+			// Entries 123 and 125 share a height and yoffset 3, so both start three rows
 			// below the line top. Their rectangles at x = 26 and x = 0 on row 0 each have width
 			// 26, so they lie side by side without overlapping.
 			font_info.char_infos[123].x = 26;
 			font_info.char_infos[123].y = 0;
 			font_info.char_infos[123].width = 26;
-			font_info.char_infos[123].height = ARC360_SEGMENTS2;
+			font_info.char_infos[123].height = 64;
 			font_info.char_infos[123].xoffset = -3;
 			font_info.char_infos[123].yoffset = 3;
-			font_info.char_infos[123].xadvance = MAX_SCENES;
+			font_info.char_infos[123].xadvance = 16;
 			// Code 124 stays zeroed between these two entries, so it draws nothing and has no
 			// width.
 			font_info.char_infos[125].x = 0;
 			font_info.char_infos[125].y = 0;
 			font_info.char_infos[125].width = 26;
-			font_info.char_infos[125].height = ARC360_SEGMENTS2;
+			font_info.char_infos[125].height = 64;
 			font_info.char_infos[125].xoffset = -6;
 			font_info.char_infos[125].yoffset = 3;
-			font_info.char_infos[125].xadvance = MAX_SCENES;
+			font_info.char_infos[125].xadvance = 16;
 			// Codes 126 to 160 keep the cleared zeros and render as nothing. The same applies to
 			// every gap in the codes assigned from here on, such as 164, 166 to 168 and 171 to
 			// 173.
@@ -747,7 +742,7 @@ namespace Ralvelia
 			font_info.char_infos[163].height = 49;
 			font_info.char_infos[163].xoffset = -5;
 			font_info.char_infos[163].yoffset = 11;
-			font_info.char_infos[163].xadvance = NUM_ATLASES;
+			font_info.char_infos[163].xadvance = 20;
 			font_info.char_infos[165].x = 395;
 			font_info.char_infos[165].y = 268;
 			font_info.char_infos[165].width = 36;
@@ -800,7 +795,7 @@ namespace Ralvelia
 			font_info.char_infos[193].yoffset = 1;
 			font_info.char_infos[193].xadvance = 26;
 			font_info.char_infos[194].x = 0;
-			font_info.char_infos[194].y = ARC360_SEGMENTS2;
+			font_info.char_infos[194].y = 64;
 			font_info.char_infos[194].width = 38;
 			font_info.char_infos[194].height = 59;
 			font_info.char_infos[194].xoffset = -8;
@@ -847,32 +842,32 @@ namespace Ralvelia
 			font_info.char_infos[199].xadvance = 26;
 			font_info.char_infos[200].x = 315;
 			font_info.char_infos[200].y = 60;
-			font_info.char_infos[200].width = ARC360_SEGMENTS;
+			font_info.char_infos[200].width = 32;
 			font_info.char_infos[200].height = 59;
 			font_info.char_infos[200].xoffset = -7;
 			font_info.char_infos[200].yoffset = 1;
-			font_info.char_infos[200].xadvance = NUM_ATLASES;
+			font_info.char_infos[200].xadvance = 20;
 			font_info.char_infos[201].x = 248;
 			font_info.char_infos[201].y = 60;
 			font_info.char_infos[201].width = 34;
 			font_info.char_infos[201].height = 59;
 			font_info.char_infos[201].xoffset = -6;
 			font_info.char_infos[201].yoffset = 1;
-			font_info.char_infos[201].xadvance = NUM_ATLASES;
+			font_info.char_infos[201].xadvance = 20;
 			font_info.char_infos[202].x = 282;
 			font_info.char_infos[202].y = 60;
 			font_info.char_infos[202].width = 33;
 			font_info.char_infos[202].height = 59;
 			font_info.char_infos[202].xoffset = -6;
 			font_info.char_infos[202].yoffset = 1;
-			font_info.char_infos[202].xadvance = NUM_ATLASES;
+			font_info.char_infos[202].xadvance = 20;
 			font_info.char_infos[203].x = 214;
 			font_info.char_infos[203].y = 60;
 			font_info.char_infos[203].width = 34;
 			font_info.char_infos[203].height = 59;
 			font_info.char_infos[203].xoffset = -6;
 			font_info.char_infos[203].yoffset = 1;
-			font_info.char_infos[203].xadvance = NUM_ATLASES;
+			font_info.char_infos[203].xadvance = 20;
 			font_info.char_infos[204].x = 439;
 			font_info.char_infos[204].y = 59;
 			font_info.char_infos[204].width = 25;
@@ -916,7 +911,7 @@ namespace Ralvelia
 			font_info.char_infos[210].yoffset = 1;
 			font_info.char_infos[210].xadvance = 27;
 			font_info.char_infos[211].x = 38;
-			font_info.char_infos[211].y = ARC360_SEGMENTS2;
+			font_info.char_infos[211].y = 64;
 			font_info.char_infos[211].width = 36;
 			font_info.char_infos[211].height = 59;
 			font_info.char_infos[211].xoffset = -5;
@@ -1003,14 +998,14 @@ namespace Ralvelia
 			font_info.char_infos[225].xadvance = 23;
 			font_info.char_infos[226].x = 0;
 			font_info.char_infos[226].y = 229;
-			font_info.char_infos[226].width = ARC360_SEGMENTS;
+			font_info.char_infos[226].width = 32;
 			font_info.char_infos[226].height = 50;
 			font_info.char_infos[226].xoffset = -5;
 			font_info.char_infos[226].yoffset = 10;
 			font_info.char_infos[226].xadvance = 23;
 			font_info.char_infos[227].x = 307;
 			font_info.char_infos[227].y = 319;
-			font_info.char_infos[227].width = ARC360_SEGMENTS;
+			font_info.char_infos[227].width = 32;
 			font_info.char_infos[227].height = 49;
 			font_info.char_infos[227].xoffset = -5;
 			font_info.char_infos[227].yoffset = 11;
@@ -1059,9 +1054,9 @@ namespace Ralvelia
 			font_info.char_infos[233].xoffset = -5;
 			font_info.char_infos[233].yoffset = 10;
 			font_info.char_infos[233].xadvance = 23;
-			font_info.char_infos[234].x = ARC360_SEGMENTS;
+			font_info.char_infos[234].x = 32;
 			font_info.char_infos[234].y = 229;
-			font_info.char_infos[234].width = ARC360_SEGMENTS;
+			font_info.char_infos[234].width = 32;
 			font_info.char_infos[234].height = 50;
 			font_info.char_infos[234].xoffset = -5;
 			font_info.char_infos[234].yoffset = 10;
@@ -1118,21 +1113,21 @@ namespace Ralvelia
 			font_info.char_infos[242].xoffset = -4;
 			font_info.char_infos[242].yoffset = 10;
 			font_info.char_infos[242].xadvance = 23;
-			font_info.char_infos[243].x = ARC360_SEGMENTS2;
+			font_info.char_infos[243].x = 64;
 			font_info.char_infos[243].y = 227;
-			font_info.char_infos[243].width = ARC360_SEGMENTS;
+			font_info.char_infos[243].width = 32;
 			font_info.char_infos[243].height = 50;
 			font_info.char_infos[243].xoffset = -4;
 			font_info.char_infos[243].yoffset = 10;
 			font_info.char_infos[243].xadvance = 23;
 			font_info.char_infos[244].x = 96;
 			font_info.char_infos[244].y = 227;
-			font_info.char_infos[244].width = ARC360_SEGMENTS;
+			font_info.char_infos[244].width = 32;
 			font_info.char_infos[244].height = 50;
 			font_info.char_infos[244].xoffset = -4;
 			font_info.char_infos[244].yoffset = 10;
 			font_info.char_infos[244].xadvance = 23;
-			font_info.char_infos[245].x = ARC360_SEGMENTS;
+			font_info.char_infos[245].x = 32;
 			font_info.char_infos[245].y = 377;
 			font_info.char_infos[245].width = 31;
 			font_info.char_infos[245].height = 49;
@@ -1155,12 +1150,11 @@ namespace Ralvelia
 			font_info.char_infos[248].xoffset = -8;
 			font_info.char_infos[248].yoffset = 19;
 			font_info.char_infos[248].xadvance = 23;
-			// The x of this entry comes from a constant. That constant's value plus the width must
-			// stay within 512, and the rectangle must not overlap the other entries on rows 224 to
-			// 274.
-			font_info.char_infos[249].x = MAX_ROOMS;
+			// This entry's x plus its width must stay within 512, and the rectangle must not overlap
+			// the other entries on rows 224 to 274.
+			font_info.char_infos[249].x = 128;
 			font_info.char_infos[249].y = 224;
-			font_info.char_infos[249].width = ARC360_SEGMENTS;
+			font_info.char_infos[249].width = 32;
 			font_info.char_infos[249].height = 50;
 			font_info.char_infos[249].xoffset = -5;
 			font_info.char_infos[249].yoffset = 10;
@@ -1174,7 +1168,7 @@ namespace Ralvelia
 			font_info.char_infos[250].xadvance = 23;
 			font_info.char_infos[251].x = 160;
 			font_info.char_infos[251].y = 224;
-			font_info.char_infos[251].width = ARC360_SEGMENTS;
+			font_info.char_infos[251].width = 32;
 			font_info.char_infos[251].height = 50;
 			font_info.char_infos[251].xoffset = -5;
 			font_info.char_infos[251].yoffset = 10;

@@ -39,26 +39,22 @@ namespace Ralvelia
             }
 
             // Slot 13 (carriage return) is given a tiny 3 x 3 rectangle and a non-zero advance, so
-            // a stray '\r' in text moves the pen instead of being dropped. Its advance comes from
-            // a shared constant, so changing that constant also changes this spacing.
+            // a stray '\r' in text moves the pen instead of being dropped.
             font_info.char_infos[13].x = 751;
             font_info.char_infos[13].y = 26;
             font_info.char_infos[13].width = 3;
             font_info.char_infos[13].height = 3;
             font_info.char_infos[13].xoffset = -1;
             font_info.char_infos[13].yoffset = 29;
-            font_info.char_infos[13].xadvance = MAX_SCENES;
+            font_info.char_infos[13].xadvance = 16;
 
-            // This slot is indexed by a named constant rather than a literal, and so are some
-            // fields further down. Changing any of those constants moves the entry to a different
-            // character or changes the metric, even though nothing here is edited.
-            font_info.char_infos[ARC360_SEGMENTS].x = 741;
-            font_info.char_infos[ARC360_SEGMENTS].y = 56;
-            font_info.char_infos[ARC360_SEGMENTS].width = 3;
-            font_info.char_infos[ARC360_SEGMENTS].height = 3;
-            font_info.char_infos[ARC360_SEGMENTS].xoffset = -1;
-            font_info.char_infos[ARC360_SEGMENTS].yoffset = 29;
-            font_info.char_infos[ARC360_SEGMENTS].xadvance = 8;
+            font_info.char_infos[32].x = 741;
+            font_info.char_infos[32].y = 56;
+            font_info.char_infos[32].width = 3;
+            font_info.char_infos[32].height = 3;
+            font_info.char_infos[32].xoffset = -1;
+            font_info.char_infos[32].yoffset = 29;
+            font_info.char_infos[32].xadvance = 8;
 
             // Slots 33 to 127 are ASCII punctuation, digits and Latin letters. Only the characters
             // the game's text uses are present, and the rest stay zeroed.
@@ -134,9 +130,7 @@ namespace Ralvelia
             // 18), so columns of numbers line up. Keep any new digit metrics at advance 17.
             font_info.char_infos[48].x = 438;
             font_info.char_infos[48].y = 628;
-            // The width of '0' comes from a shared constant, not a literal, so its rectangle
-            // changes if that constant changes.
-            font_info.char_infos[48].width = MAX_SCENES;
+            font_info.char_infos[48].width = 16;
             font_info.char_infos[48].height = 25;
             font_info.char_infos[48].xoffset = 0;
             font_info.char_infos[48].yoffset = 6;
@@ -254,11 +248,11 @@ namespace Ralvelia
             font_info.char_infos[67].height = 25;
             font_info.char_infos[67].xoffset = 1;
             font_info.char_infos[67].yoffset = 6;
-            font_info.char_infos[67].xadvance = NUM_ATLASES;
+            font_info.char_infos[67].xadvance = 20;
 
             font_info.char_infos[68].x = 236;
             font_info.char_infos[68].y = 631;
-            font_info.char_infos[68].width = NUM_ATLASES;
+            font_info.char_infos[68].width = 20;
             font_info.char_infos[68].height = 25;
             font_info.char_infos[68].xoffset = 2;
             font_info.char_infos[68].yoffset = 6;
@@ -270,7 +264,7 @@ namespace Ralvelia
             font_info.char_infos[69].height = 25;
             font_info.char_infos[69].xoffset = 2;
             font_info.char_infos[69].yoffset = 6;
-            font_info.char_infos[69].xadvance = MAX_SCENES;
+            font_info.char_infos[69].xadvance = 16;
 
             font_info.char_infos[70].x = 630;
             font_info.char_infos[70].y = 628;
@@ -278,7 +272,7 @@ namespace Ralvelia
             font_info.char_infos[70].height = 25;
             font_info.char_infos[70].xoffset = 2;
             font_info.char_infos[70].yoffset = 6;
-            font_info.char_infos[70].xadvance = MAX_SCENES;
+            font_info.char_infos[70].xadvance = 16;
 
             font_info.char_infos[71].x = 275;
             font_info.char_infos[71].y = 631;
@@ -328,17 +322,17 @@ namespace Ralvelia
             font_info.char_infos[76].yoffset = 6;
             font_info.char_infos[76].xadvance = 15;
 
-            font_info.char_infos[NUM_ROOMS2].x = 76;
-            font_info.char_infos[NUM_ROOMS2].y = 632;
-            font_info.char_infos[NUM_ROOMS2].width = 25;
-            font_info.char_infos[NUM_ROOMS2].height = 25;
-            font_info.char_infos[NUM_ROOMS2].xoffset = 2;
-            font_info.char_infos[NUM_ROOMS2].yoffset = 6;
-            font_info.char_infos[NUM_ROOMS2].xadvance = 29;
+            font_info.char_infos[77].x = 76;
+            font_info.char_infos[77].y = 632;
+            font_info.char_infos[77].width = 25;
+            font_info.char_infos[77].height = 25;
+            font_info.char_infos[77].xoffset = 2;
+            font_info.char_infos[77].yoffset = 6;
+            font_info.char_infos[77].xadvance = 29;
 
             font_info.char_infos[78].x = 216;
             font_info.char_infos[78].y = 631;
-            font_info.char_infos[78].width = NUM_ATLASES;
+            font_info.char_infos[78].width = 20;
             font_info.char_infos[78].height = 25;
             font_info.char_infos[78].xoffset = 2;
             font_info.char_infos[78].yoffset = 6;
@@ -406,11 +400,10 @@ namespace Ralvelia
             font_info.char_infos[86].height = 25;
             font_info.char_infos[86].xoffset = -2;
             font_info.char_infos[86].yoffset = 6;
-            font_info.char_infos[86].xadvance = NUM_ATLASES;
+            font_info.char_infos[86].xadvance = 20;
 
-            // The x position of 'W' comes from a constant. With width 34 it must keep x at or
-            // below 722 to stay inside the 756-pixel atlas.
-            font_info.char_infos[87].x = MAX_SCENES;
+            // With width 34, 'W' must keep x at or below 722 to stay inside the 756-pixel atlas.
+            font_info.char_infos[87].x = 16;
             font_info.char_infos[87].y = 632;
             font_info.char_infos[87].width = 34;
             font_info.char_infos[87].height = 25;
@@ -450,22 +443,20 @@ namespace Ralvelia
             font_info.char_infos[91].yoffset = 6;
             font_info.char_infos[91].xadvance = 10;
 
-            font_info.char_infos[NUM_ROOMS].x = 200;
-            font_info.char_infos[NUM_ROOMS].y = 30;
-            font_info.char_infos[NUM_ROOMS].width = 8;
-            font_info.char_infos[NUM_ROOMS].height = 30;
-            font_info.char_infos[NUM_ROOMS].xoffset = 0;
-            font_info.char_infos[NUM_ROOMS].yoffset = 6;
-            font_info.char_infos[NUM_ROOMS].xadvance = 10;
+            font_info.char_infos[93].x = 200;
+            font_info.char_infos[93].y = 30;
+            font_info.char_infos[93].width = 8;
+            font_info.char_infos[93].height = 30;
+            font_info.char_infos[93].xoffset = 0;
+            font_info.char_infos[93].yoffset = 6;
+            font_info.char_infos[93].xadvance = 10;
 
-            // '_' takes its yoffset from a constant, so its vertical placement follows that
-            // constant.
             font_info.char_infos[95].x = 76;
             font_info.char_infos[95].y = 657;
             font_info.char_infos[95].width = 15;
             font_info.char_infos[95].height = 4;
             font_info.char_infos[95].xoffset = -1;
-            font_info.char_infos[95].yoffset = ARC360_SEGMENTS;
+            font_info.char_infos[95].yoffset = 32;
             font_info.char_infos[95].xadvance = 13;
 
             // Lowercase letters with yoffset 12 and height 19 (a, e, m) sit on the same bottom
@@ -477,7 +468,7 @@ namespace Ralvelia
             font_info.char_infos[97].height = 19;
             font_info.char_infos[97].xoffset = 0;
             font_info.char_infos[97].yoffset = 12;
-            font_info.char_infos[97].xadvance = MAX_SCENES;
+            font_info.char_infos[97].xadvance = 16;
 
             font_info.char_infos[101].x = 705;
             font_info.char_infos[101].y = 627;
@@ -515,7 +506,7 @@ namespace Ralvelia
 
             font_info.char_infos[112].x = 0;
             font_info.char_infos[112].y = 632;
-            font_info.char_infos[112].width = MAX_SCENES;
+            font_info.char_infos[112].width = 16;
             font_info.char_infos[112].height = 26;
             font_info.char_infos[112].xoffset = 2;
             font_info.char_infos[112].yoffset = 12;
@@ -575,9 +566,7 @@ namespace Ralvelia
             font_info.char_infos[19968].width = 28;
             font_info.char_infos[19968].height = 4;
             font_info.char_infos[19968].xoffset = 1;
-            // The yoffset of this ideograph comes from a constant, unlike the literal offsets
-            // around it.
-            font_info.char_infos[19968].yoffset = MAX_SCENES;
+            font_info.char_infos[19968].yoffset = 16;
             font_info.char_infos[19968].xadvance = 30;
 
             // Ideograph rectangles are packed in rows of the atlas with y around 0, 30, 59, 88 and

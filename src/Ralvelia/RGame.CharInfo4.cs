@@ -116,10 +116,7 @@ namespace Ralvelia
 			font_info.char_infos['/'].x = 279;
 			font_info.char_infos['/'].y = 513;
 			font_info.char_infos['/'].width = 19;
-			// Some sizes and positions use shared constants instead of literal pixel counts. If
-			// one of those constants changes elsewhere, every glyph that refers to it here changes
-			// with it and may no longer match the atlas image.
-			font_info.char_infos['/'].height = ARC360_SEGMENTS;
+			font_info.char_infos['/'].height = 32;
 			font_info.char_infos['/'].xoffset = -1;
 			font_info.char_infos['/'].yoffset = 2;
 			font_info.char_infos['/'].xadvance = 17;
@@ -184,7 +181,7 @@ namespace Ralvelia
 
 			font_info.char_infos['7'].x = 556;
 			font_info.char_infos['7'].y = 602;
-			font_info.char_infos['7'].width = MAX_SCENES;
+			font_info.char_infos['7'].width = 16;
 			font_info.char_infos['7'].height = 28;
 			font_info.char_infos['7'].xoffset = 1;
 			font_info.char_infos['7'].yoffset = 4;
@@ -209,7 +206,7 @@ namespace Ralvelia
 			font_info.char_infos[':'].x = 224;
 			font_info.char_infos[':'].y = 658;
 			font_info.char_infos[':'].width = 7;
-			font_info.char_infos[':'].height = NUM_ATLASES;
+			font_info.char_infos[':'].height = 20;
 			font_info.char_infos[':'].xoffset = 0;
 			font_info.char_infos[':'].yoffset = 9;
 			font_info.char_infos[':'].xadvance = 6;
@@ -234,7 +231,7 @@ namespace Ralvelia
 
 			font_info.char_infos['B'].x = 243;
 			font_info.char_infos['B'].y = 605;
-			font_info.char_infos['B'].width = NUM_ATLASES;
+			font_info.char_infos['B'].width = 20;
 			font_info.char_infos['B'].height = 28;
 			font_info.char_infos['B'].xoffset = 1;
 			font_info.char_infos['B'].yoffset = 4;
@@ -298,7 +295,7 @@ namespace Ralvelia
 
 			font_info.char_infos['J'].x = 702;
 			font_info.char_infos['J'].y = 414;
-			font_info.char_infos['J'].width = MAX_SCENES;
+			font_info.char_infos['J'].width = 16;
 			font_info.char_infos['J'].height = 30;
 			font_info.char_infos['J'].xoffset = 1;
 			font_info.char_infos['J'].yoffset = 4;
@@ -370,7 +367,7 @@ namespace Ralvelia
 
 			font_info.char_infos['S'].x = 263;
 			font_info.char_infos['S'].y = 605;
-			font_info.char_infos['S'].width = NUM_ATLASES;
+			font_info.char_infos['S'].width = 20;
 			font_info.char_infos['S'].height = 28;
 			font_info.char_infos['S'].xoffset = 0;
 			font_info.char_infos['S'].yoffset = 4;
@@ -444,7 +441,7 @@ namespace Ralvelia
 
 			font_info.char_infos['d'].x = 540;
 			font_info.char_infos['d'].y = 602;
-			font_info.char_infos['d'].width = MAX_SCENES;
+			font_info.char_infos['d'].width = 16;
 			font_info.char_infos['d'].height = 28;
 			font_info.char_infos['d'].xoffset = 0;
 			font_info.char_infos['d'].yoffset = 4;
@@ -484,7 +481,7 @@ namespace Ralvelia
 
 			font_info.char_infos['p'].x = 400;
 			font_info.char_infos['p'].y = 632;
-			font_info.char_infos['p'].width = MAX_SCENES;
+			font_info.char_infos['p'].width = 16;
 			font_info.char_infos['p'].height = 24;
 			font_info.char_infos['p'].xoffset = 1;
 			font_info.char_infos['p'].yoffset = 11;
@@ -500,7 +497,7 @@ namespace Ralvelia
 
 			font_info.char_infos['u'].x = 143;
 			font_info.char_infos['u'].y = 659;
-			font_info.char_infos['u'].width = MAX_SCENES;
+			font_info.char_infos['u'].width = 16;
 			font_info.char_infos['u'].height = 21;
 			font_info.char_infos['u'].xoffset = 1;
 			font_info.char_infos['u'].yoffset = 11;
@@ -564,10 +561,10 @@ namespace Ralvelia
 			font_info.char_infos[12354].x = 636;
 			font_info.char_infos[12354].y = 480;
 			font_info.char_infos[12354].width = 30;
-			font_info.char_infos[12354].height = ARC360_SEGMENTS;
+			font_info.char_infos[12354].height = 32;
 			font_info.char_infos[12354].xoffset = 1;
 			font_info.char_infos[12354].yoffset = 2;
-			font_info.char_infos[12354].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12354].xadvance = 32;
 
 			font_info.char_infos[12356].x = 90;
 			font_info.char_infos[12356].y = 634;
@@ -575,7 +572,7 @@ namespace Ralvelia
 			font_info.char_infos[12356].height = 26;
 			font_info.char_infos[12356].xoffset = 1;
 			font_info.char_infos[12356].yoffset = 5;
-			font_info.char_infos[12356].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12356].xadvance = 32;
 
 			font_info.char_infos[12358].x = 693;
 			font_info.char_infos[12358].y = 278;
@@ -596,7 +593,7 @@ namespace Ralvelia
 			font_info.char_infos[12360].x = 60;
 			font_info.char_infos[12360].y = 513;
 			font_info.char_infos[12360].width = 30;
-			font_info.char_infos[12360].height = ARC360_SEGMENTS;
+			font_info.char_infos[12360].height = 32;
 			font_info.char_infos[12360].xoffset = 0;
 			font_info.char_infos[12360].yoffset = 1;
 			font_info.char_infos[12360].xadvance = 30;
@@ -607,7 +604,7 @@ namespace Ralvelia
 			font_info.char_infos[12362].height = 31;
 			font_info.char_infos[12362].xoffset = 1;
 			font_info.char_infos[12362].yoffset = 2;
-			font_info.char_infos[12362].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12362].xadvance = 32;
 
 			font_info.char_infos[12363].x = 483;
 			font_info.char_infos[12363].y = 544;
@@ -628,7 +625,7 @@ namespace Ralvelia
 			font_info.char_infos[12365].x = 174;
 			font_info.char_infos[12365].y = 513;
 			font_info.char_infos[12365].width = 27;
-			font_info.char_infos[12365].height = ARC360_SEGMENTS;
+			font_info.char_infos[12365].height = 32;
 			font_info.char_infos[12365].xoffset = 2;
 			font_info.char_infos[12365].yoffset = 1;
 			font_info.char_infos[12365].xadvance = 30;
@@ -643,7 +640,7 @@ namespace Ralvelia
 
 			font_info.char_infos[12367].x = 653;
 			font_info.char_infos[12367].y = 447;
-			font_info.char_infos[12367].width = NUM_ATLASES;
+			font_info.char_infos[12367].width = 20;
 			font_info.char_infos[12367].height = 33;
 			font_info.char_infos[12367].xoffset = 0;
 			font_info.char_infos[12367].yoffset = 1;
@@ -660,10 +657,10 @@ namespace Ralvelia
 			font_info.char_infos[12369].x = 666;
 			font_info.char_infos[12369].y = 480;
 			font_info.char_infos[12369].width = 30;
-			font_info.char_infos[12369].height = ARC360_SEGMENTS;
+			font_info.char_infos[12369].height = 32;
 			font_info.char_infos[12369].xoffset = 1;
 			font_info.char_infos[12369].yoffset = 2;
-			font_info.char_infos[12369].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12369].xadvance = 32;
 
 			font_info.char_infos[12371].x = 121;
 			font_info.char_infos[12371].y = 633;
@@ -719,7 +716,7 @@ namespace Ralvelia
 			font_info.char_infos[12377].height = 34;
 			font_info.char_infos[12377].xoffset = 0;
 			font_info.char_infos[12377].yoffset = 1;
-			font_info.char_infos[12377].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12377].xadvance = 32;
 
 			font_info.char_infos[12378].x = 347;
 			font_info.char_infos[12378].y = 142;
@@ -751,15 +748,15 @@ namespace Ralvelia
 			font_info.char_infos[12381].height = 31;
 			font_info.char_infos[12381].xoffset = 1;
 			font_info.char_infos[12381].yoffset = 2;
-			font_info.char_infos[12381].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12381].xadvance = 32;
 
 			font_info.char_infos[12382].x = 378;
 			font_info.char_infos[12382].y = 481;
 			font_info.char_infos[12382].width = 33;
-			font_info.char_infos[12382].height = ARC360_SEGMENTS;
+			font_info.char_infos[12382].height = 32;
 			font_info.char_infos[12382].xoffset = 0;
 			font_info.char_infos[12382].yoffset = 1;
-			font_info.char_infos[12382].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12382].xadvance = 32;
 
 			font_info.char_infos[12383].x = 150;
 			font_info.char_infos[12383].y = 545;
@@ -767,7 +764,7 @@ namespace Ralvelia
 			font_info.char_infos[12383].height = 31;
 			font_info.char_infos[12383].xoffset = 2;
 			font_info.char_infos[12383].yoffset = 2;
-			font_info.char_infos[12383].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12383].xadvance = 32;
 
 			font_info.char_infos[12384].x = 120;
 			font_info.char_infos[12384].y = 545;
@@ -775,12 +772,12 @@ namespace Ralvelia
 			font_info.char_infos[12384].height = 31;
 			font_info.char_infos[12384].xoffset = 2;
 			font_info.char_infos[12384].yoffset = 2;
-			font_info.char_infos[12384].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12384].xadvance = 32;
 
 			font_info.char_infos[12385].x = 147;
 			font_info.char_infos[12385].y = 513;
 			font_info.char_infos[12385].width = 27;
-			font_info.char_infos[12385].height = ARC360_SEGMENTS;
+			font_info.char_infos[12385].height = 32;
 			font_info.char_infos[12385].xoffset = 1;
 			font_info.char_infos[12385].yoffset = 1;
 			font_info.char_infos[12385].xadvance = 30;
@@ -790,7 +787,7 @@ namespace Ralvelia
 			font_info.char_infos[12387].width = 24;
 			font_info.char_infos[12387].height = 18;
 			font_info.char_infos[12387].xoffset = 2;
-			font_info.char_infos[12387].yoffset = MAX_SCENES;
+			font_info.char_infos[12387].yoffset = 16;
 			font_info.char_infos[12387].xadvance = 28;
 
 			font_info.char_infos[12388].x = 448;
@@ -799,7 +796,7 @@ namespace Ralvelia
 			font_info.char_infos[12388].height = 23;
 			font_info.char_infos[12388].xoffset = 1;
 			font_info.char_infos[12388].yoffset = 7;
-			font_info.char_infos[12388].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12388].xadvance = 32;
 
 			font_info.char_infos[12390].x = 134;
 			font_info.char_infos[12390].y = 576;
@@ -847,12 +844,12 @@ namespace Ralvelia
 			font_info.char_infos[12395].height = 30;
 			font_info.char_infos[12395].xoffset = 2;
 			font_info.char_infos[12395].yoffset = 3;
-			font_info.char_infos[12395].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12395].xadvance = 32;
 
 			font_info.char_infos[12397].x = 208;
 			font_info.char_infos[12397].y = 481;
 			font_info.char_infos[12397].width = 34;
-			font_info.char_infos[12397].height = ARC360_SEGMENTS;
+			font_info.char_infos[12397].height = 32;
 			font_info.char_infos[12397].xoffset = 0;
 			font_info.char_infos[12397].yoffset = 2;
 			font_info.char_infos[12397].xadvance = 34;
@@ -887,12 +884,12 @@ namespace Ralvelia
 			font_info.char_infos[12403].height = 33;
 			font_info.char_infos[12403].xoffset = 0;
 			font_info.char_infos[12403].yoffset = 0;
-			font_info.char_infos[12403].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12403].xadvance = 32;
 
 			font_info.char_infos[12406].x = 310;
 			font_info.char_infos[12406].y = 481;
 			font_info.char_infos[12406].width = 34;
-			font_info.char_infos[12406].height = ARC360_SEGMENTS;
+			font_info.char_infos[12406].height = 32;
 			font_info.char_infos[12406].xoffset = 1;
 			font_info.char_infos[12406].yoffset = 1;
 			font_info.char_infos[12406].xadvance = 34;
@@ -900,7 +897,7 @@ namespace Ralvelia
 			font_info.char_infos[12408].x = 159;
 			font_info.char_infos[12408].y = 658;
 			font_info.char_infos[12408].width = 33;
-			font_info.char_infos[12408].height = NUM_ATLASES;
+			font_info.char_infos[12408].height = 20;
 			font_info.char_infos[12408].xoffset = 1;
 			font_info.char_infos[12408].yoffset = 8;
 			font_info.char_infos[12408].xadvance = 34;
@@ -924,7 +921,7 @@ namespace Ralvelia
 			font_info.char_infos[12412].x = 444;
 			font_info.char_infos[12412].y = 481;
 			font_info.char_infos[12412].width = 33;
-			font_info.char_infos[12412].height = ARC360_SEGMENTS;
+			font_info.char_infos[12412].height = 32;
 			font_info.char_infos[12412].xoffset = 2;
 			font_info.char_infos[12412].yoffset = 1;
 			font_info.char_infos[12412].xadvance = 34;
@@ -932,7 +929,7 @@ namespace Ralvelia
 			font_info.char_infos[12414].x = 228;
 			font_info.char_infos[12414].y = 513;
 			font_info.char_infos[12414].width = 26;
-			font_info.char_infos[12414].height = ARC360_SEGMENTS;
+			font_info.char_infos[12414].height = 32;
 			font_info.char_infos[12414].xoffset = 2;
 			font_info.char_infos[12414].yoffset = 2;
 			font_info.char_infos[12414].xadvance = 30;
@@ -947,7 +944,7 @@ namespace Ralvelia
 
 			font_info.char_infos[12416].x = 399;
 			font_info.char_infos[12416].y = 513;
-			font_info.char_infos[12416].width = ARC360_SEGMENTS;
+			font_info.char_infos[12416].width = 32;
 			font_info.char_infos[12416].height = 31;
 			font_info.char_infos[12416].xoffset = 1;
 			font_info.char_infos[12416].yoffset = 2;
@@ -988,7 +985,7 @@ namespace Ralvelia
 			font_info.char_infos[12422].x = 574;
 			font_info.char_infos[12422].y = 480;
 			font_info.char_infos[12422].width = 31;
-			font_info.char_infos[12422].height = ARC360_SEGMENTS;
+			font_info.char_infos[12422].height = 32;
 			font_info.char_infos[12422].xoffset = 2;
 			font_info.char_infos[12422].yoffset = 2;
 			font_info.char_infos[12422].xadvance = 34;
@@ -1012,7 +1009,7 @@ namespace Ralvelia
 			font_info.char_infos[12425].x = 254;
 			font_info.char_infos[12425].y = 513;
 			font_info.char_infos[12425].width = 25;
-			font_info.char_infos[12425].height = ARC360_SEGMENTS;
+			font_info.char_infos[12425].height = 32;
 			font_info.char_infos[12425].xoffset = 2;
 			font_info.char_infos[12425].yoffset = 1;
 			font_info.char_infos[12425].xadvance = 28;
@@ -1036,7 +1033,7 @@ namespace Ralvelia
 			font_info.char_infos[12428].x = 36;
 			font_info.char_infos[12428].y = 481;
 			font_info.char_infos[12428].width = 35;
-			font_info.char_infos[12428].height = ARC360_SEGMENTS;
+			font_info.char_infos[12428].height = 32;
 			font_info.char_infos[12428].xoffset = 0;
 			font_info.char_infos[12428].yoffset = 2;
 			font_info.char_infos[12428].xadvance = 34;
@@ -1052,7 +1049,7 @@ namespace Ralvelia
 			font_info.char_infos[12431].x = 477;
 			font_info.char_infos[12431].y = 481;
 			font_info.char_infos[12431].width = 33;
-			font_info.char_infos[12431].height = ARC360_SEGMENTS;
+			font_info.char_infos[12431].height = 32;
 			font_info.char_infos[12431].xoffset = 0;
 			font_info.char_infos[12431].yoffset = 2;
 			font_info.char_infos[12431].xadvance = 34;
@@ -1060,18 +1057,18 @@ namespace Ralvelia
 			font_info.char_infos[12434].x = 90;
 			font_info.char_infos[12434].y = 513;
 			font_info.char_infos[12434].width = 29;
-			font_info.char_infos[12434].height = ARC360_SEGMENTS;
+			font_info.char_infos[12434].height = 32;
 			font_info.char_infos[12434].xoffset = 1;
 			font_info.char_infos[12434].yoffset = 1;
 			font_info.char_infos[12434].xadvance = 30;
 
 			font_info.char_infos[12435].x = 495;
 			font_info.char_infos[12435].y = 513;
-			font_info.char_infos[12435].width = ARC360_SEGMENTS;
+			font_info.char_infos[12435].width = 32;
 			font_info.char_infos[12435].height = 31;
 			font_info.char_infos[12435].xoffset = 0;
 			font_info.char_infos[12435].yoffset = 2;
-			font_info.char_infos[12435].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12435].xadvance = 32;
 
 			font_info.char_infos[12449].x = 552;
 			font_info.char_infos[12449].y = 630;
@@ -1116,10 +1113,10 @@ namespace Ralvelia
 			font_info.char_infos[12454].x = 201;
 			font_info.char_infos[12454].y = 513;
 			font_info.char_infos[12454].width = 27;
-			font_info.char_infos[12454].height = ARC360_SEGMENTS;
+			font_info.char_infos[12454].height = 32;
 			font_info.char_infos[12454].xoffset = 3;
 			font_info.char_infos[12454].yoffset = 2;
-			font_info.char_infos[12454].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12454].xadvance = 32;
 
 			font_info.char_infos[12455].x = 286;
 			font_info.char_infos[12455].y = 658;
@@ -1143,25 +1140,23 @@ namespace Ralvelia
 			font_info.char_infos[12458].height = 31;
 			font_info.char_infos[12458].xoffset = 0;
 			font_info.char_infos[12458].yoffset = 2;
-			font_info.char_infos[12458].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12458].xadvance = 32;
 
 			font_info.char_infos[12459].x = 119;
 			font_info.char_infos[12459].y = 513;
 			font_info.char_infos[12459].width = 28;
-			font_info.char_infos[12459].height = ARC360_SEGMENTS;
+			font_info.char_infos[12459].height = 32;
 			font_info.char_infos[12459].xoffset = 0;
 			font_info.char_infos[12459].yoffset = 2;
 			font_info.char_infos[12459].xadvance = 28;
 
-			// The same constant family is used here as an atlas coordinate rather than a size. The
-			// glyph's placement in the texture depends on that constant's value.
-			font_info.char_infos[12460].x = ARC360_SEGMENTS2;
+			font_info.char_infos[12460].x = 64;
 			font_info.char_infos[12460].y = 448;
-			font_info.char_infos[12460].width = ARC360_SEGMENTS;
+			font_info.char_infos[12460].width = 32;
 			font_info.char_infos[12460].height = 33;
 			font_info.char_infos[12460].xoffset = 1;
 			font_info.char_infos[12460].yoffset = 1;
-			font_info.char_infos[12460].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12460].xadvance = 32;
 
 			font_info.char_infos[12461].x = 30;
 			font_info.char_infos[12461].y = 545;
@@ -1169,7 +1164,7 @@ namespace Ralvelia
 			font_info.char_infos[12461].height = 31;
 			font_info.char_infos[12461].xoffset = 1;
 			font_info.char_infos[12461].yoffset = 3;
-			font_info.char_infos[12461].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12461].xadvance = 32;
 
 			font_info.char_infos[12462].x = 475;
 			font_info.char_infos[12462].y = 314;
@@ -1177,7 +1172,7 @@ namespace Ralvelia
 			font_info.char_infos[12462].height = 34;
 			font_info.char_infos[12462].xoffset = 0;
 			font_info.char_infos[12462].yoffset = 0;
-			font_info.char_infos[12462].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12462].xadvance = 32;
 
 			font_info.char_infos[12463].x = 286;
 			font_info.char_infos[12463].y = 545;
@@ -1189,11 +1184,11 @@ namespace Ralvelia
 
 			font_info.char_infos[12464].x = 66;
 			font_info.char_infos[12464].y = 348;
-			font_info.char_infos[12464].width = ARC360_SEGMENTS;
+			font_info.char_infos[12464].width = 32;
 			font_info.char_infos[12464].height = 34;
 			font_info.char_infos[12464].xoffset = 1;
 			font_info.char_infos[12464].yoffset = 0;
-			font_info.char_infos[12464].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12464].xadvance = 32;
 
 			font_info.char_infos[12466].x = 505;
 			font_info.char_infos[12466].y = 414;
@@ -1201,7 +1196,7 @@ namespace Ralvelia
 			font_info.char_infos[12466].height = 33;
 			font_info.char_infos[12466].xoffset = 0;
 			font_info.char_infos[12466].yoffset = 0;
-			font_info.char_infos[12466].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12466].xadvance = 32;
 
 			font_info.char_infos[12467].x = 528;
 			font_info.char_infos[12467].y = 631;
@@ -1221,7 +1216,7 @@ namespace Ralvelia
 
 			font_info.char_infos[12469].x = 463;
 			font_info.char_infos[12469].y = 513;
-			font_info.char_infos[12469].width = ARC360_SEGMENTS;
+			font_info.char_infos[12469].width = 32;
 			font_info.char_infos[12469].height = 31;
 			font_info.char_infos[12469].xoffset = 1;
 			font_info.char_infos[12469].yoffset = 3;
@@ -1246,7 +1241,7 @@ namespace Ralvelia
 			font_info.char_infos[12472].x = 0;
 			font_info.char_infos[12472].y = 513;
 			font_info.char_infos[12472].width = 30;
-			font_info.char_infos[12472].height = ARC360_SEGMENTS;
+			font_info.char_infos[12472].height = 32;
 			font_info.char_infos[12472].xoffset = 0;
 			font_info.char_infos[12472].yoffset = 1;
 			font_info.char_infos[12472].xadvance = 30;
@@ -1265,15 +1260,15 @@ namespace Ralvelia
 			font_info.char_infos[12474].height = 33;
 			font_info.char_infos[12474].xoffset = 0;
 			font_info.char_infos[12474].yoffset = 0;
-			font_info.char_infos[12474].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12474].xadvance = 32;
 
 			font_info.char_infos[12475].x = 667;
 			font_info.char_infos[12475].y = 573;
-			font_info.char_infos[12475].width = ARC360_SEGMENTS;
+			font_info.char_infos[12475].width = 32;
 			font_info.char_infos[12475].height = 28;
 			font_info.char_infos[12475].xoffset = 0;
 			font_info.char_infos[12475].yoffset = 3;
-			font_info.char_infos[12475].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12475].xadvance = 32;
 
 			font_info.char_infos[12477].x = 60;
 			font_info.char_infos[12477].y = 606;
@@ -1293,11 +1288,11 @@ namespace Ralvelia
 
 			font_info.char_infos[12480].x = 98;
 			font_info.char_infos[12480].y = 348;
-			font_info.char_infos[12480].width = ARC360_SEGMENTS;
+			font_info.char_infos[12480].width = 32;
 			font_info.char_infos[12480].height = 34;
 			font_info.char_infos[12480].xoffset = 1;
 			font_info.char_infos[12480].yoffset = 0;
-			font_info.char_infos[12480].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12480].xadvance = 32;
 
 			font_info.char_infos[12481].x = 589;
 			font_info.char_infos[12481].y = 512;
@@ -1305,7 +1300,7 @@ namespace Ralvelia
 			font_info.char_infos[12481].height = 31;
 			font_info.char_infos[12481].xoffset = 0;
 			font_info.char_infos[12481].yoffset = 2;
-			font_info.char_infos[12481].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12481].xadvance = 32;
 
 			font_info.char_infos[12483].x = 53;
 			font_info.char_infos[12483].y = 660;
@@ -1337,7 +1332,7 @@ namespace Ralvelia
 			font_info.char_infos[12487].height = 33;
 			font_info.char_infos[12487].xoffset = 0;
 			font_info.char_infos[12487].yoffset = 0;
-			font_info.char_infos[12487].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12487].xadvance = 32;
 
 			font_info.char_infos[12488].x = 430;
 			font_info.char_infos[12488].y = 544;
@@ -1361,7 +1356,7 @@ namespace Ralvelia
 			font_info.char_infos[12490].height = 29;
 			font_info.char_infos[12490].xoffset = 1;
 			font_info.char_infos[12490].yoffset = 3;
-			font_info.char_infos[12490].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12490].xadvance = 32;
 
 			font_info.char_infos[12491].x = 668;
 			font_info.char_infos[12491].y = 628;
@@ -1369,7 +1364,7 @@ namespace Ralvelia
 			font_info.char_infos[12491].height = 22;
 			font_info.char_infos[12491].xoffset = 1;
 			font_info.char_infos[12491].yoffset = 7;
-			font_info.char_infos[12491].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12491].xadvance = 32;
 
 			font_info.char_infos[12493].x = 681;
 			font_info.char_infos[12493].y = 512;
@@ -1377,7 +1372,7 @@ namespace Ralvelia
 			font_info.char_infos[12493].height = 31;
 			font_info.char_infos[12493].xoffset = 1;
 			font_info.char_infos[12493].yoffset = 2;
-			font_info.char_infos[12493].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12493].xadvance = 32;
 
 			font_info.char_infos[12494].x = 279;
 			font_info.char_infos[12494].y = 576;
@@ -1438,7 +1433,7 @@ namespace Ralvelia
 			font_info.char_infos[12502].x = 605;
 			font_info.char_infos[12502].y = 480;
 			font_info.char_infos[12502].width = 31;
-			font_info.char_infos[12502].height = ARC360_SEGMENTS;
+			font_info.char_infos[12502].height = 32;
 			font_info.char_infos[12502].xoffset = 0;
 			font_info.char_infos[12502].yoffset = 0;
 			font_info.char_infos[12502].xadvance = 30;
@@ -1453,43 +1448,43 @@ namespace Ralvelia
 
 			font_info.char_infos[12504].x = 192;
 			font_info.char_infos[12504].y = 658;
-			font_info.char_infos[12504].width = ARC360_SEGMENTS;
-			font_info.char_infos[12504].height = NUM_ATLASES;
+			font_info.char_infos[12504].width = 32;
+			font_info.char_infos[12504].height = 20;
 			font_info.char_infos[12504].xoffset = 0;
 			font_info.char_infos[12504].yoffset = 7;
-			font_info.char_infos[12504].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12504].xadvance = 32;
 
 			font_info.char_infos[12505].x = 320;
 			font_info.char_infos[12505].y = 633;
-			font_info.char_infos[12505].width = ARC360_SEGMENTS;
+			font_info.char_infos[12505].width = 32;
 			font_info.char_infos[12505].height = 24;
 			font_info.char_infos[12505].xoffset = 0;
 			font_info.char_infos[12505].yoffset = 3;
-			font_info.char_infos[12505].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12505].xadvance = 32;
 
 			font_info.char_infos[12506].x = 416;
 			font_info.char_infos[12506].y = 632;
-			font_info.char_infos[12506].width = ARC360_SEGMENTS;
+			font_info.char_infos[12506].width = 32;
 			font_info.char_infos[12506].height = 23;
 			font_info.char_infos[12506].xoffset = 0;
 			font_info.char_infos[12506].yoffset = 4;
-			font_info.char_infos[12506].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12506].xadvance = 32;
 
 			font_info.char_infos[12508].x = 542;
 			font_info.char_infos[12508].y = 480;
-			font_info.char_infos[12508].width = ARC360_SEGMENTS;
-			font_info.char_infos[12508].height = ARC360_SEGMENTS;
+			font_info.char_infos[12508].width = 32;
+			font_info.char_infos[12508].height = 32;
 			font_info.char_infos[12508].xoffset = 1;
 			font_info.char_infos[12508].yoffset = 1;
-			font_info.char_infos[12508].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12508].xadvance = 32;
 
 			font_info.char_infos[12509].x = 431;
 			font_info.char_infos[12509].y = 513;
-			font_info.char_infos[12509].width = ARC360_SEGMENTS;
+			font_info.char_infos[12509].width = 32;
 			font_info.char_infos[12509].height = 31;
 			font_info.char_infos[12509].xoffset = 1;
 			font_info.char_infos[12509].yoffset = 2;
-			font_info.char_infos[12509].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12509].xadvance = 32;
 
 			font_info.char_infos[12510].x = 176;
 			font_info.char_infos[12510].y = 633;
@@ -1509,7 +1504,7 @@ namespace Ralvelia
 
 			font_info.char_infos[12512].x = 635;
 			font_info.char_infos[12512].y = 573;
-			font_info.char_infos[12512].width = ARC360_SEGMENTS;
+			font_info.char_infos[12512].width = 32;
 			font_info.char_infos[12512].height = 28;
 			font_info.char_infos[12512].xoffset = 1;
 			font_info.char_infos[12512].yoffset = 3;
@@ -1547,13 +1542,13 @@ namespace Ralvelia
 			font_info.char_infos[12517].yoffset = 14;
 			font_info.char_infos[12517].xadvance = 28;
 
-			font_info.char_infos[12518].x = NUM_ROOMS2;
+			font_info.char_infos[12518].x = 77;
 			font_info.char_infos[12518].y = 660;
 			font_info.char_infos[12518].width = 30;
 			font_info.char_infos[12518].height = 21;
 			font_info.char_infos[12518].xoffset = 1;
 			font_info.char_infos[12518].yoffset = 8;
-			font_info.char_infos[12518].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12518].xadvance = 32;
 
 			font_info.char_infos[12519].x = 698;
 			font_info.char_infos[12519].y = 628;
@@ -1581,8 +1576,8 @@ namespace Ralvelia
 
 			font_info.char_infos[12522].x = 696;
 			font_info.char_infos[12522].y = 479;
-			font_info.char_infos[12522].width = NUM_ATLASES;
-			font_info.char_infos[12522].height = ARC360_SEGMENTS;
+			font_info.char_infos[12522].width = 20;
+			font_info.char_infos[12522].height = 32;
 			font_info.char_infos[12522].xoffset = 3;
 			font_info.char_infos[12522].yoffset = 2;
 			font_info.char_infos[12522].xadvance = 26;
@@ -1617,7 +1612,7 @@ namespace Ralvelia
 			font_info.char_infos[12527].height = 27;
 			font_info.char_infos[12527].xoffset = 3;
 			font_info.char_infos[12527].yoffset = 6;
-			font_info.char_infos[12527].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12527].xadvance = 32;
 
 			font_info.char_infos[12531].x = 224;
 			font_info.char_infos[12531].y = 576;
@@ -1633,7 +1628,7 @@ namespace Ralvelia
 			font_info.char_infos[12532].height = 34;
 			font_info.char_infos[12532].xoffset = 2;
 			font_info.char_infos[12532].yoffset = 0;
-			font_info.char_infos[12532].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12532].xadvance = 32;
 
 			font_info.char_infos[12539].x = 339;
 			font_info.char_infos[12539].y = 657;
@@ -1649,11 +1644,11 @@ namespace Ralvelia
 			font_info.char_infos[12540].height = 6;
 			font_info.char_infos[12540].xoffset = 2;
 			font_info.char_infos[12540].yoffset = 15;
-			font_info.char_infos[12540].xadvance = ARC360_SEGMENTS;
+			font_info.char_infos[12540].xadvance = 32;
 
 			font_info.char_infos[19968].x = 399;
 			font_info.char_infos[19968].y = 656;
-			font_info.char_infos[19968].width = ARC360_SEGMENTS;
+			font_info.char_infos[19968].width = 32;
 			font_info.char_infos[19968].height = 5;
 			font_info.char_infos[19968].xoffset = 1;
 			font_info.char_infos[19968].yoffset = 15;
@@ -1667,9 +1662,9 @@ namespace Ralvelia
 			font_info.char_infos[19976].yoffset = 0;
 			font_info.char_infos[19976].xadvance = 34;
 
-			font_info.char_infos[19978].x = MAX_ROOMS;
+			font_info.char_infos[19978].x = 128;
 			font_info.char_infos[19978].y = 448;
-			font_info.char_infos[19978].width = ARC360_SEGMENTS;
+			font_info.char_infos[19978].width = 32;
 			font_info.char_infos[19978].height = 33;
 			font_info.char_infos[19978].xoffset = 2;
 			font_info.char_infos[19978].yoffset = 1;
@@ -1677,7 +1672,7 @@ namespace Ralvelia
 
 			font_info.char_infos[19979].x = 670;
 			font_info.char_infos[19979].y = 414;
-			font_info.char_infos[19979].width = ARC360_SEGMENTS;
+			font_info.char_infos[19979].width = 32;
 			font_info.char_infos[19979].height = 33;
 			font_info.char_infos[19979].xoffset = 2;
 			font_info.char_infos[19979].yoffset = 2;
@@ -1718,7 +1713,7 @@ namespace Ralvelia
 			font_info.char_infos[20114].x = 276;
 			font_info.char_infos[20114].y = 481;
 			font_info.char_infos[20114].width = 34;
-			font_info.char_infos[20114].height = ARC360_SEGMENTS;
+			font_info.char_infos[20114].height = 32;
 			font_info.char_infos[20114].xoffset = 0;
 			font_info.char_infos[20114].yoffset = 2;
 			font_info.char_infos[20114].xadvance = 34;
@@ -1953,7 +1948,7 @@ namespace Ralvelia
 
 			font_info.char_infos[21069].x = 536;
 			font_info.char_infos[21069].y = 177;
-			font_info.char_infos[21069].width = ARC360_SEGMENTS;
+			font_info.char_infos[21069].width = 32;
 			font_info.char_infos[21069].height = 35;
 			font_info.char_infos[21069].xoffset = 1;
 			font_info.char_infos[21069].yoffset = 0;
@@ -2106,14 +2101,14 @@ namespace Ralvelia
 			font_info.char_infos[21610].x = 411;
 			font_info.char_infos[21610].y = 481;
 			font_info.char_infos[21610].width = 33;
-			font_info.char_infos[21610].height = ARC360_SEGMENTS;
+			font_info.char_infos[21610].height = 32;
 			font_info.char_infos[21610].xoffset = 2;
 			font_info.char_infos[21610].yoffset = 2;
 			font_info.char_infos[21610].xadvance = 34;
 
 			font_info.char_infos[21619].x = 162;
 			font_info.char_infos[21619].y = 348;
-			font_info.char_infos[21619].width = ARC360_SEGMENTS;
+			font_info.char_infos[21619].width = 32;
 			font_info.char_infos[21619].height = 34;
 			font_info.char_infos[21619].xoffset = 3;
 			font_info.char_infos[21619].yoffset = 1;
@@ -2130,7 +2125,7 @@ namespace Ralvelia
 			font_info.char_infos[21697].x = 30;
 			font_info.char_infos[21697].y = 513;
 			font_info.char_infos[21697].width = 30;
-			font_info.char_infos[21697].height = ARC360_SEGMENTS;
+			font_info.char_infos[21697].height = 32;
 			font_info.char_infos[21697].xoffset = 2;
 			font_info.char_infos[21697].yoffset = 2;
 			font_info.char_infos[21697].xadvance = 34;
@@ -2146,7 +2141,7 @@ namespace Ralvelia
 			font_info.char_infos[22120].x = 71;
 			font_info.char_infos[22120].y = 481;
 			font_info.char_infos[22120].width = 35;
-			font_info.char_infos[22120].height = ARC360_SEGMENTS;
+			font_info.char_infos[22120].height = 32;
 			font_info.char_infos[22120].xoffset = -1;
 			font_info.char_infos[22120].yoffset = 2;
 			font_info.char_infos[22120].xadvance = 34;
@@ -2186,7 +2181,7 @@ namespace Ralvelia
 			font_info.char_infos[22411].x = 242;
 			font_info.char_infos[22411].y = 481;
 			font_info.char_infos[22411].width = 34;
-			font_info.char_infos[22411].height = ARC360_SEGMENTS;
+			font_info.char_infos[22411].height = 32;
 			font_info.char_infos[22411].xoffset = 0;
 			font_info.char_infos[22411].yoffset = 2;
 			font_info.char_infos[22411].xadvance = 34;
@@ -2201,7 +2196,7 @@ namespace Ralvelia
 
 			font_info.char_infos[22679].x = 160;
 			font_info.char_infos[22679].y = 448;
-			font_info.char_infos[22679].width = ARC360_SEGMENTS;
+			font_info.char_infos[22679].width = 32;
 			font_info.char_infos[22679].height = 33;
 			font_info.char_infos[22679].xoffset = 0;
 			font_info.char_infos[22679].yoffset = 1;
@@ -2386,7 +2381,7 @@ namespace Ralvelia
 			font_info.char_infos[23627].x = 106;
 			font_info.char_infos[23627].y = 481;
 			font_info.char_infos[23627].width = 34;
-			font_info.char_infos[23627].height = ARC360_SEGMENTS;
+			font_info.char_infos[23627].height = 32;
 			font_info.char_infos[23627].xoffset = -1;
 			font_info.char_infos[23627].yoffset = 2;
 			font_info.char_infos[23627].xadvance = 34;
@@ -2562,7 +2557,7 @@ namespace Ralvelia
 			font_info.char_infos[24605].x = 0;
 			font_info.char_infos[24605].y = 481;
 			font_info.char_infos[24605].width = 36;
-			font_info.char_infos[24605].height = ARC360_SEGMENTS;
+			font_info.char_infos[24605].height = 32;
 			font_info.char_infos[24605].xoffset = -1;
 			font_info.char_infos[24605].yoffset = 2;
 			font_info.char_infos[24605].xadvance = 34;
@@ -2570,7 +2565,7 @@ namespace Ralvelia
 			font_info.char_infos[24746].x = 673;
 			font_info.char_infos[24746].y = 447;
 			font_info.char_infos[24746].width = 36;
-			font_info.char_infos[24746].height = ARC360_SEGMENTS;
+			font_info.char_infos[24746].height = 32;
 			font_info.char_infos[24746].xoffset = -1;
 			font_info.char_infos[24746].yoffset = 2;
 			font_info.char_infos[24746].xadvance = 34;
@@ -2625,7 +2620,7 @@ namespace Ralvelia
 
 			font_info.char_infos[25147].x = 96;
 			font_info.char_infos[25147].y = 448;
-			font_info.char_infos[25147].width = ARC360_SEGMENTS;
+			font_info.char_infos[25147].width = 32;
 			font_info.char_infos[25147].height = 33;
 			font_info.char_infos[25147].xoffset = -1;
 			font_info.char_infos[25147].yoffset = 2;
@@ -2673,7 +2668,7 @@ namespace Ralvelia
 
 			font_info.char_infos[25276].x = 130;
 			font_info.char_infos[25276].y = 348;
-			font_info.char_infos[25276].width = ARC360_SEGMENTS;
+			font_info.char_infos[25276].width = 32;
 			font_info.char_infos[25276].height = 34;
 			font_info.char_infos[25276].xoffset = 0;
 			font_info.char_infos[25276].yoffset = 1;
@@ -2825,7 +2820,7 @@ namespace Ralvelia
 
 			font_info.char_infos[26089].x = 192;
 			font_info.char_infos[26089].y = 448;
-			font_info.char_infos[26089].width = ARC360_SEGMENTS;
+			font_info.char_infos[26089].width = 32;
 			font_info.char_infos[26089].height = 33;
 			font_info.char_infos[26089].xoffset = 1;
 			font_info.char_infos[26089].yoffset = 2;
@@ -2850,14 +2845,14 @@ namespace Ralvelia
 			font_info.char_infos[26172].x = 344;
 			font_info.char_infos[26172].y = 481;
 			font_info.char_infos[26172].width = 34;
-			font_info.char_infos[26172].height = ARC360_SEGMENTS;
+			font_info.char_infos[26172].height = 32;
 			font_info.char_infos[26172].xoffset = 0;
 			font_info.char_infos[26172].yoffset = 2;
 			font_info.char_infos[26172].xadvance = 34;
 
 			font_info.char_infos[26178].x = 226;
 			font_info.char_infos[26178].y = 348;
-			font_info.char_infos[26178].width = ARC360_SEGMENTS;
+			font_info.char_infos[26178].width = 32;
 			font_info.char_infos[26178].height = 34;
 			font_info.char_infos[26178].xoffset = 2;
 			font_info.char_infos[26178].yoffset = 1;
@@ -2873,7 +2868,7 @@ namespace Ralvelia
 
 			font_info.char_infos[26228].x = 194;
 			font_info.char_infos[26228].y = 348;
-			font_info.char_infos[26228].width = ARC360_SEGMENTS;
+			font_info.char_infos[26228].width = 32;
 			font_info.char_infos[26228].height = 34;
 			font_info.char_infos[26228].xoffset = 2;
 			font_info.char_infos[26228].yoffset = 1;
@@ -2906,7 +2901,7 @@ namespace Ralvelia
 			font_info.char_infos[26395].x = 140;
 			font_info.char_infos[26395].y = 481;
 			font_info.char_infos[26395].width = 34;
-			font_info.char_infos[26395].height = ARC360_SEGMENTS;
+			font_info.char_infos[26395].height = 32;
 			font_info.char_infos[26395].xoffset = 0;
 			font_info.char_infos[26395].yoffset = 2;
 			font_info.char_infos[26395].xadvance = 34;
@@ -3191,9 +3186,9 @@ namespace Ralvelia
 			font_info.char_infos[29575].yoffset = 1;
 			font_info.char_infos[29575].xadvance = 34;
 
-			font_info.char_infos[29992].x = ARC360_SEGMENTS;
+			font_info.char_infos[29992].x = 32;
 			font_info.char_infos[29992].y = 448;
-			font_info.char_infos[29992].width = ARC360_SEGMENTS;
+			font_info.char_infos[29992].width = 32;
 			font_info.char_infos[29992].height = 33;
 			font_info.char_infos[29992].xoffset = -1;
 			font_info.char_infos[29992].yoffset = 2;
@@ -3249,7 +3244,7 @@ namespace Ralvelia
 
 			font_info.char_infos[30496].x = 0;
 			font_info.char_infos[30496].y = 448;
-			font_info.char_infos[30496].width = ARC360_SEGMENTS;
+			font_info.char_infos[30496].width = 32;
 			font_info.char_infos[30496].height = 33;
 			font_info.char_infos[30496].xoffset = 2;
 			font_info.char_infos[30496].yoffset = 2;
@@ -3530,7 +3525,7 @@ namespace Ralvelia
 			font_info.char_infos[35211].x = 174;
 			font_info.char_infos[35211].y = 481;
 			font_info.char_infos[35211].width = 34;
-			font_info.char_infos[35211].height = ARC360_SEGMENTS;
+			font_info.char_infos[35211].height = 32;
 			font_info.char_infos[35211].xoffset = -1;
 			font_info.char_infos[35211].yoffset = 2;
 			font_info.char_infos[35211].xadvance = 34;
@@ -3561,8 +3556,8 @@ namespace Ralvelia
 
 			font_info.char_infos[35328].x = 510;
 			font_info.char_infos[35328].y = 481;
-			font_info.char_infos[35328].width = ARC360_SEGMENTS;
-			font_info.char_infos[35328].height = ARC360_SEGMENTS;
+			font_info.char_infos[35328].width = 32;
+			font_info.char_infos[35328].height = 32;
 			font_info.char_infos[35328].xoffset = 1;
 			font_info.char_infos[35328].yoffset = 2;
 			font_info.char_infos[35328].xadvance = 34;
@@ -3881,7 +3876,7 @@ namespace Ralvelia
 
 			font_info.char_infos[38556].x = 258;
 			font_info.char_infos[38556].y = 348;
-			font_info.char_infos[38556].width = ARC360_SEGMENTS;
+			font_info.char_infos[38556].width = 32;
 			font_info.char_infos[38556].height = 34;
 			font_info.char_infos[38556].xoffset = 2;
 			font_info.char_infos[38556].yoffset = 1;
@@ -3997,7 +3992,7 @@ namespace Ralvelia
 
 			font_info.char_infos[65311].x = 410;
 			font_info.char_infos[65311].y = 544;
-			font_info.char_infos[65311].width = NUM_ATLASES;
+			font_info.char_infos[65311].width = 20;
 			font_info.char_infos[65311].height = 31;
 			font_info.char_infos[65311].xoffset = 8;
 			font_info.char_infos[65311].yoffset = 2;
