@@ -44,7 +44,7 @@ namespace Ralvelia
 									}
 									else
 									{
-										DrawSpriteUI( pos, 0.04f, 0.04f, C_black, LINE_FADE, 99 + i.keys );
+										DrawSpriteUI( pos, 0.04f, 0.04f, C_black, 0.2f, 99 + i.keys );
 									}
 								}
 								
@@ -53,9 +53,9 @@ namespace Ralvelia
 									col = Color.Lerp( C_warp0, C_warp1, UnityEngine.Random.Range(0f, 1f) );
 									// Every warp layer picks a new random size and alpha each
 									// frame, which makes the portal flicker.
-									DrawQuadUI( i.position, UnityEngine.Random.Range(2.5f, 3f), UnityEngine.Random.Range(6f, 6.5f), col, UnityEngine.Random.Range(BG2_ALPHA,0.45f), 14 );
+									DrawQuadUI( i.position, UnityEngine.Random.Range(2.5f, 3f), UnityEngine.Random.Range(6f, 6.5f), col, UnityEngine.Random.Range(0.35f,0.45f), 14 );
 									col = Color.Lerp( C_warp1, C_warp3, UnityEngine.Random.Range(0f, 1f) );
-									DrawQuadUI( i.position, UnityEngine.Random.Range(0.5f,0.7f), UnityEngine.Random.Range(5.5f,6f), col, UnityEngine.Random.Range(0.7f,0.8f) + i.open_anim * LINE_FADE, 15 );
+									DrawQuadUI( i.position, UnityEngine.Random.Range(0.5f,0.7f), UnityEngine.Random.Range(5.5f,6f), col, UnityEngine.Random.Range(0.7f,0.8f) + i.open_anim * 0.2f, 15 );
 									// The third, tallest layer is only drawn while opening, and
 									// its alpha scales with open_anim so it fades in from 0.
 									if (i.open_anim > 0f)
@@ -70,9 +70,9 @@ namespace Ralvelia
 						case ItemType.HEALTH_UP:
 							sz = i.size * 1f;
 							col = Color.Lerp( C_heart0, C_heart1, UnityEngine.Random.Range(0f, 1f) );
-							// Sub type 1 uses texture MAX_SCENES for its outer layer instead of
+							// Sub type 1 uses texture 16 for its outer layer instead of
 							// 19.
-							DrawQuadUI( i.position, sz, sz, col, UnityEngine.Random.Range(0.8f, 1f), i.sub_type == 1 ? MAX_SCENES : 19 );
+							DrawQuadUI( i.position, sz, sz, col, UnityEngine.Random.Range(0.8f, 1f), i.sub_type == 1 ? 16 : 19 );
 
 							sz = i.size * 0.825f;
 							col = Color.Lerp( C_heart2, C_heart3, UnityEngine.Random.Range(0f, 1f) );
@@ -82,7 +82,7 @@ namespace Ralvelia
 						case ItemType.POWER_UP:
 							sz = i.size * 1f;
 							col = Color.Lerp( C_fire1, C_fire2, UnityEngine.Random.Range(0f, 1f) );
-							DrawQuadUI( i.position, sz, sz, col, UnityEngine.Random.Range(0.8f, 1f), i.sub_type == 1 ? MAX_SCENES : 19 );
+							DrawQuadUI( i.position, sz, sz, col, UnityEngine.Random.Range(0.8f, 1f), i.sub_type == 1 ? 16 : 19 );
 
 							col = Color.Lerp( C_fire2, C_fire3, UnityEngine.Random.Range(0f, 1f) );
 							sz = i.size * 0.875f;
@@ -172,7 +172,7 @@ namespace Ralvelia
 						case ItemType.QUEST2_KEY:
 							sz = i.size * 1f;
 							col = Color.Lerp( C_lightning3, C_lightning4, UnityEngine.Random.Range(0.5f, 1f) );
-							DrawQuadUI( i.position, sz, sz, col, 1f, MAX_SCENES );
+							DrawQuadUI( i.position, sz, sz, col, 1f, 16 );
 							sz = i.size * 0.7f;
 							col = Color.Lerp( C_lightning0, C_lightning1, UnityEngine.Random.Range(0f, 1f) );
 							DrawQuadUI( i.position, sz, sz, col, UnityEngine.Random.Range(0.8f, 1f), 109 );
@@ -199,7 +199,7 @@ namespace Ralvelia
 						// Any item type without its own case is drawn as a plain square with its
 						// type name and debug text.
 						default:
-							DrawQuadUI( i.position, i.size, i.size, C_orange, 1f, MAX_SCENES );
+							DrawQuadUI( i.position, i.size, i.size, C_orange, 1f, 16 );
 							DrawStringAlignCenter( i.type.ToString(), i.position, 0.7f, C_yellow, -1f, 0.8f );
 							DrawStringAlignCenter( i.debug_text1, i.position + Vector2.up * 2f, 0.5f, C_yellow, -1f, 0.8f );
 							DrawStringAlignCenter( i.debug_text2, i.position + Vector2.up * 3f, 0.5f, C_yellow, -1f, 0.8f );
@@ -398,7 +398,7 @@ namespace Ralvelia
 								// is ignored until it is no longer thrown.
 								if (en.thrown)
 								{
-									col1 = Color.Lerp( col1, C_fire1, UnityEngine.Random.Range(LINE_FADE, 1f) );
+									col1 = Color.Lerp( col1, C_fire1, UnityEngine.Random.Range(0.2f, 1f) );
 								}
 								else if (en.damage_flash > 0f)
 								{
@@ -506,7 +506,7 @@ namespace Ralvelia
 					// inner
 					if (!en.parts[4].used)
 					{
-						DrawQuadUI( en.position, en.size, en.size, en.thrown ? C_purple : C_red, 1f, MAX_SCENES );
+						DrawQuadUI( en.position, en.size, en.size, en.thrown ? C_purple : C_red, 1f, 16 );
 						DrawQuadUIRotated( en.position, en.size * 0.5f, en.size * 0.5f, en.rotation, C_red_dark, 1f, 11 );
 
 						// turret dir
@@ -617,9 +617,9 @@ namespace Ralvelia
 					DrawQuadUI( player.position, 4f, 3f, col1, 0.5f, 18 );
 				}
 
-				// Charge glow only appears once charge_beam exceeds LINE_FADE, and its size
+				// Charge glow only appears once charge_beam exceeds 0.2, and its size
 				// follows the charge.
-				if (player.charge_beam > LINE_FADE)
+				if (player.charge_beam > 0.2f)
 				{
 					float siz;
 					// The eye laser draws one glow on each of the two charge positions instead of
@@ -635,7 +635,7 @@ namespace Ralvelia
 					{
 						siz = player.charge_beam * UnityEngine.Random.Range(1f,1.25f);
 						DrawQuadUI( player.charge_pos, siz, siz, col1, UnityEngine.Random.Range(0.8f,1f), 35 );
-						col1 = Color.Lerp( col1, C_white, UnityEngine.Random.Range(LINE_FADE, 0.5f) );
+						col1 = Color.Lerp( col1, C_white, UnityEngine.Random.Range(0.2f, 0.5f) );
 						siz = player.charge_beam * UnityEngine.Random.Range(1.5f,1.75f);
 						DrawQuadUI( player.charge_pos, siz, siz, col1, UnityEngine.Random.Range(0.5f,0.8f), 14 );
 					}

@@ -412,7 +412,7 @@ namespace Ralvelia
             angle = a1;
             sin = Mathf.Sin(angle);
             cos = Mathf.Cos(angle);
-            if (this.quadIndex >= (this.numTotalQuads - NUM_ATLASES)) {
+            if (this.quadIndex >= (this.numTotalQuads - 20)) {
                 return;
             }
             // A do-while always emits at least one quad. When a2 is within one step of a1, the

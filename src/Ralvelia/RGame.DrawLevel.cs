@@ -89,7 +89,7 @@ namespace Ralvelia
 				case 7:
 				{
 					Color quadColor = C_ui_hi4;
-					float quadAlpha = TAIL_CORNER_MIN_SQ;
+					float quadAlpha = 0.8f;
 					DrawQuadUI(game_camera.screen_center, 50.0f, 50.0f, quadColor, quadAlpha, 14);
 				}
 				break;
@@ -104,7 +104,7 @@ namespace Ralvelia
 				case 0:
 				{
 					Color quadColor = C_red;
-					float quadAlpha = Mathf.Clamp01(0.5f + STRING_OFFSET * this.pulse_out4) * 0.75f;
+					float quadAlpha = Mathf.Clamp01(0.5f + 1.5f * this.pulse_out4) * 0.75f;
 					this.DrawQuadUI(scenes[cur_scene].props[0].pos + Vector2.up * (opt_classic ? 4.5f : -2.5f) + Vector2.right * (opt_classic ? -22.0f : -20.5f), 20.0f, 20.0f, quadColor, quadAlpha, 10);
 				}
 				break;
@@ -114,16 +114,16 @@ namespace Ralvelia
 				{
 					Color quadColor = Color.Lerp(C_bad9, C_bad6, opt_flash_allowed ? UnityEngine.Random.Range(0.0f, 1.0f) : 0.5f);
 					float quadAlpha = UnityEngine.Random.Range(0.9f, 1.0f);
-					float scale = (4.0f + (scene_timer * LINE_FADE)) * UnityEngine.Random.Range(0.95f, 1.0f);
+					float scale = (4.0f + (scene_timer * 0.2f)) * UnityEngine.Random.Range(0.95f, 1.0f);
 					this.DrawQuadUI(scenes[cur_scene].props[1].pos, scale, scale, quadColor, quadAlpha, 15);
 					
 					quadColor = Color.Lerp(C_bad1, C_bad4, opt_flash_allowed ? UnityEngine.Random.Range(0.0f, 1.0f) : 0.5f);
-					quadAlpha = UnityEngine.Random.Range(TAIL_CORNER_MIN_SQ, 1.0f);
-					scale = (6.0f + (scene_timer * 4.0f)) * UnityEngine.Random.Range(TAIL_CORNER_MIN_SQ, 1.0f);
+					quadAlpha = UnityEngine.Random.Range(0.8f, 1.0f);
+					scale = (6.0f + (scene_timer * 4.0f)) * UnityEngine.Random.Range(0.8f, 1.0f);
 					this.DrawQuadUI(scenes[cur_scene].props[1].pos, scale, scale, quadColor, quadAlpha, 11);
 					
 					quadColor = Color.Lerp(C_bad2, C_bad6, opt_flash_allowed ? UnityEngine.Random.Range(0.0f, 1.0f) : 0.5f);
-					quadAlpha = UnityEngine.Random.Range(TAIL_CORNER_MIN_SQ, 1.0f);
+					quadAlpha = UnityEngine.Random.Range(0.8f, 1.0f);
 					scale = (7.0f + (scene_timer * 8.0f)) * UnityEngine.Random.Range(0.98f, 1.0f);
 					this.DrawQuadUI(scenes[cur_scene].props[1].pos, scale, scale, quadColor, quadAlpha, 14);
 				}
@@ -133,7 +133,7 @@ namespace Ralvelia
 				case 2:
 				{
 					Color quadColor = Color.Lerp(C_bad1, C_bad4, opt_flash_allowed ? UnityEngine.Random.Range(0.0f, 1.0f) : 0.5f);
-					float quadAlpha = UnityEngine.Random.Range(TAIL_CORNER_MIN_SQ, 1.0f) * (1.0f - scene_timer);
+					float quadAlpha = UnityEngine.Random.Range(0.8f, 1.0f) * (1.0f - scene_timer);
 					float scale = (70.0f - scene_timer * 50.0f);
 					this.DrawQuadUI(game_camera.screen_center, scale, scale, quadColor, quadAlpha, 14);
 				}
@@ -153,14 +153,14 @@ namespace Ralvelia
 				case 6:
 				{
 					Color quadColor = Color.Lerp(C_fire0, C_fire1, opt_flash_allowed ? UnityEngine.Random.Range(0.0f, 1.0f) : 0.5f);
-					float quadAlpha = UnityEngine.Random.Range(TAIL_CORNER_MIN_SQ, 1.0f) * Mathf.Clamp01(scene_timer);
+					float quadAlpha = UnityEngine.Random.Range(0.8f, 1.0f) * Mathf.Clamp01(scene_timer);
 					float scale = (9.0f + scene_timer * 1.0f) * UnityEngine.Random.Range(0.9f, 1.0f);
 					this.DrawQuadUI(scenes[cur_scene].props[6].pos, scale, scale, quadColor, quadAlpha, 11);
 					
 					if (scene_timer > 1.0f) {
 						quadColor = Color.Lerp(C_fire1, C_fire3, opt_flash_allowed ? UnityEngine.Random.Range(0.0f, 1.0f) : 0.5f);
-						quadAlpha = UnityEngine.Random.Range(TAIL_CORNER_MIN_SQ, 1.0f) * Mathf.Clamp01(2.0f - scene_timer);
-						scale = (-7.0f + (scene_timer * GRID_SZ)) * UnityEngine.Random.Range(0.98f, 1.0f);
+						quadAlpha = UnityEngine.Random.Range(0.8f, 1.0f) * Mathf.Clamp01(2.0f - scene_timer);
+						scale = (-7.0f + (scene_timer * 10f)) * UnityEngine.Random.Range(0.98f, 1.0f);
 						this.DrawQuadUI(scenes[cur_scene].props[6].pos, scale, scale, quadColor, quadAlpha, 14);
 					}
 				}
@@ -174,7 +174,7 @@ namespace Ralvelia
 					this.DrawQuadUI(scenes[cur_scene].props[6].pos, scale, scale, C_red_dark, alpha, 12);
 					
 					Color quadColor = Color.Lerp(C_red, C_red_dark, UnityEngine.Random.Range(0.0f, 0.5f));
-					float quadAlpha = UnityEngine.Random.Range(TAIL_CORNER_MIN_SQ, 1.0f) * (1.0f - scene_timer * 0.1f);
+					float quadAlpha = UnityEngine.Random.Range(0.8f, 1.0f) * (1.0f - scene_timer * 0.1f);
 					scale = 3.25f;
 					this.DrawQuadUI(scenes[cur_scene].props[6].pos, scale, scale, quadColor, quadAlpha, 11);
 				}
@@ -234,8 +234,8 @@ namespace Ralvelia
 				{
 					Color quadColor = Color.Lerp(C_fire0, C_fire2, UnityEngine.Random.Range(0.0f, 1.0f));
 					float quadAlpha = UnityEngine.Random.Range(0.3f, 0.5f) * ((scene_timer > 1.0f) ? 1.0f : 0.0f);
-					if (scene_timer > 1.0f && scene_timer < STRING_OFFSET) {
-						quadAlpha += STRING_OFFSET - scene_timer;
+					if (scene_timer > 1.0f && scene_timer < 1.5f) {
+						quadAlpha += 1.5f - scene_timer;
 					}
 					this.DrawQuadUI(Vector2.zero, 640.0f, 480.0f, quadColor, quadAlpha, 0);
 				}
@@ -244,7 +244,7 @@ namespace Ralvelia
 				// BOMB FLASH
 				case 7:
 				{
-					float quadAlpha = Mathf.Clamp01(TAIL_CORNER_MIN_SQ - (scene_timer * 2.0f));
+					float quadAlpha = Mathf.Clamp01(0.8f - (scene_timer * 2.0f));
 					Color quadColor = C_ui_hi4;
 					this.DrawQuadUI(Vector2.zero, 640.0f, 480.0f, quadColor, quadAlpha, 0);
 				}
@@ -281,18 +281,18 @@ namespace Ralvelia
 						if (just_right) {
 							Vector2 pos1 = line_pos1;
 							pos1.x = -pos1.x;
-							this.DrawStringAlignRight(line.label, pos1 + Vector2.one * 2.0f, line_scl1, lineColor, -1f, TAIL_CORNER_MIN_SQ);
-							this.DrawStringAlignRight(line.label, pos1, line_scl1, C_ui_hi3, -1.0f, TAIL_CORNER_MIN_SQ);
+							this.DrawStringAlignRight(line.label, pos1 + Vector2.one * 2.0f, line_scl1, lineColor, -1f, 0.8f);
+							this.DrawStringAlignRight(line.label, pos1, line_scl1, C_ui_hi3, -1.0f, 0.8f);
 							
 							Vector2 pos2 = line_pos2;
 							pos2.x = -pos2.x;
-							this.DrawStringAlignRight(line.text, pos2 + Vector2.up, line_scl2, C_ui_hi3, 1084.0f, TAIL_CORNER_MIN_SQ);
+							this.DrawStringAlignRight(line.text, pos2 + Vector2.up, line_scl2, C_ui_hi3, 1084.0f, 0.8f);
 						}
 						else {
-							this.DrawStringAlignLeft(line.label, line_pos1 + Vector2.one * 2.0f, line_scl1, lineColor, -1f, TAIL_CORNER_MIN_SQ);
-							this.DrawStringAlignLeft(line.label, line_pos1, line_scl1, C_ui_hi3, -1.0f, TAIL_CORNER_MIN_SQ);
+							this.DrawStringAlignLeft(line.label, line_pos1 + Vector2.one * 2.0f, line_scl1, lineColor, -1f, 0.8f);
+							this.DrawStringAlignLeft(line.label, line_pos1, line_scl1, C_ui_hi3, -1.0f, 0.8f);
 					
-							this.DrawStringAlignLeft(line.text, line_pos2 + Vector2.up, line_scl2, C_ui_hi3, 1084.0f, TAIL_CORNER_MIN_SQ);
+							this.DrawStringAlignLeft(line.text, line_pos2 + Vector2.up, line_scl2, C_ui_hi3, 1084.0f, 0.8f);
 						}
 						if (quadAlpha < 1.0f) {
 							this.PreviousQuadsOffset(prevQuads, Vector2.up * ((1.0f - quadAlpha) * (1.0f - quadAlpha) * -110.0f));
@@ -397,7 +397,7 @@ namespace Ralvelia
 		
 		public void DrawBG2LayerTiles()
 		{
-			Vector2 offset = game_camera.screen_center * LINE_FADE + game_camera.shake * 0.5f;
+			Vector2 offset = game_camera.screen_center * 0.2f + game_camera.shake * 0.5f;
 			
 			Tile t;
 			int prevQuads = this.quadIndex;
@@ -421,7 +421,7 @@ namespace Ralvelia
 		
 		public void DrawBGLayerTiles()
 		{
-			Vector2 offset = game_camera.screen_center * LINE_FADE;
+			Vector2 offset = game_camera.screen_center * 0.2f;
 			
 			Tile t;
 			int prevQuads = this.quadIndex;
@@ -434,13 +434,13 @@ namespace Ralvelia
 			if (this.draw_animatic) {
 				// based off current camera position during cutscenes
 				y_topleft = (lvl_border_bottom - game_camera.screen_center.y - 20.0f) * 0.75f + y_tiled_min 
-							+ Mathf.Min(0f, (game_camera.shake.y * TAIL_CORNER_MIN_SQ));
+							+ Mathf.Min(0f, (game_camera.shake.y * 0.8f));
 				y_topright = (lvl_border_top - game_camera.screen_center.y + 20.0f) * 0.75f - y_tiled_min 
-							+ Mathf.Max(0f, (game_camera.shake.y * TAIL_CORNER_MIN_SQ));
+							+ Mathf.Max(0f, (game_camera.shake.y * 0.8f));
 			}
 			
 			float h;
-			float x_topleft = game_camera.screen_center.x * 0.5f + game_camera.shake.x * TAIL_CORNER_MIN_SQ;
+			float x_topleft = game_camera.screen_center.x * 0.5f + game_camera.shake.x * 0.8f;
 
 			for(int i = 0; i < tile_bg_manager.MAX_TILES; i++) {
 				if (tile_bg_manager.tiles[i].alive) {
@@ -549,9 +549,9 @@ namespace Ralvelia
 					// tint damaged props cold or hot
 					if (prop.damage_flash > 0f) {
 						if (prop.damage_cold) {
-							lc = Color.Lerp(lc, C_ice1, Random.Range(LINE_FADE, 0.5f + 0.5f * prop.damage_flash));
+							lc = Color.Lerp(lc, C_ice1, Random.Range(0.2f, 0.5f + 0.5f * prop.damage_flash));
 						} else {
-							lc = Color.Lerp(lc, C_fire1, Random.Range(LINE_FADE, 0.5f + 0.5f * prop.damage_flash));
+							lc = Color.Lerp(lc, C_fire1, Random.Range(0.2f, 0.5f + 0.5f * prop.damage_flash));
 						}
 					}
 					
@@ -567,7 +567,7 @@ namespace Ralvelia
 								DrawQuadUI(prop.position,
 								           UnityEngine.Random.Range(0.4f, 0.5f),
 								           prop.size_tall,
-								           lc, UnityEngine.Random.Range(LINE_FADE, 0.5f) * (1f - prop.laser_timer),
+								           lc, UnityEngine.Random.Range(0.2f, 0.5f) * (1f - prop.laser_timer),
 								           5);
 							}
 							// GLOW STATIC, FLICKER
@@ -580,7 +580,7 @@ namespace Ralvelia
 								DrawQuadUI(prop.position,
 									        glow,
 									        prop.size_tall,
-									        lc, UnityEngine.Random.Range(0.5f, TAIL_CORNER_MIN_SQ) * (1f - (prop.flicker * 0.5f)),
+									        lc, UnityEngine.Random.Range(0.5f, 0.8f) * (1f - (prop.flicker * 0.5f)),
 									        6
 									        );
 
@@ -602,7 +602,7 @@ namespace Ralvelia
 								DrawQuadUI(prop.position,
 									        h * prop.size * 2.0f + prop.trigger_anim,
 									        prop.size_tall,
-									        lc, UnityEngine.Random.Range(0.4f, TAIL_CORNER_MIN_SQ) * (1.1f - prop.trigger_anim),
+									        lc, UnityEngine.Random.Range(0.4f, 0.8f) * (1.1f - prop.trigger_anim),
 									        3
 									        );
 							}
@@ -632,7 +632,7 @@ namespace Ralvelia
 								DrawQuadUI(prop.position,
 									        h,
 									        prop.size_tall,
-									        glowColor, UnityEngine.Random.Range(0.5f, TAIL_CORNER_MIN_SQ),
+									        glowColor, UnityEngine.Random.Range(0.5f, 0.8f),
 									        6
 									        );
 
@@ -648,7 +648,7 @@ namespace Ralvelia
 								DrawQuadUI(prop.position,
 									        prop.size + 0.3f + prop.trigger_anim,
 									        prop.size_tall,
-									        glowColor, UnityEngine.Random.Range(0.4f, TAIL_CORNER_MIN_SQ) * (1.1f - prop.trigger_anim),
+									        glowColor, UnityEngine.Random.Range(0.4f, 0.8f) * (1.1f - prop.trigger_anim),
 									        3
 									        );
 							}
@@ -656,15 +656,15 @@ namespace Ralvelia
 							h = 0.75f;
 							offset = Vector2.up * (prop.size_tall - h + 0.03f);
 							DrawQuadUI(prop.position + offset,
-								        prop.size * STRING_OFFSET,
+								        prop.size * 1.5f,
 								        h + 0.1f,
 								        lc, 1.0f,
 								        opt_classic ? 123 : 65);
 							DrawQuadUI(prop.position - offset,
-								        prop.size * STRING_OFFSET,
+								        prop.size * 1.5f,
 								        h + 0.1f,
 								        lc, 1.0f,
-								        opt_classic ? 122 : ARC360_SEGMENTS2);
+								        opt_classic ? 122 : 64);
 							
 							// switcher stuff
 							if (prop.trigger_anim < 0.01f) {
@@ -680,7 +680,7 @@ namespace Ralvelia
 								DrawQuadUI(prop.position - offset,
 								        1.25f,
 								        1.25f,
-								        lc, UnityEngine.Random.Range(0.7f, TAIL_CORNER_MIN_SQ),
+								        lc, UnityEngine.Random.Range(0.7f, 0.8f),
 								        13);
 							}
 						}
@@ -716,7 +716,7 @@ namespace Ralvelia
 								DrawQuadUI(prop.original_pos - Vector2.up * 28.0f,
 								        1.25f,
 								        1.25f,
-								        lc, UnityEngine.Random.Range(0.7f, TAIL_CORNER_MIN_SQ),
+								        lc, UnityEngine.Random.Range(0.7f, 0.8f),
 								        13);
 							}
 						}
@@ -820,15 +820,15 @@ namespace Ralvelia
 							lc = C_red;
 							DrawQuadUI(prop.position,
 							        	prop.size * 0.7f, prop.size * 0.7f,
-							        	lc, UnityEngine.Random.Range(0.7f, TAIL_CORNER_MIN_SQ),
+							        	lc, UnityEngine.Random.Range(0.7f, 0.8f),
 							        	13);
 						}
 						break;
 					}
 					
-					DrawStringAlignCenter(prop.debug_text1, prop.position + Vector2.up * 2.0f, 0.5f, C_yellow, -1f, TAIL_CORNER_MIN_SQ);
-					DrawStringAlignCenter(prop.debug_text2, prop.position + Vector2.up * 3.0f, 0.5f, C_yellow, -1f, TAIL_CORNER_MIN_SQ);
-					DrawStringAlignCenter(prop.debug_text3, prop.position + Vector2.up * 4.0f, 0.5f, C_yellow, -1f, TAIL_CORNER_MIN_SQ);
+					DrawStringAlignCenter(prop.debug_text1, prop.position + Vector2.up * 2.0f, 0.5f, C_yellow, -1f, 0.8f);
+					DrawStringAlignCenter(prop.debug_text2, prop.position + Vector2.up * 3.0f, 0.5f, C_yellow, -1f, 0.8f);
+					DrawStringAlignCenter(prop.debug_text3, prop.position + Vector2.up * 4.0f, 0.5f, C_yellow, -1f, 0.8f);
 				}
 			}
 		}

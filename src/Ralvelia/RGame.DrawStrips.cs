@@ -456,9 +456,9 @@ namespace Ralvelia {
 					vertices[vi+1].x = position.x - normal.x;
 					vertices[vi+1].y = -position.y + normal.y;
 				} else {
-					// The cap quad advances by STRING_OFFSET times the stretched last segment
+					// The cap quad advances by 1.5 times the stretched last segment
 					// instead of a full one.
-					position += segment[count-1] * (stretch*STRING_OFFSET);
+					position += segment[count-1] * (stretch*1.5f);
 					vertices[vi+0].x = position.x + normal.x;
 					vertices[vi+0].y = -position.y - normal.y;
 					vertices[vi+1].x = position.x - normal.x;

@@ -566,14 +566,14 @@ namespace Ralvelia
             for (int i = 0; i < count-1; ++i)
             {
                 v_index = quadIndex * 4;
-                // The outer edge reaches only corner*LINE_FADE, while the inner edge reaches the
+                // The outer edge reaches only corner*0.2, while the inner edge reaches the
                 // full -corner.
-                vertices[v_index+3].x   = position[i].x+corner[i].x*LINE_FADE;
-                vertices[v_index+3].y   = -position[i].y-corner[i].y*LINE_FADE;
+                vertices[v_index+3].x   = position[i].x+corner[i].x*0.2f;
+                vertices[v_index+3].y   = -position[i].y-corner[i].y*0.2f;
                 vertices[v_index+2].x   = position[i].x-corner[i].x;
                 vertices[v_index+2].y   = -position[i].y+corner[i].y;
-                vertices[v_index].x     = position[i+1].x+corner[i+1].x*LINE_FADE;
-                vertices[v_index].y     = -position[i+1].y-corner[i+1].y*LINE_FADE;
+                vertices[v_index].x     = position[i+1].x+corner[i+1].x*0.2f;
+                vertices[v_index].y     = -position[i+1].y-corner[i+1].y*0.2f;
                 vertices[v_index+1].x   = position[i+1].x-corner[i+1].x;
                 vertices[v_index+1].y   = -position[i+1].y+corner[i+1].y;
                 vertices[v_index].z     = vertices[v_index+1].z     = vertices[v_index+2].z     = vertices[v_index+3].z     = z_offset;

@@ -30,7 +30,7 @@ namespace Ralvelia
                 case 1:
                     return HSBColor.ConvertToColor(06/100f, 40/100f, 65/100f);
                 case 2:
-                    return HSBColor.ConvertToColor(15/100f, BG2_ALPHA, 75/100f);
+                    return HSBColor.ConvertToColor(15/100f, 0.35f, 75/100f);
                 case 3:
                     return HSBColor.ConvertToColor(6/100f, 40/100f, 65/100f);
                 case 4:
@@ -44,23 +44,23 @@ namespace Ralvelia
         {
             switch(room_world){
                 case 1:
-                    return HSBColor.ConvertToColor(00/100f, 10/100f, BG2_ALPHA);
+                    return HSBColor.ConvertToColor(00/100f, 10/100f, 0.35f);
                 case 2:
-                    return HSBColor.ConvertToColor(15/100f, 15/100f, BG2_ALPHA);
+                    return HSBColor.ConvertToColor(15/100f, 15/100f, 0.35f);
                 case 3:
-                    return HSBColor.ConvertToColor(00/100f, 10/100f, BG2_ALPHA);
+                    return HSBColor.ConvertToColor(00/100f, 10/100f, 0.35f);
                 case 4:
-                    return HSBColor.ConvertToColor(00/100f, 10/100f, BG2_ALPHA);
+                    return HSBColor.ConvertToColor(00/100f, 10/100f, 0.35f);
                 }
             
-            return HSBColor.ConvertToColor(00/100f, 10/100f, BG2_ALPHA);
+            return HSBColor.ConvertToColor(00/100f, 10/100f, 0.35f);
         }
         
         public Color WorldColorCrate()
         {
             switch(room_world){
                 case 1:
-                    return HSBColor.ConvertToColor(06/100f, BG2_ALPHA, 45/100f);
+                    return HSBColor.ConvertToColor(06/100f, 0.35f, 45/100f);
                 case 2:
                     return HSBColor.ConvertToColor(13/100f, 30/100f, 65/100f);
                 case 3:
@@ -69,7 +69,7 @@ namespace Ralvelia
                     return HSBColor.ConvertToColor(70/100f, 5/100f, 85/100f);
                 }
             
-            return HSBColor.ConvertToColor(06/100f, BG2_ALPHA, 45/100f);
+            return HSBColor.ConvertToColor(06/100f, 0.35f, 45/100f);
         }
                 
         public void LoadDiffSettings()
@@ -530,14 +530,14 @@ namespace Ralvelia
                 // drop is guaranteed once the first roll passes.
                 if(player.hit_points<=player.hp_max*0.4f)
                 {
-                    if(Random.Range(0f,1f)<MENU_MINI_DELAY){ // super small chance of big pickup
+                    if(Random.Range(0f,1f)<0.25f){ // super small chance of big pickup
                         item_manager.CreateItem(pos, ItemType.HEALTH_UP, 0, 1);
                     }else{
                         item_manager.CreateItem(pos, ItemType.HEALTH_UP, 0, 0);
                     }
                     drop = true;
                 }
-                else if(player.hit_points<=player.hp_max * TAIL_CORNER_MIN_SQ)
+                else if(player.hit_points<=player.hp_max * 0.8f)
                 {
                     if(Random.Range(0f,1f)<0.05f){ // super small chance of big pickup
                         item_manager.CreateItem(pos, ItemType.HEALTH_UP, 0, 1);
@@ -552,7 +552,7 @@ namespace Ralvelia
                     }
             }else if(player.power_points<player.pp_max && Random.Range(0f, 1f)<p_prob){
                 if(player.power_points<player.pp_max * 0.3f) {
-                    if(Random.Range(0f,1f)<MENU_MINI_DELAY) { // super small chance of big pickup
+                    if(Random.Range(0f,1f)<0.25f) { // super small chance of big pickup
                         item_manager.CreateItem(pos, ItemType.POWER_UP, 0, 1);
                     }else{
                         item_manager.CreateItem(pos, ItemType.POWER_UP, 0, 0);
@@ -670,7 +670,7 @@ namespace Ralvelia
         {
             switch(sub_type){
                 case (int)QuestSubType.QUEST_TYPE2:
-                    return NUM_ROOMS2;
+                    return 77;
                 case (int)QuestSubType.QUEST_BOOSTER_DAMAGE:
                     return 80;
                 case (int)QuestSubType.QUEST_BOOSTER_SPEED:
@@ -688,7 +688,7 @@ namespace Ralvelia
         {
             switch(sub_type){
                 case (int)QuestSubType.QUEST_TYPE2:
-                    return ARC360_SEGMENTS;
+                    return 32;
                 case (int)QuestSubType.QUEST_BOOSTER_DAMAGE:
                     return 35;
                 case (int)QuestSubType.QUEST_BOOSTER_SPEED:

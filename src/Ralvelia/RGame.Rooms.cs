@@ -21,11 +21,11 @@ public void SetBGColor() {
 
 		url[ 2].renderer.material.SetFloat("_NoiseScale", GRID_SZ);
 		url[ 2].renderer.material.SetFloat("_MultiplyNoise", 0.015f * bg_multi);
-		url[ 3].renderer.material.SetFloat("_MultiplyNoise", RGame.FRAMETIME_TOO_SLOW * bg_multi);
+		url[ 3].renderer.material.SetFloat("_MultiplyNoise", 0.025f * bg_multi);
 		url[ 5].renderer.material.SetFloat("_MultiplyNoise", 0.050f * bg_multi);
 
 		url[13].renderer.material.SetFloat("_MultiplyNoise", 0.07f * bg_multi);
-		url[13].renderer.material.SetFloat("_NoiseScale", RGame.STRING_OFFSET);
+		url[13].renderer.material.SetFloat("_NoiseScale", 1.5f);
 		url[ 2].renderer.material.SetTexture("_NoiseTex", game_manager.noise_cave);
 		url[ 3].renderer.material.SetTexture("_NoiseTex", game_manager.noise_cave);
 		url[ 5].renderer.material.SetTexture("_NoiseTex", game_manager.noise_cave);
@@ -35,7 +35,7 @@ public void SetBGColor() {
 		bgg_alpha = 0.5f;
 		C_bgg = HSBColor.ConvertToColor(0.04f, 0.5f, 0.4f);
 		bgg_size = 250.0f;
-		C_door1 = HSBColor.ConvertToColor( 18.0f / 360.0f, RGame.LINE_FADE, 0.55f);
+		C_door1 = HSBColor.ConvertToColor( 18.0f / 360.0f, 0.2f, 0.55f);
 		break;
 	case 2:
 
@@ -43,11 +43,11 @@ public void SetBGColor() {
 
 		url[ 2].renderer.material.SetFloat("_NoiseScale", GRID_SZ);
 		url[ 2].renderer.material.SetFloat("_MultiplyNoise", 0.015f * bg_multi);
-		url[ 3].renderer.material.SetFloat("_MultiplyNoise", RGame.FRAMETIME_TOO_SLOW * bg_multi);
+		url[ 3].renderer.material.SetFloat("_MultiplyNoise", 0.025f * bg_multi);
 		url[ 5].renderer.material.SetFloat("_MultiplyNoise", 0.055f * bg_multi);
 
 		url[13].renderer.material.SetFloat("_MultiplyNoise", 0.5f * 0.1f * bg_multi);
-		url[13].renderer.material.SetFloat("_NoiseScale", RGame.STRING_OFFSET);
+		url[13].renderer.material.SetFloat("_NoiseScale", 1.5f);
 		url[ 2].renderer.material.SetTexture("_NoiseTex", game_manager.noise_sewer);
 		url[ 3].renderer.material.SetTexture("_NoiseTex", game_manager.noise_sewer);
 		url[ 5].renderer.material.SetTexture("_NoiseTex", game_manager.noise_sewer);
@@ -68,7 +68,7 @@ public void SetBGColor() {
 		url[ 5].renderer.material.SetFloat("_MultiplyNoise", 0.07f * bg_multi);
 
 		url[13].renderer.material.SetFloat("_MultiplyNoise", 0.06f * bg_multi);
-		url[13].renderer.material.SetFloat("_NoiseScale", RGame.STRING_OFFSET);
+		url[13].renderer.material.SetFloat("_NoiseScale", 1.5f);
 		url[ 2].renderer.material.SetTexture("_NoiseTex", game_manager.noise_city);
 		url[ 3].renderer.material.SetTexture("_NoiseTex", game_manager.noise_city);
 		url[ 5].renderer.material.SetTexture("_NoiseTex", game_manager.noise_city);
@@ -91,7 +91,7 @@ public void SetBGColor() {
 		url[ 5].renderer.material.SetFloat("_MultiplyNoise", 0.050f * bg_multi);
 
 		url[13].renderer.material.SetFloat("_MultiplyNoise", 0.028f * bg_multi);
-		url[13].renderer.material.SetFloat("_NoiseScale", RGame.STRING_OFFSET);
+		url[13].renderer.material.SetFloat("_NoiseScale", 1.5f);
 		url[ 2].renderer.material.SetTexture("_NoiseTex", game_manager.noise_factory);
 		url[ 3].renderer.material.SetTexture("_NoiseTex", game_manager.noise_factory);
 		url[ 5].renderer.material.SetTexture("_NoiseTex", game_manager.noise_factory);

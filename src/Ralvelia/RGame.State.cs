@@ -60,16 +60,16 @@ namespace Ralvelia
 
 				public Vector2 line_posbg = new Vector2( 0.0f, 0.0f );
 				public Vector2 line_pos1 = new Vector2( 0.0f, 0.0f );
-				public float line_scl1 = FG_SCL;
+				public float line_scl1 = 16f;
 				public Vector2 line_pos2 = new Vector2( 0.0f, 0.0f );
-				public float line_scl2 = FG_SCL;
+				public float line_scl2 = 16f;
 
 				// intro
 				public float bgg_size = 250.0f, bgg_alpha = 0.5f;
 
 				public Color C_bgg = Color.black;
 
-				public Color C_door1 = HSBColor.ConvertToColor( 0.07f, BG2_ALPHA, BG2_ALPHA );
+				public Color C_door1 = HSBColor.ConvertToColor( 0.07f, 0.35f, 0.35f );
 
 				public Vector2 d_pivot = Vector2.zero;
 
@@ -118,7 +118,7 @@ namespace Ralvelia
 				public Color C_white =			HSBColor.ConvertToColor( 0.0f,	0.0f, 1.0f ),
 					C_gray_light =				HSBColor.ConvertToColor( 0.0f,	0.0f, 0.75f ),
 					C_gray =					HSBColor.ConvertToColor( 0.0f,	0.0f, 0.5f ),
-					C_gray_dark =				HSBColor.ConvertToColor( 0.0f,	0.0f, MENU_MINI_DELAY );
+					C_gray_dark =				HSBColor.ConvertToColor( 0.0f,	0.0f, 0.25f );
 
 				public Color C_gray9 =			HSBColor.ConvertToColor( 0.0f,	0.0f, 0.9f ),
 					C_gray8 =					HSBColor.ConvertToColor( 0.0f,	0.0f, 0.8f ),
@@ -159,7 +159,7 @@ namespace Ralvelia
 				public Color C_ice0 =			HSBColor.ConvertToColor( 0.68f,	0.6f, 0.86f ),
 					C_ice1 =					HSBColor.ConvertToColor( 0.66f,	0.5f, 0.91f ),
 					C_ice2 =					HSBColor.ConvertToColor( 0.64f,	0.4f, 0.95f ),
-					C_ice3 =					HSBColor.ConvertToColor( 0.62f, MENU_MINI_DELAY, 0.98f ),
+					C_ice3 =					HSBColor.ConvertToColor( 0.62f, 0.25f, 0.98f ),
 					C_ice4 =					HSBColor.ConvertToColor( 0.60f,	0.1f, 1.00f );
 
 				public Color C_heart0 =			HSBColor.ConvertToColor( 0.74f,	0.8f, 0.9f ),
@@ -207,35 +207,35 @@ namespace Ralvelia
 				/// Each enemy row is split by brightness: plain at 1.0, b at 0.75 and c at 0.55.
 				/// All rows use the same hues and the same saturation.
 				/// </summary>
-				public Color C_enemy1 =			HSBColor.ConvertToColor( 0.6f,	MENU_MINI_DELAY, 1.00f ),
-					C_enemy2 =					HSBColor.ConvertToColor( 0.65f,	MENU_MINI_DELAY, 1.00f ),
-					C_enemy3 =					HSBColor.ConvertToColor( 0.7f,	MENU_MINI_DELAY, 1.00f ),
-					C_enemy4 =					HSBColor.ConvertToColor( 0.8f,	MENU_MINI_DELAY, 1.00f ),
-					C_enemy5 =					HSBColor.ConvertToColor( 0.9f,	MENU_MINI_DELAY, 1.00f ),
-					C_enemy6 =					HSBColor.ConvertToColor( 0.0f,	MENU_MINI_DELAY, 1.00f ),
-					C_enemy7 =					HSBColor.ConvertToColor( 0.05f,	MENU_MINI_DELAY, 1.00f ),
-					C_enemy8 =					HSBColor.ConvertToColor( 0.1f,	MENU_MINI_DELAY, 1.00f ),
-					C_enemy9 =					HSBColor.ConvertToColor( 0.15f,	MENU_MINI_DELAY, 1.00f );
+				public Color C_enemy1 =			HSBColor.ConvertToColor( 0.6f,	0.25f, 1.00f ),
+					C_enemy2 =					HSBColor.ConvertToColor( 0.65f,	0.25f, 1.00f ),
+					C_enemy3 =					HSBColor.ConvertToColor( 0.7f,	0.25f, 1.00f ),
+					C_enemy4 =					HSBColor.ConvertToColor( 0.8f,	0.25f, 1.00f ),
+					C_enemy5 =					HSBColor.ConvertToColor( 0.9f,	0.25f, 1.00f ),
+					C_enemy6 =					HSBColor.ConvertToColor( 0.0f,	0.25f, 1.00f ),
+					C_enemy7 =					HSBColor.ConvertToColor( 0.05f,	0.25f, 1.00f ),
+					C_enemy8 =					HSBColor.ConvertToColor( 0.1f,	0.25f, 1.00f ),
+					C_enemy9 =					HSBColor.ConvertToColor( 0.15f,	0.25f, 1.00f );
 
-				public Color C_enemy1b =		HSBColor.ConvertToColor( 0.6f,	MENU_MINI_DELAY, 0.75f ),
-					C_enemy2b =					HSBColor.ConvertToColor( 0.65f,	MENU_MINI_DELAY, 0.75f ),
-					C_enemy3b =					HSBColor.ConvertToColor( 0.7f,	MENU_MINI_DELAY, 0.75f ),
-					C_enemy4b =					HSBColor.ConvertToColor( 0.8f,	MENU_MINI_DELAY, 0.75f ),
-					C_enemy5b =					HSBColor.ConvertToColor( 0.9f,	MENU_MINI_DELAY, 0.75f ),
-					C_enemy6b =					HSBColor.ConvertToColor( 0.0f,	MENU_MINI_DELAY, 0.75f ),
-					C_enemy7b =					HSBColor.ConvertToColor( 0.05f,	MENU_MINI_DELAY, 0.75f ),
-					C_enemy8b =					HSBColor.ConvertToColor( 0.1f,	MENU_MINI_DELAY, 0.75f ),
-					C_enemy9b =					HSBColor.ConvertToColor( 0.15f,	MENU_MINI_DELAY, 0.75f );
+				public Color C_enemy1b =		HSBColor.ConvertToColor( 0.6f,	0.25f, 0.75f ),
+					C_enemy2b =					HSBColor.ConvertToColor( 0.65f,	0.25f, 0.75f ),
+					C_enemy3b =					HSBColor.ConvertToColor( 0.7f,	0.25f, 0.75f ),
+					C_enemy4b =					HSBColor.ConvertToColor( 0.8f,	0.25f, 0.75f ),
+					C_enemy5b =					HSBColor.ConvertToColor( 0.9f,	0.25f, 0.75f ),
+					C_enemy6b =					HSBColor.ConvertToColor( 0.0f,	0.25f, 0.75f ),
+					C_enemy7b =					HSBColor.ConvertToColor( 0.05f,	0.25f, 0.75f ),
+					C_enemy8b =					HSBColor.ConvertToColor( 0.1f,	0.25f, 0.75f ),
+					C_enemy9b =					HSBColor.ConvertToColor( 0.15f,	0.25f, 0.75f );
 
-				public Color C_enemy1c =		HSBColor.ConvertToColor( 0.6f,	MENU_MINI_DELAY, 0.55f ),
-					C_enemy2c =					HSBColor.ConvertToColor( 0.65f,	MENU_MINI_DELAY, 0.55f ),
-					C_enemy3c =					HSBColor.ConvertToColor( 0.7f,	MENU_MINI_DELAY, 0.55f ),
-					C_enemy4c =					HSBColor.ConvertToColor( 0.8f,	MENU_MINI_DELAY, 0.55f ),
-					C_enemy5c =					HSBColor.ConvertToColor( 0.9f,	MENU_MINI_DELAY, 0.55f ),
-					C_enemy6c =					HSBColor.ConvertToColor( 0.0f,	MENU_MINI_DELAY, 0.55f ),
-					C_enemy7c =					HSBColor.ConvertToColor( 0.05f,	MENU_MINI_DELAY, 0.55f ),
-					C_enemy8c =					HSBColor.ConvertToColor( 0.1f,	MENU_MINI_DELAY, 0.55f ),
-					C_enemy9c =					HSBColor.ConvertToColor( 0.15f,	MENU_MINI_DELAY, 0.55f );
+				public Color C_enemy1c =		HSBColor.ConvertToColor( 0.6f,	0.25f, 0.55f ),
+					C_enemy2c =					HSBColor.ConvertToColor( 0.65f,	0.25f, 0.55f ),
+					C_enemy3c =					HSBColor.ConvertToColor( 0.7f,	0.25f, 0.55f ),
+					C_enemy4c =					HSBColor.ConvertToColor( 0.8f,	0.25f, 0.55f ),
+					C_enemy5c =					HSBColor.ConvertToColor( 0.9f,	0.25f, 0.55f ),
+					C_enemy6c =					HSBColor.ConvertToColor( 0.0f,	0.25f, 0.55f ),
+					C_enemy7c =					HSBColor.ConvertToColor( 0.05f,	0.25f, 0.55f ),
+					C_enemy8c =					HSBColor.ConvertToColor( 0.1f,	0.25f, 0.55f ),
+					C_enemy9c =					HSBColor.ConvertToColor( 0.15f,	0.25f, 0.55f );
 
 				public Color C_ui_bg0e =		HSBColor.ConvertToColor( 0.975f,0.67f, 0.4f ),
 					C_ui_bg0d =					HSBColor.ConvertToColor( 0.975f,0.65f, 0.5f ),
@@ -253,7 +253,7 @@ namespace Ralvelia
 					C_ui_fg1 =					HSBColor.ConvertToColor( 0.58f,	0.43f, 0.6f ),
 					C_ui_fg2 =					HSBColor.ConvertToColor( 0.58f,	0.41f, 0.7f ),
 					C_ui_fg3 =					HSBColor.ConvertToColor( 0.58f,	0.4f , 0.8f ),
-					C_ui_fg4 =					HSBColor.ConvertToColor( 0.58f,	BG2_ALPHA , 0.9f ),
+					C_ui_fg4 =					HSBColor.ConvertToColor( 0.58f,	0.35f , 0.9f ),
 					C_ui_fg5 =					HSBColor.ConvertToColor( 0.58f, 0.3f , 1.0f ),
 					C_ui_fg6 =					HSBColor.ConvertToColor( 0.58f, 0.15f , 1.0f );
 
@@ -358,19 +358,19 @@ namespace Ralvelia
 				public int[] d1_enemy_mine = new int[] { 8, 10, 12 }; // mines added to the arena "from hell" per round
 
 				public float[] d1_explosion = new float[] { 0.75f, 1.00f, 1.20f }; // bomb radius and damage
-				public float[] d1_laser_damage = new float[] { MENU_MINI_DELAY, 0.50f, 1.00f }; // how much energy lasers use up per second
+				public float[] d1_laser_damage = new float[] { 0.25f, 0.50f, 1.00f }; // how much energy lasers use up per second
 
 				/// <summary>
 				/// For the drops, the easiest setting has the highest frequency.
 				/// </summary>
-				public float[] d1_drop_health = new float[] { BG2_ALPHA, 0.30f, 0.275f }; // general health drop frequency adjustment
+				public float[] d1_drop_health = new float[] { 0.35f, 0.30f, 0.275f }; // general health drop frequency adjustment
 				public float[] d1_drop_power = new float[] { 0.225f, 0.20f, 0.175f }; // general power drop frequency adjustment
 
 				public float[] d1_power_usage = new float[] { 0.70f, 1.00f, 1.00f }; // general firing cost for the player
 				// end difficulty set 1
 
 				// difficulty settings (global player variables):
-				public float[] d2_player_flash = new float[] { STRING_OFFSET, 1.10f, 0.90f }; // player flash time after hit
+				public float[] d2_player_flash = new float[] { 1.5f, 1.10f, 0.90f }; // player flash time after hit
 
 				// enemy damage
 				public float[] d2_enemy_hp = new float[] { 0.75f, 1.05f, 1.30f }; // 1.00 default – base health of enemies
@@ -390,9 +390,9 @@ namespace Ralvelia
 				public int[] d2_enemy_mine = new int[] { 8, 10, 12 }; // mines added to the arena "from hell" per round
 
 				public float[] d2_explosion = new float[] { 0.80f, 1.00f, 1.20f }; // bomb radius and damage
-				public float[] d2_laser_damage = new float[] { MENU_MINI_DELAY, 0.50f, 1.00f }; // how much energy lasers use up per second
+				public float[] d2_laser_damage = new float[] { 0.25f, 0.50f, 1.00f }; // how much energy lasers use up per second
 
-				public float[] d2_drop_health = new float[] { BG2_ALPHA, 0.30f, 0.275f }; // general health drop frequency adjustment
+				public float[] d2_drop_health = new float[] { 0.35f, 0.30f, 0.275f }; // general health drop frequency adjustment
 				public float[] d2_drop_power = new float[] { 0.225f, 0.20f, 0.175f }; // general power drop frequency adjustment
 
 				public float[] d2_power_usage = new float[] { 0.70f, 1.00f, 1.00f }; // general firing cost for the player
@@ -421,7 +421,7 @@ namespace Ralvelia
 				public float time_attack_timer;
 
 				// volumes
-				public float[] v_sfx   = new float[] { 0.0f, MENU_MINI_DELAY, 0.55f, 0.80f, 1.05f };
+				public float[] v_sfx   = new float[] { 0.0f, 0.25f, 0.55f, 0.80f, 1.05f };
 				public float[] v_music = new float[] { 0.0f, 0.20f, 0.45f, 0.70f, 0.95f };
 
 				public string test_url = @"http://google.com/";

@@ -226,11 +226,11 @@ namespace Ralvelia
             }
             else
             {
-                UI_TOUCH_BUFFER = GRID_SZ;
+                UI_TOUCH_BUFFER = 10f;
             }
 
             
-            UI_SELECT_BUFFER = GRID_SZ;
+            UI_SELECT_BUFFER = 10f;
         }
 
         public void InitAdditionalDrawing()
@@ -436,7 +436,7 @@ namespace Ralvelia
                 if (disable_count >= 120)
                 {
                     Debug.Log("Disable FS Effects");
-                    audio.PlayCue(87, TAIL_CORNER_MIN_SQ, -0.3f);
+                    audio.PlayCue(87, 0.8f, -0.3f);
                     DisableAllFSEffects();
                     disable_count = 0;
                 }
@@ -458,7 +458,7 @@ namespace Ralvelia
                         Debug.Log("Toggle Debug mode");
                         draw_debug = !draw_debug;
 
-                        audio.PlayCue(85, TAIL_CORNER_MIN_SQ, -0.3f + (draw_debug ? 0.5f : 0));
+                        audio.PlayCue(85, 0.8f, -0.3f + (draw_debug ? 0.5f : 0));
                         debug_count = 0;
                     }
                 }

@@ -545,10 +545,10 @@ namespace Ralvelia {
 				case 1:
 				case 2:
 				case 13:
-					// Layers that draw full arcs are sized by ARC360_SEGMENTS2. Layers 1 and 2
+					// Layers that draw full arcs are sized in steps of 64 quads. Layers 1 and 2
 					// grow in 4 steps and layer 13 in 2.
-					url [i].X_QUADS_MIN = ARC360_SEGMENTS2;
-					url [i].X_QUADS_STEP = ARC360_SEGMENTS2;
+					url [i].X_QUADS_MIN = 64;
+					url [i].X_QUADS_STEP = 64;
 					url [i].atlas_index = -1;
 					if (i == 1) {
 						url [i].SetSky2Layer ();
@@ -563,8 +563,8 @@ namespace Ralvelia {
 					break;
 				case 3:
 				case 5:
-					url [i].X_QUADS_MIN = ARC360_SEGMENTS2;
-					url [i].X_QUADS_STEP = ARC360_SEGMENTS2;
+					url [i].X_QUADS_MIN = 64;
+					url [i].X_QUADS_STEP = 64;
 					url [i].X_STEPS = 5;
 					url [i].atlas_index = -1;
 					url [i].SetMain2Layer ();
@@ -578,18 +578,18 @@ namespace Ralvelia {
 					break;
 				case 6:
 				case 11:
-					// Room-sized layers use MAX_ROOMS as both the minimum and the step, so their
-					// capacity grows in whole multiples of the room count.
-					url [i].X_QUADS_MIN = MAX_ROOMS;
-					url [i].X_QUADS_STEP = MAX_ROOMS;
+					// These layers use 128 quads as both the minimum and the step, so their
+					// capacity grows in whole multiples of 128.
+					url [i].X_QUADS_MIN = 128;
+					url [i].X_QUADS_STEP = 128;
 					url [i].X_STEPS = 10;
 					url [i].atlas_index = 1;
 					break;
 				case 8:
 				case 9:
 				case 10:
-					url [i].X_QUADS_MIN = ARC360_SEGMENTS;
-					url [i].X_QUADS_STEP = ARC360_SEGMENTS;
+					url [i].X_QUADS_MIN = 32;
+					url [i].X_QUADS_STEP = 32;
 					url [i].X_STEPS = 1;
 					// Maps layers 8, 9 and 10 to atlas 2, 3 and 4 in order. Reordering these cases
 					// shifts which sheet each layer samples.
@@ -603,15 +603,15 @@ namespace Ralvelia {
 					url [i].atlas_index = 9;
 					break;	
 				case 7:
-					url [i].X_QUADS_MIN = MAX_ROOMS;
-					url [i].X_QUADS_STEP = MAX_ROOMS;
+					url [i].X_QUADS_MIN = 128;
+					url [i].X_QUADS_STEP = 128;
 					url [i].X_STEPS = 8;
 					url [i].atlas_index = 5;
 					break;
 
 				case 14:
-					url [i].X_QUADS_MIN = MAX_ROOMS;
-					url [i].X_QUADS_STEP = MAX_ROOMS;
+					url [i].X_QUADS_MIN = 128;
+					url [i].X_QUADS_STEP = 128;
 					url [i].X_STEPS = 16;
 					url [i].atlas_index = 0;
 					url [i].SetOverlayLayer ();
@@ -624,8 +624,8 @@ namespace Ralvelia {
 					url [i].SetOverlayLayer ();
 					break;
 				case 16:
-					url [i].X_QUADS_MIN = MAX_ROOMS;
-					url [i].X_QUADS_STEP = MAX_ROOMS;
+					url [i].X_QUADS_MIN = 128;
+					url [i].X_QUADS_STEP = 128;
 					url [i].X_STEPS = 16;
 					url [i].atlas_index = 0;
 					url [i].SetMapLayer ();
