@@ -173,7 +173,7 @@ public class UnityAudioLayer : MonoBehaviour
 		for (int i = 0; i < MAX_SOURCES; ++i) 
 		{
 			a_object[i] = new GameObject ("AUDIO" + i.ToString ());
-			a_source[i] = (AudioSource)a_object[i].AddComponent<AudioSource> ();
+			a_source[i] = a_object[i].AddComponent<AudioSource> ();
 
 		}
 		InitMusic ();
@@ -420,8 +420,8 @@ public class UnityAudioLayer : MonoBehaviour
 	
 	public void InitMusic ()
 	{
-		this.music_source = (AudioSource)this.gameObject.AddComponent<AudioSource> ();
-		this.music_filter = (AudioLowPassFilter)this.gameObject.AddComponent<AudioLowPassFilter> ();
+		this.music_source = this.gameObject.AddComponent<AudioSource> ();
+		this.music_filter = this.gameObject.AddComponent<AudioLowPassFilter> ();
 		InitMusicVolume ();
 		// -1 marks no track yet, so the first PlayMusic call always starts a track.
 		this.current_track = -1;
